@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BRISANEX
+{
+    public partial class frmQL_BIENHT : TelbeLio.frmParent
+    {
+    }
+}

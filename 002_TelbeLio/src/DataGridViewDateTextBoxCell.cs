@@ -1,0 +1,122 @@
+using System;
+using System.Windows.Forms;
+
+namespace TelbeLio
+{
+    /// <summary>
+    /// Grid cell whose values are DateTime and are edited through
+    /// DataGridViewDateTextBoxEditingControl.
+    /// </summary>
+    public class DataGridViewDateTextBoxCell : System.Windows.Forms.DataGridViewTextBoxCell
+    {
+        public DataGridViewDateTextBoxEditingControl m_ctr = new DataGridViewDateTextBoxEditingControl();
+
+        public DataGridViewDateTextBoxCell()
+            : base()
+        {
+
+            this.Style.Alignment = DataGridViewContentAlignment.TopCenter;
+        }
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue,
+           DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            this.m_ctr.EditingControlColIndex = this.ColumnIndex;
+            getConfigControl();
+            base.InitializeEditingControl(rowIndex, initialFormattedValue,
+                dataGridViewCellStyle);
+            m_ctr.isShowAlert = false;
+            // From here on m_ctr is the grid's own editing control, so the flags set below and
+            // later SetValue calls act on the box the user types in.
+            m_ctr = this.DataGridView.EditingControl as DataGridViewDateTextBoxEditingControl;
+            // A row index of -1, or a null or DBNull value, leaves the control without a date. Any
+            // other value is cast straight to DateTime.
+            if (this.RowIndex != -1 &&
+                this.DataGridView[this.ColumnIndex, this.RowIndex].Value != null &&
+                this.DataGridView[this.ColumnIndex, this.RowIndex].Value != System.DBNull.Value)
+            {
+                m_ctr.Date_DatabaseType = (DateTime)this.DataGridView[this.ColumnIndex, this.RowIndex].Value;
+
+            }
+            else
+            {
+                m_ctr.displayDateDefault = false;
+            }
+            m_ctr.Visible = true;
+            m_ctr.isSetTextAuto = false;
+        }
+        void getConfigControl()
+        {
+            if (this.ColumnIndex != -1)
+            {
+                if (this.DataGridView.Columns[this.ColumnIndex].CellTemplate != null)
+                {
+                    DataGridViewDateTextBoxEditingControl ctr =
+                        ((DataGridViewDateTextBoxCell)this.DataGridView.Columns[this.ColumnIndex]
+                        .CellTemplate).m_ctr;
+                }
+            }
+        }
+
+        public override Type EditType
+        {
+            get
+            {
+                return typeof(DataGridViewDateTextBoxEditingControl);
+            }
+        }
+
+        public override Type ValueType
+        {
+            get
+            {
+                return typeof(System.DateTime);
+            }
+        }
+
+        /// <summary>
+        /// New rows start as DBNull, so an untouched date cell stays empty.
+        /// </summary>
+        public override object DefaultNewRowValue
+        {
+            get
+            {
+                return System.DBNull.Value;
+            }
+        }
+        /// <summary>
+        /// While an editing control exists, the value argument is ignored and the stored value
+        /// comes from the control's text. A valid date is stored as DateTime; empty or invalid text
+        /// is stored as DBNull.
+        /// </summary>
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            if (this.DataGridView != null &&
+                this.DataGridView.EditingControl != null)
+            {
+                // twoValueEnd runs before isTextNull and checkDateValidate are read, the same
+                // order used in EditingControlFormattedValue.
+                m_ctr.twoValueEnd();
+                if (!m_ctr.isTextNull)
+                {
+                    if (m_ctr.checkDateValidate())
+                    {
+                        return base.SetValue(rowIndex, m_ctr.Date_DatabaseType);
+                    }
+                    else
+                    {
+                        return base.SetValue(rowIndex, DBNull.Value);
+                    }
+                }
+                else
+                {
+                    return base.SetValue(rowIndex,DBNull.Value);
+                }
+            }
+            else
+            {
+                return base.SetValue(rowIndex, value);
+            }
+        }
+    }
+
+}

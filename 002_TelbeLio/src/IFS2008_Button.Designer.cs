@@ -1,0 +1,24 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace TelbeLio
+{
+    public partial class IFS2008_Button
+    {
+        private System.ComponentModel.IContainer components = null;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+        #endregion
+    }
+}

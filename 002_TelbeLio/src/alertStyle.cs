@@ -1,0 +1,34 @@
+namespace TelbeLio
+{
+    /// <summary>
+    /// Only Error is numbered; the rest follow in order from 1, so reordering members changes their
+    /// stored values.
+    /// </summary>
+    public enum alertStyle
+    {
+        /// <summary>
+        /// thông báo bị lỗi
+        /// </summary>
+        Error= 0,
+        /// <summary>
+        /// thông báo chú ý
+        /// </summary>
+        Warning,
+        /// <summary>
+        /// thông báo thông tin
+        /// </summary>
+        Infomation,
+        /// <summary>
+        /// thông báo cảnh báo
+        /// </summary>
+        Question,
+        /// <summary>
+        /// thông báo đang save
+        /// </summary>
+        Save,
+        /// <summary>
+        /// thông báo tooltip
+        /// </summary>
+        ToolTipAlert
+    }
+}

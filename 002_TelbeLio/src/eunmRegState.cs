@@ -1,0 +1,11 @@
+namespace TelbeLio
+{
+    /// <summary>
+    /// None is first and so is the default (0) when nothing is assigned.
+    /// </summary>
+    public enum eunmRegState {
+        None,
+        Demo,
+        Registed
+    }
+}
