@@ -6,9 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using EVBELIO_DataAccess;
+using IFS2008_DataAccess;
 using TelbeLio;
-using EVBELIO_Util;
+using IFS2008_Util;
 
 namespace BRISANEX
 {
@@ -20,18 +20,18 @@ namespace BRISANEX
     public class frmCreateTrigger : frmParent
     {
         private IContainer components = null;
-        private EVBELIO_CheckBox chkUpdate;
-        private EVBELIO_CheckBox chkDelete;
-        private EVBELIO_CheckBox chkDeleteKey;
-        private EVBELIO_Label evbeLio_Label1;
+        private IFS2008_CheckBox chkUpdate;
+        private IFS2008_CheckBox chkDelete;
+        private IFS2008_CheckBox chkDeleteKey;
+        private IFS2008_Label evbeLio_Label1;
         private ComboBox cboDatabase;
         private ListViewShowID_Name lvTable;
-        private EVBELIO_Label evbeLio_Label2;
+        private IFS2008_Label evbeLio_Label2;
 
         private string _strCon = "";
 
-        EVBELIO_TextBox txtPath;
-        EVBELIO_ButtonText btnBrowse;
+        WELTADOR2008_TextBox txtPath;
+        IFS2008_ButtonText btnBrowse;
         SaveFileDialog saveFileDialog1;
         /// <summary>
         /// The update and delete scripts build up here from form load onward, so every OK click
@@ -39,8 +39,8 @@ namespace BRISANEX
         /// </summary>
         string strUpdate = "";
         string strDelete = "";
-        private EVBELIO_Label lblMessage;
-        EVBELIO_ButtonText btnOK;
+        private IFS2008_Label lblMessage;
+        IFS2008_ButtonText btnOK;
         public frmCreateTrigger()
         {
             InitializeComponent();
@@ -403,18 +403,18 @@ namespace BRISANEX
 
         private void InitializeComponent()
         {
-            this.chkUpdate = new TelbeLio.EVBELIO_CheckBox();
-            this.chkDelete = new TelbeLio.EVBELIO_CheckBox();
-            this.chkDeleteKey = new TelbeLio.EVBELIO_CheckBox();
-            this.evbeLio_Label1 = new TelbeLio.EVBELIO_Label();
+            this.chkUpdate = new TelbeLio.IFS2008_CheckBox();
+            this.chkDelete = new TelbeLio.IFS2008_CheckBox();
+            this.chkDeleteKey = new TelbeLio.IFS2008_CheckBox();
+            this.evbeLio_Label1 = new TelbeLio.IFS2008_Label();
             this.cboDatabase = new System.Windows.Forms.ComboBox();
             this.lvTable = new TelbeLio.ListViewShowID_Name();
-            this.evbeLio_Label2 = new TelbeLio.EVBELIO_Label();
-            this.txtPath = new TelbeLio.EVBELIO_TextBox();
-            this.btnBrowse = new TelbeLio.EVBELIO_ButtonText();
+            this.evbeLio_Label2 = new TelbeLio.IFS2008_Label();
+            this.txtPath = new TelbeLio.WELTADOR2008_TextBox();
+            this.btnBrowse = new TelbeLio.IFS2008_ButtonText();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.lblMessage = new TelbeLio.EVBELIO_Label();
-            this.btnOK = new TelbeLio.EVBELIO_ButtonText();
+            this.lblMessage = new TelbeLio.IFS2008_Label();
+            this.btnOK = new TelbeLio.IFS2008_ButtonText();
             this.SuspendLayout();
             // 
             // chkUpdate

@@ -22,11 +22,9 @@ using KETOAN;
 using Npgsql;
 using System.Net;
 using System.ServiceProcess;
-using APanel;
 using System.Xml;
 using System.Net.Sockets;
 using System.Linq;
-using QueryADataset;
 
 namespace BRISANEX
 {
@@ -36,7 +34,7 @@ namespace BRISANEX
         #region Khai báo biến
 
         public static bool isExit = false;
-        public static string pathIcon = Application.StartupPath + @"\Icons\";
+        public static string pathIcon = Path.Combine(Application.StartupPath, "Icons") + Path.DirectorySeparatorChar;
         public static string m_strXMLPath = Application.StartupPath + @"\XML\";
         public static string m_strBaobieuPath = Application.StartupPath + @"\Baobieu\";
         public static string m_strBackupPath = Application.StartupPath + @"\Backup\";
@@ -525,12 +523,12 @@ namespace BRISANEX
                 foreach (ToolStripItem tsmItem in wsMenu.DropDownItems)
                 {
                     if (tsmItem.GetType() == typeof(ToolStripMenuItem))
-                        tsmItem.Image = Image.FromFile(pathIcon + @"\mdiChild.ico"); 
+                        tsmItem.Image = Image.FromFile(pathIcon + "mdiChild.ico"); 
                 }
 
                 if (wsMenu.DropDownItems.ContainsKey(this.ActiveMdiChild.Name))
                 {
-                    ((ToolStripMenuItem)wsMenu.DropDownItems[this.ActiveMdiChild.Name]).Image = Image.FromFile(pathIcon + @"\checked.ico");
+                    ((ToolStripMenuItem)wsMenu.DropDownItems[this.ActiveMdiChild.Name]).Image = Image.FromFile(pathIcon + "checked.ico");
                 }
             }
         }
@@ -555,7 +553,7 @@ namespace BRISANEX
             frmParent.m_strDecimal = htBienht["DECIMAL_SYMBOL"].ToString();
         }
 
-        private void showConfig()
+        internal void showConfig()
         {
             String strThongBao = "Bạn hãy thiết lập kết nối tới Database";
             if (!File.Exists(m_strIFSConfigFile))
@@ -830,7 +828,7 @@ namespace BRISANEX
 
             for (int i = 0; i < listAssemblies.Count; i++)
             {
-                _listAssembly.Add(Assembly.Load(listAssemblies[i]));
+                try { _listAssembly.Add(Assembly.Load(listAssemblies[i])); } catch (FileNotFoundException) { }
             }
 
             foreach (Assembly asm in _listAssembly)

@@ -23,7 +23,7 @@ namespace BRISANEX
         private string FileName = "";
         private string FileParth = "";
         private TreeView tviewMa = new TreeView();
-        private List<IFS2008_TextBox> lstTxtMa = new List<IFS2008_TextBox>();
+        private List<WELTADOR2008_TextBox> lstTxtMa = new List<WELTADOR2008_TextBox>();
         private List<IFS2008_Button> lstBtnSearch = new List<IFS2008_Button>();
         private string strDM_LHDV__MA_LHDV = "";
         private Dictionary<string, bool> dictTabLoaded = new Dictionary<string, bool>();
@@ -325,7 +325,7 @@ namespace BRISANEX
         {
             try
             {
-                IFS2008_TextBox txt = (IFS2008_TextBox)sender;
+                WELTADOR2008_TextBox txt = (WELTADOR2008_TextBox)sender;
                 string value = txt.Text.Trim();
                 if (!"".Equals(value))
                 {

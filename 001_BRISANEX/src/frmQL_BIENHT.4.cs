@@ -5,8 +5,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using TelbeLio;
-using WELTADOR2008_DataAccess;
-using WELTADOR2008_Util;
+using IFS2008_DataAccess;
+using IFS2008_Util;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -505,7 +505,7 @@ namespace BRISANEX
             }
             catch (Exception exception)
             {
-                WELTADOR.ExceptionHandler.Process(exception);
+                IFS.ExceptionHandler.Process(exception);
             }
         }
         // hàm xử lý tạo file config cho postgres, dùng cho chế độ sao lưu tự động

@@ -208,7 +208,7 @@ namespace BRISANEX
                         // shown, and browsing is disabled because the folder dialog lists this
                         // machine's folders. For example, "D:\Backup\GARMERO" shows "GARMERO", and a
                         // path ending in a backslash shows empty text.
-                        if (WELTADOR2008_Util.CSupportMethod.IsLocalIpAddress(getIP_DB))
+                        if (IFS2008_Util.CSupportMethod.IsLocalIpAddress(getIP_DB))
                         { }
                         else
                         {
@@ -600,7 +600,7 @@ namespace BRISANEX
             }
             catch (Exception e)
             {
-                WELTADOR.ExceptionHandler.Process(e);
+                IFS.ExceptionHandler.Process(e);
             }
 
         }

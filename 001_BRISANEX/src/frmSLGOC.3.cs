@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using TelbeLio;
-using DataAccess;
+using IFS2008_DataAccess;
 using QueryADataset;
 using BRISANEX.Properties;
 using IFS.Util;

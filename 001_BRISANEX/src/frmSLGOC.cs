@@ -82,22 +82,22 @@ namespace BRISANEX
         private IFS2008_Label ifS2008_Label13;
         private IFS2008_Label ifS2008_Label12;
         private IFS2008_Label ifS2008_Label11;
-        private IFS2008_TextBox txtDM_KMCP__MA_KMCP;
-        private IFS2008_TextBox txtDM_DUAN__MA_DUAN;
-        private IFS2008_TextBox txtDM_LOAIKHOAN__MA_LOAIKHOAN;
-        private IFS2008_TextBox txtDM_CHUONG__MA_CHUONG;
+        private WELTADOR2008_TextBox txtDM_KMCP__MA_KMCP;
+        private WELTADOR2008_TextBox txtDM_DUAN__MA_DUAN;
+        private WELTADOR2008_TextBox txtDM_LOAIKHOAN__MA_LOAIKHOAN;
+        private WELTADOR2008_TextBox txtDM_CHUONG__MA_CHUONG;
         private IFS2008_Label ifS2008_Label10;
-        private IFS2008_TextBox txtDM_NVON__MA_NVON;
+        private WELTADOR2008_TextBox txtDM_NVON__MA_NVON;
         private IFS2008_Button btnSearch1_DM_TK;
         private IFS2008_Label ifS2008_Label16;
         private IFS2008_Label ifS2008_Label15;
         private IFS2008_Label ifS2008_Label8;
-        private IFS2008_TextBox txtSLGOC__TK_NO;
+        private WELTADOR2008_TextBox txtSLGOC__TK_NO;
         private IFS2008_Label ifS2008_Label6;
         private IFS2008_Label ifS2008_Label5;
         private IFS2008_DateTextBox dtDenngay;
         private IFS2008_DateTextBox dtTungay;
-        private IFS2008_DataGridView dgr;
+        private WELTADOR2008_DataGridView dgr;
         private IFS2008_Label ifS2008_Label21;
         private IFS2008_Label ifS2008_Label20;
         private IFS2008_Label ifS2008_Label19;
@@ -125,11 +125,11 @@ namespace BRISANEX
         private IFS2008_TextBoxNumber txtDeNghiTT;
         private IFS2008_TextBoxNumber txtSoDaDuyet;
         private IFS2008_TextBoxNumber txtSOChuaDuyet;
-        private IFS2008_TextBox txtNVU__TEN_NVU;
+        private WELTADOR2008_TextBox txtNVU__TEN_NVU;
         private IFS2008_Button btnSearch_DM_NVU;
         private IFS2008_Button btnSearch_DM_TK;
-        private IFS2008_TextBox txtDM_TK__MA_TK;
-        private IFS2008_DataGridView dgrSoBangKe;
+        private WELTADOR2008_TextBox txtDM_TK__MA_TK;
+        private WELTADOR2008_DataGridView dgrSoBangKe;
         private IFS2008_Panel ifS2008_Panel1;
         private IFS2008_Panel ifS2008_Panel2;
         private IFS2008_Button btnUnCheckAll;
@@ -140,11 +140,11 @@ namespace BRISANEX
         private IFS2008_Label lblSLGOC_title0;
         private IFS2008_Panel pn_DIENGIAI;
         private IFS2008_Label ifS2008_Label1;
-        private IFS2008_TextBox txtDiengiai;
+        private WELTADOR2008_TextBox txtDiengiai;
         private IFS2008_Button btnContinue_to_tab3;
         private TabPage tabPage3;
         private IFS2008_Button ifS2008_Button6;
-        private IFS2008_DataGridView dgr_Rut;
+        private WELTADOR2008_DataGridView dgr_Rut;
         private IFS2008_Label ifS2008_Label9;
         private IFS2008_GroupBox GroupBoxPrint;
         private IFS2008_Button tbnXem;
@@ -169,7 +169,7 @@ namespace BRISANEX
         private IFS2008_RadioButton rd_List_SLGOC;
         private IFS2008_Panel ifS2008_Panel4;
         private IFS2008_Button btnSearch_DM_NVU_KB4;
-        private IFS2008_TextBox txtMA_NVU_NOPTRA;
+        private WELTADOR2008_TextBox txtMA_NVU_NOPTRA;
         private IFS2008_Label ifS2008_Label24;
 
         private void dgr_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -203,7 +203,7 @@ namespace BRISANEX
         {
             try
             {
-                IFS2008_TextBox temptxt = (IFS2008_TextBox)sender;
+                WELTADOR2008_TextBox temptxt = (WELTADOR2008_TextBox)sender;
                 string strTxt = temptxt.Text.Trim();
                 if (strTxt != "")
                 {

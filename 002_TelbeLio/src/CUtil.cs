@@ -377,7 +377,7 @@ namespace TelbeLio
         /// <summary>
         /// In nhanh luoi du lieu
         /// </summary>
-        public static void QuickPrintDgr(IFS2008_DataGridView dgrSource, System.Windows.Forms.DataGridView dgrTemp, string strTitle, string strSubTitle, bool isPrintAll, ArrayList arrRemovedCols, ArrayList arrColHeaders)
+        public static void QuickPrintDgr(WELTADOR2008_DataGridView dgrSource, System.Windows.Forms.DataGridView dgrTemp, string strTitle, string strSubTitle, bool isPrintAll, ArrayList arrRemovedCols, ArrayList arrColHeaders)
         {
             try
             {
@@ -465,7 +465,7 @@ namespace TelbeLio
         /// <summary>
         /// Lay danh sach chi so cac dong co o dang duoc chon
         /// </summary>
-        public static ArrayList getArrListIndex(IFS2008_DataGridView dgr)
+        public static ArrayList getArrListIndex(WELTADOR2008_DataGridView dgr)
         {
             int count = dgr.SelectedCells.Count;
             ArrayList arrIndex = new ArrayList();
@@ -948,7 +948,7 @@ namespace TelbeLio
         /// stored. Image columns lose their Name, so later lookups by name no longer find them.
         /// Errors are ignored.
         /// </summary>
-        public static void setDgrHeader(IFS2008_DataGridView dgr)
+        public static void setDgrHeader(WELTADOR2008_DataGridView dgr)
         {
             try
             {

@@ -148,7 +148,7 @@ namespace TelbeLio
         /// <param name="dgr">dataGridView</param>
         /// <param name="headName">选择显示的列</param>
         /// <param name="ColumnID">唯一标识的列</param>
-        public void _CreatItems(ref IFS2008_DataGridView dgr, string headName, string ColumnID)
+        public void _CreatItems(ref WELTADOR2008_DataGridView dgr, string headName, string ColumnID)
         {
             lock (this)
             {

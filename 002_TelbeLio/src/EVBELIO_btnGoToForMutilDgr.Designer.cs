@@ -28,11 +28,11 @@ namespace TelbeLio
         /// </summary>
         private void InitializeComponent()
         {
-            this.panBtnCursor = new TelbeLio.EVBELIO_Panel();
-            this.btnLast = new TelbeLio.EVBELIO_ButtonText();
-            this.btnNext = new TelbeLio.EVBELIO_ButtonText();
-            this.btnPrevious = new TelbeLio.EVBELIO_ButtonText();
-            this.btnFirst = new TelbeLio.EVBELIO_ButtonText();
+            this.panBtnCursor = new TelbeLio.IFS2008_Panel();
+            this.btnLast = new TelbeLio.IFS2008_ButtonText();
+            this.btnNext = new TelbeLio.IFS2008_ButtonText();
+            this.btnPrevious = new TelbeLio.IFS2008_ButtonText();
+            this.btnFirst = new TelbeLio.IFS2008_ButtonText();
             this.panBtnCursor.SuspendLayout();
             this.SuspendLayout();
             // 

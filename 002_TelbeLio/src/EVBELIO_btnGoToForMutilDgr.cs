@@ -8,20 +8,20 @@ namespace TelbeLio
         /// <summary>
         /// The grid pair that the buttons navigate. It stays null until referDgr is called.
         /// </summary>
-        EVBELIO_Mutil_DataGridView2 mdgr2;
-        EVBELIO_DataGridView dgr;
+        WELTADOR2008_Mutil_DataGridView2 mdgr2;
+        WELTADOR2008_DataGridView dgr;
         public bool booBtnIsClicked = false;
-        private EVBELIO_Panel panBtnCursor;
-        private EVBELIO_ButtonText btnLast;
-        private EVBELIO_ButtonText btnNext;
-        private EVBELIO_ButtonText btnPrevious;
-        private EVBELIO_ButtonText btnFirst;
+        private IFS2008_Panel panBtnCursor;
+        private IFS2008_ButtonText btnLast;
+        private IFS2008_ButtonText btnNext;
+        private IFS2008_ButtonText btnPrevious;
+        private IFS2008_ButtonText btnFirst;
 
         public EVBELIO_btnGoToForMutilDgr()
         {
             InitializeComponent();
 
-            EVBELIO_ToolTip tlt = new EVBELIO_ToolTip();
+            IFS2008_ToolTip tlt = new IFS2008_ToolTip();
             tlt.SetToolTip(this.btnFirst, "Đầu tiên");
             tlt.SetToolTip(this.btnPrevious, "Trước");
             tlt.SetToolTip(this.btnNext, "Sau");
@@ -39,7 +39,7 @@ namespace TelbeLio
         /// This must be called before any navigation method or changeStateBtn, because they read
         /// mdgr2 without a null check.
         /// </summary>
-        public void referDgr(EVBELIO_Mutil_DataGridView2 mdgr2)
+        public void referDgr(WELTADOR2008_Mutil_DataGridView2 mdgr2)
         {
             this.mdgr2 = mdgr2;
         }

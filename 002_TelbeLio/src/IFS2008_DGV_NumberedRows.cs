@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace TelbeLio
 {
-    public class IFS2008_DGV_NumberedRows : IFS2008_DataGridView
+    public class IFS2008_DGV_NumberedRows : WELTADOR2008_DataGridView
     {
         private System.ComponentModel.IContainer components;
 

@@ -8,7 +8,7 @@ namespace TelbeLio
 {
     public class IFS2008_DateTextBox : IFS2008_MaskedTextBox
     {
-        private System.Windows.Forms.IContainer components;
+        private System.ComponentModel.IContainer components;
         [DllImport("user32.dll", EntryPoint = "keybd_event")]
         private static extern void keybd_event(byte bVk, byte bScan, uint dwFlags, UIntPtr dwExtraInfo);
         /// <summary>
@@ -220,7 +220,7 @@ namespace TelbeLio
         {
             InitializeComponent();
         }
-        public IFS2008_DateTextBox(System.Windows.Forms.IContainer container)
+        public IFS2008_DateTextBox(System.ComponentModel.IContainer container)
         {
             ///
             /// Required for Windows.Forms Class Composition Designer support

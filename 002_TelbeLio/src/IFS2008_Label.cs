@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
 
-using IFS.ToPDF;
 
 using IFS;
 

@@ -17,7 +17,7 @@ namespace TelbeLio
 
         private void InitializeComponent()
         {
-            this.ifS2008_TextBox1 = new IFS2008_TextBox();
+            this.ifS2008_TextBox1 = new WELTADOR2008_TextBox();
             this.SuspendLayout();
             // 
             // ifS2008_TextBox1
@@ -55,6 +55,6 @@ namespace TelbeLio
 
         #endregion
 
-        public IFS2008_TextBox ifS2008_TextBox1;
+        public WELTADOR2008_TextBox ifS2008_TextBox1;
     }
 }

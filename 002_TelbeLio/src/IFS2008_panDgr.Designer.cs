@@ -22,7 +22,7 @@ namespace TelbeLio
             this.panDgr = new IFS2008_Panel();
             this.pbxDow = new IFS2008_PictureBox();
             this.pbxUp = new IFS2008_PictureBox();
-            this.dgr = new IFS2008_DataGridView();
+            this.dgr = new WELTADOR2008_DataGridView();
             this.panDgr.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxDow)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxUp)).BeginInit();
@@ -140,6 +140,6 @@ namespace TelbeLio
         private IFS2008_Panel panDgr;
         private IFS2008_PictureBox pbxDow;
         private IFS2008_PictureBox pbxUp;
-        public IFS2008_DataGridView dgr;
+        public WELTADOR2008_DataGridView dgr;
     }
 }

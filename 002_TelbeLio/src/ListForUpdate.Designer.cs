@@ -24,10 +24,10 @@ namespace TelbeLio
             this.btnSearch = new IFS2008_Button();
             this.imgList = new System.Windows.Forms.ImageList(this.components);
             this.lblSearchOn = new IFS2008_Label();
-            this.txtSearch = new IFS2008_TextBox();
+            this.txtSearch = new WELTADOR2008_TextBox();
             this.lblNote = new IFS2008_Label();
             this.lblColumnForSearch = new IFS2008_Label();
-            this.dgrData = new IFS2008_DataGridView();
+            this.dgrData = new WELTADOR2008_DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dgrData)).BeginInit();
             this.SuspendLayout();
             // 
@@ -183,10 +183,10 @@ namespace TelbeLio
 
         private IFS2008_Button btnSearch;
         private IFS2008_Label lblSearchOn;
-        private IFS2008_TextBox txtSearch;
+        private WELTADOR2008_TextBox txtSearch;
         private IFS2008_Label lblNote;
         private IFS2008_Label lblColumnForSearch;
-        private IFS2008_DataGridView dgrData;
+        private WELTADOR2008_DataGridView dgrData;
         private System.Windows.Forms.ImageList imgList;
     }
 }

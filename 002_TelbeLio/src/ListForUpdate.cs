@@ -188,7 +188,7 @@ namespace TelbeLio
             }
             GetDATAgrid();
         }
-        public void _loadData(IFS2008_DataGridView dgr, Hashtable htbColumnSelect_AndNewCaption, Hashtable htbWidth, string ColumnID, string ColumnName)
+        public void _loadData(WELTADOR2008_DataGridView dgr, Hashtable htbColumnSelect_AndNewCaption, Hashtable htbWidth, string ColumnID, string ColumnName)
         {
             bltype = false;
             dgrData.DataSource = null;
@@ -618,7 +618,7 @@ namespace TelbeLio
         {
             return GetMultiRowSelectedForDelete(ref dgrData, 0);
         }
-        private ArrayList GetMultiRowSelectedForDelete(ref IFS2008_DataGridView dgr, int ColumnIndexID)
+        private ArrayList GetMultiRowSelectedForDelete(ref WELTADOR2008_DataGridView dgr, int ColumnIndexID)
         {
             ArrayList blResult = new ArrayList();
             foreach (DataGridViewCell cell in dgr.SelectedCells)

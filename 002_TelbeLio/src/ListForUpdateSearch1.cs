@@ -206,7 +206,7 @@ namespace TelbeLio
         /// <summary>
         /// ham khoi tao du lieu.
         /// </summary> 
-        public void _loadData(IFS2008_DataGridView dgr, System.Collections.Hashtable htbColumnSelect_AndNewCaption, System.Collections.Hashtable htbWidth, String ColumnID, String ColumnName)
+        public void _loadData(WELTADOR2008_DataGridView dgr, System.Collections.Hashtable htbColumnSelect_AndNewCaption, System.Collections.Hashtable htbWidth, String ColumnID, String ColumnName)
         {
             this.htbWidth = htbWidth;
 
@@ -875,7 +875,7 @@ namespace TelbeLio
         }
         #endregion
 
-        private ArrayList GetMultiRowSelectedForDelete(ref IFS2008_DataGridView dgr, int ColumnIndexID)
+        private ArrayList GetMultiRowSelectedForDelete(ref WELTADOR2008_DataGridView dgr, int ColumnIndexID)
         {
             ArrayList arr = new ArrayList();
             // Each row counts once, however many of its cells are selected. Values come from

@@ -11,7 +11,7 @@ namespace TelbeLio
     /// separator-formatted text. Every change is checked against a maximum of ten to the power of
     /// MaxLengthInteger and can be cancelled by ValueChangerEventHandler.
     /// </summary>
-    public class NumberTextBox : TelbeLio.IFS2008_TextBox
+    public class NumberTextBox : WELTADOR2008_TextBox
 
     {
         #region DeclareVariable

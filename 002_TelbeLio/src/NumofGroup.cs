@@ -5,6 +5,7 @@ namespace TelbeLio
     /// </summary>
     public enum NumofGroup
     {
-        s3 =3, s4 =4,s5=5,s6=6
+        s3 =3, s4 =4,s5=5,s6=6,
+        _3 = 3, DEFAULTMIN = 3
     }
 }

@@ -31,5 +31,8 @@ namespace TelbeLio
         s23 =23,
         s24 =24,
         s25 =25, 
+        _13 = 13,
+        _17 = 17,
+        DEFAULT = 17,
     }
 }

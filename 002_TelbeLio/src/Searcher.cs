@@ -6,9 +6,8 @@ namespace TelbeLio
     using System.Windows.Forms;
 
     using System.Security;
-    using WELTADOR;
+    using IFS;
     using System.Collections.Generic;
-    using WELTADOR.WELTADORControls;
 
     public static class Searcher
     {

@@ -29,6 +29,9 @@ namespace TelbeLio
         /// <summary>
         /// None is 5 rather than 0, so default(TypeTextBox) is ThapPhan, not None.
         /// </summary>
-        None=5
+        None=5,
+        DecimalType = 6,
+        IFS2 = 7,
+        TextTP = 8
     }
 }

@@ -793,6 +793,14 @@ namespace TelbeLio
             return sbQueryParent;
 
         }
+        /// <summary>
+        /// Adds the condition of one field (already quoted) on its own column, as the Designer
+        /// part's own calls do.
+        /// </summary>
+        private void createSbQuery(StringBuilder sbQuery, string strValue, string fieldName)
+        {
+            createSbQuery(sbQuery, strValue, fieldName, false, false);
+        }
         private StringBuilder createSbQuery(StringBuilder sbQueryParent)
         {
             StringBuilder sbQuery = new StringBuilder();

@@ -688,7 +688,7 @@ namespace TelbeLio
 
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                m_txtMAcurrent = (IFS2008_TextBox)sender;
+                m_txtMAcurrent = (WELTADOR2008_TextBox)sender;
                 if (m_txtMAcurrent.Text.Length == 0) return;
 
                 txtCTKT__SO_CTGS_1.keyPressActive = false;
@@ -718,9 +718,9 @@ namespace TelbeLio
             objTemp = sender;
 
             DataTable dtSearch = new DataTable();
-            if (sender.GetType() == typeof(IFS2008_cbbListview_Label))
+            if (sender.GetType() == typeof(WELTADOR2008_cbbListview_Label))
             {
-                IFS2008_cbbListview_Label cbb = (IFS2008_cbbListview_Label)sender;
+                WELTADOR2008_cbbListview_Label cbb = (WELTADOR2008_cbbListview_Label)sender;
                 dtSearch = cbb.dataTable.Copy();
                 if (dtSearch.Columns.Count > 2)
                 {
@@ -733,9 +733,9 @@ namespace TelbeLio
                 valField = "MA" + strTableNameDC.Substring(2);
                 nameField = "TEN" + strTableNameDC.Substring(2);
             }
-            if (sender.GetType() == typeof(IFS2008_cbbListview))
+            if (sender.GetType() == typeof(WELTADOR2008_cbbListview))
             {
-                IFS2008_cbbListview cbb = (IFS2008_cbbListview)sender;
+                WELTADOR2008_cbbListview cbb = (WELTADOR2008_cbbListview)sender;
                 dtSearch = cbb.dataTable.Copy();
                 if (dtSearch.Columns.Count > 2)
                 {
@@ -748,9 +748,9 @@ namespace TelbeLio
                 valField = "MA" + strTableNameDC.Substring(2);
                 nameField = "TEN" + strTableNameDC.Substring(2);
             }
-            else if (sender.GetType() == typeof(IFS2008_TextBox))
+            else if (sender.GetType() == typeof(WELTADOR2008_TextBox))
             {
-                if (((IFS2008_TextBox)sender).ReadOnly)
+                if (((WELTADOR2008_TextBox)sender).ReadOnly)
                     return;
                 dtSearch = GetDM_CTGS();
                 strTableNameDC = "DM_CTGS";
@@ -788,19 +788,19 @@ namespace TelbeLio
         {
             if (SelectedIDs.Count > 0)
             {
-                if (objTemp.GetType() == typeof(IFS2008_cbbListview_Label))
+                if (objTemp.GetType() == typeof(WELTADOR2008_cbbListview_Label))
                 {
-                    ((IFS2008_cbbListview_Label)objTemp).Text = SelectedIDs[0].ToString();
+                    ((WELTADOR2008_cbbListview_Label)objTemp).Text = SelectedIDs[0].ToString();
                 }
-                if (objTemp.GetType() == typeof(IFS2008_cbbListview))
+                if (objTemp.GetType() == typeof(WELTADOR2008_cbbListview))
                 {
-                    ((IFS2008_cbbListview)objTemp).Text = SelectedIDs[0].ToString();
-                    if (!((IFS2008_cbbListview)objTemp).Visible)
-                        ((IFS2008_cbbListview)objTemp).Visible = true;
+                    ((WELTADOR2008_cbbListview)objTemp).Text = SelectedIDs[0].ToString();
+                    if (!((WELTADOR2008_cbbListview)objTemp).Visible)
+                        ((WELTADOR2008_cbbListview)objTemp).Visible = true;
                 }
-                else if (objTemp.GetType() == typeof(IFS2008_TextBox))
+                else if (objTemp.GetType() == typeof(WELTADOR2008_TextBox))
                 {
-                    ((IFS2008_TextBox)objTemp).Text = SelectedIDs[0].ToString();
+                    ((WELTADOR2008_TextBox)objTemp).Text = SelectedIDs[0].ToString();
                 }
             }
         }
@@ -812,7 +812,7 @@ namespace TelbeLio
 
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                m_txtMAcurrent = (IFS2008_TextBox)sender;
+                m_txtMAcurrent = (WELTADOR2008_TextBox)sender;
                 if (m_txtMAcurrent.Text.Length == 0) return;
 
                 txtCTKT__SO_CTGS_2.keyPressActive = false;

@@ -11,9 +11,8 @@ using System.Text.RegularExpressions;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using WELTADOR;
-using TelbeLio.Control;
-using WELTADOR2008_DataAccess;
+using IFS;
+using IFS2008_DataAccess;
 
 namespace TelbeLio
 {
@@ -214,7 +213,7 @@ namespace TelbeLio
 							{
 								// A cell that fails to parse keeps NumberSort as DBNull, and the
 								// DataView places those rows first when ascending.
-								dbNumbersort = double.Parse(WELTADOR2008_TextBoxNumber.ReplaceSotheoHeThong(dtOld.Rows[i][this.Columns[e.ColumnIndex].Name].ToString()));
+								dbNumbersort = double.Parse(IFS2008_TextBoxNumber.ReplaceSotheoHeThong(dtOld.Rows[i][this.Columns[e.ColumnIndex].Name].ToString()));
 								dtOld.Rows[i]["NumberSort"] = dbNumbersort;
 							}
 							catch (Exception ex)
@@ -238,7 +237,7 @@ namespace TelbeLio
 						{
 							try
 							{
-								dbNumbersort = double.Parse(WELTADOR2008_TextBoxNumber.ReplaceSotheoHeThong(dtOld.Rows[i][this.Columns[e.ColumnIndex].Name].ToString()));
+								dbNumbersort = double.Parse(IFS2008_TextBoxNumber.ReplaceSotheoHeThong(dtOld.Rows[i][this.Columns[e.ColumnIndex].Name].ToString()));
 								dtOld.Rows[i]["NumberSort"] = dbNumbersort;
 							}
 							catch (Exception ex)
@@ -1113,7 +1112,7 @@ namespace TelbeLio
 		{
 			if (e.Control.GetType() == typeof(DataGridViewTextBoxNumberEditingControl))
 			{
-				WELTADOR2008_TextBoxNumber txt = e.Control as WELTADOR2008_TextBoxNumber;
+				IFS2008_TextBoxNumber txt = e.Control as IFS2008_TextBoxNumber;
 				// Handlers are removed before they are added because editing controls are reused;
 				// without this each edit would add one more handler.
 				txt.CheckOnkeyTabSender -= new CheckOnkeyTabSender(txt_TextBoxNumber_CheckOnkeyTabSender);
@@ -1148,7 +1147,7 @@ namespace TelbeLio
 		private void txt_TextBoxNumber_CheckOnkeyTabSender(Object Sender, Keys keyData)
 		{
 
-			WELTADOR2008_TextBoxNumber Txt = Sender as WELTADOR2008_TextBoxNumber;
+			IFS2008_TextBoxNumber Txt = Sender as IFS2008_TextBoxNumber;
 			bool blNextCell = false;
 			DataGridViewColumn col = null;
 			int intNextRowIndex = 0;

@@ -1,4 +1,4 @@
-using WELTADOR2008_DataAccess;
+using IFS2008_DataAccess;
 using System;
 using System.Collections;
 using System.Data;
@@ -52,7 +52,7 @@ namespace TelbeLio
         /// <summary>
         /// Dinh nghia btn dung de tac dong len DGV Child
         /// </summary>
-        private WELTADOR2008_btnGoToForMutilDgr btnGoToForMutilDgr;
+        private EVBELIO_btnGoToForMutilDgr btnGoToForMutilDgr;
         /// <summary>
         /// Delegate cho phep DataSource cua cac cot checkbox thay doi
         /// </summary>
@@ -358,7 +358,7 @@ namespace TelbeLio
             }
             catch (Exception err)
             {
-                WELTADOR.ExceptionHandler.Process(err);
+                IFS.ExceptionHandler.Process(err);
             }
         }
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
@@ -384,10 +384,10 @@ namespace TelbeLio
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="WELTADOR2008_btnGoToForMutilDgr"/> class.
+        /// Initializes a new instance of the <see cref="EVBELIO_btnGoToForMutilDgr"/> class.
         /// </summary>
         /// <param name="btnGoToForMutilDgr">The BTN go to for mutil DGR.</param>
-        public void referDgr(WELTADOR2008_btnGoToForMutilDgr btnGoToForMutilDgr)
+        public void referDgr(EVBELIO_btnGoToForMutilDgr btnGoToForMutilDgr)
         {
             this.btnGoToForMutilDgr = btnGoToForMutilDgr;
         }
@@ -524,7 +524,7 @@ namespace TelbeLio
             }
             catch (Exception e)
             {
-                WELTADOR.ExceptionHandler.Process(e);
+                IFS.ExceptionHandler.Process(e);
             }
         }
         /// <summary>
@@ -601,7 +601,7 @@ namespace TelbeLio
                 catch (Exception e)
                 {
                     _DataGridViewChild.DataSource = null;
-                    WELTADOR.ExceptionHandler.Process(e);
+                    IFS.ExceptionHandler.Process(e);
                 }
                 finally
                 {
@@ -664,16 +664,16 @@ namespace TelbeLio
                     this._DataGridViewChild.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(_DataGridViewChild_RowsAdded);
                     this._DataGridViewChild.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(_DataGridViewChild_RowsRemoved);
                     this._DataGridViewChild.SelectionChanged += new EventHandler(_DataGridViewChild_SelectionChanged);
-                    if (WELTADOR2008_DataGridView.Get_GanLaiTextForCBBHandler != null)
+                    if (this.Get_GanLaiTextForCBBHandler != null)
                     {
-                        this._DataGridViewChild.GanLaiTextForCBBHandler += WELTADOR2008_DataGridView.Get_GanLaiTextForCBBHandler;
+                        this._DataGridViewChild.GanLaiTextForCBBHandler += this.Get_GanLaiTextForCBBHandler;
                     }
                     this._IsAddEvent = true;
                 }    
             }
             catch (Exception e)
             {
-                WELTADOR.ExceptionHandler.Process(e);
+                IFS.ExceptionHandler.Process(e);
             }            
         }       
 
@@ -1073,7 +1073,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
         /// <summary>

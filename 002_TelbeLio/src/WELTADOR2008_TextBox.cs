@@ -13,7 +13,7 @@ namespace TelbeLio
     using System.IO;
 
     using System.Security;
-    using WELTADOR;
+    using IFS;
     /// <summary>
     /// This class creates a control like a textbox except that
     /// it allows auto-sizing.
@@ -66,7 +66,7 @@ namespace TelbeLio
 
         bool _booAlowSendTabByKeyArrow = true;
         private string _strToolTip;
-        private WELTADOR2008_ToolTip tooltip;
+        private IFS2008_ToolTip tooltip;
         #endregion
 
         public event CheckOnkeyTab CheckOnkeyTab;
@@ -562,7 +562,7 @@ namespace TelbeLio
                 // Created on first assignment, so showToolTip and hideToolTip do nothing until
                 // strToolTip has been set.
                 if (this.tooltip == null)
-                    this.tooltip = new WELTADOR2008_ToolTip();
+                    this.tooltip = new IFS2008_ToolTip();
                 this.tooltip.SetToolTip(this, this._strToolTip);
             }
         }
@@ -666,7 +666,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 

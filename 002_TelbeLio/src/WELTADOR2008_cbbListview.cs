@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using TelbeLio.Delegates;
 using System.Runtime.InteropServices;
-using WELTADOR2008_DataAccess;
+using IFS2008_DataAccess;
 using TelbeLio.Interfaces;
 #endregion USING
 namespace TelbeLio
@@ -93,7 +93,7 @@ namespace TelbeLio
         private int m_dblWidth1;
         private int m_dblWidth;
         private int locationColumn;
-        public WELTADOR2008_ListView m_lv = null;
+        public IFS2008_ListView m_lv = null;
         private int m_iIndex = 0;
         static bool bCheck = false;
         private bool[] m_bSplits;
@@ -283,7 +283,7 @@ namespace TelbeLio
             set { parentisform = value; }
         }
 
-        public WELTADOR2008_ComboBox CbbCombo
+        public IFS2008_ComboBox CbbCombo
         {
             set { comboBox1 = value; }
             get { return comboBox1; }
@@ -355,7 +355,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -472,7 +472,7 @@ namespace TelbeLio
                     catch (Exception ex)
                     {
 
-                        WELTADOR.ExceptionHandler.Process(ex);
+                        IFS.ExceptionHandler.Process(ex);
                     }
 
                     if (widthMax > listviewWidth)
@@ -556,7 +556,7 @@ namespace TelbeLio
                         }
                         catch (Exception ex)
                         {
-                            WELTADOR.ExceptionHandler.Process(ex);
+                            IFS.ExceptionHandler.Process(ex);
                         }
                     }
                 }
@@ -696,7 +696,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
             return result;
 
@@ -733,7 +733,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -791,7 +791,7 @@ namespace TelbeLio
             catch (Exception ex)
             {
 
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
 
             // No ParentControl: the chosen row is always accepted, and the name is read only when
@@ -832,7 +832,7 @@ namespace TelbeLio
                 catch (Exception ex)
                 {
 
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
 
                 bCheck = false;
@@ -858,7 +858,7 @@ namespace TelbeLio
                     }
                     catch (Exception ex)
                     {
-                        WELTADOR.ExceptionHandler.Process(ex);
+                        IFS.ExceptionHandler.Process(ex);
                     }
 
                     bCheck = false;
@@ -960,7 +960,7 @@ namespace TelbeLio
 
         private void createControlListview()
         {
-            m_lv = new WELTADOR2008_ListView();
+            m_lv = new IFS2008_ListView();
             addDataToListview();
             if (m_lv.Items.Count > 0)
             {
@@ -1097,7 +1097,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
 
             return temp;
@@ -1156,7 +1156,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
 
             }
@@ -1197,7 +1197,7 @@ namespace TelbeLio
             catch (Exception ex)
             {
 
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
             return result;
         }
@@ -1315,7 +1315,7 @@ namespace TelbeLio
                     }
                     catch (Exception ex)
                     {
-                        WELTADOR.ExceptionHandler.Process(ex);
+                        IFS.ExceptionHandler.Process(ex);
                     }
                 }
 
@@ -1327,7 +1327,7 @@ namespace TelbeLio
                     }
                     catch (Exception ex)
                     {
-                        WELTADOR.ExceptionHandler.Process(ex);
+                        IFS.ExceptionHandler.Process(ex);
                     }
                 }
 
@@ -1465,7 +1465,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -1481,7 +1481,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
             }
 
@@ -1493,7 +1493,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
             }
             else if (textBox1.keyPressActive == true)
@@ -1529,7 +1529,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
 
             // m_isParent is true when no ParentControl is set. addDataToCombobox and validateValue
@@ -1607,7 +1607,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
 
                 textBox1.BackColor = backColor;
@@ -1733,7 +1733,7 @@ namespace TelbeLio
                             }
                             catch (Exception ex)
                             {
-                                WELTADOR.ExceptionHandler.Process(ex);
+                                IFS.ExceptionHandler.Process(ex);
                             }
 
                         }
@@ -1818,7 +1818,7 @@ namespace TelbeLio
                                     }
                                     catch (Exception ex)
                                     {
-                                        WELTADOR.ExceptionHandler.Process(ex);
+                                        IFS.ExceptionHandler.Process(ex);
                                     }
                                 }
 
@@ -1852,7 +1852,7 @@ namespace TelbeLio
                                     }
                                     catch (Exception ex)
                                     {
-                                        WELTADOR.ExceptionHandler.Process(ex);
+                                        IFS.ExceptionHandler.Process(ex);
                                     }
 
                                     if (getValue != null)
@@ -1863,7 +1863,7 @@ namespace TelbeLio
                                         }
                                         catch (Exception ex)
                                         {
-                                            WELTADOR.ExceptionHandler.Process(ex);
+                                            IFS.ExceptionHandler.Process(ex);
                                         }
                                     }
 
@@ -1927,7 +1927,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -2005,7 +2005,7 @@ namespace TelbeLio
                         }
                         catch (Exception ex)
                         {
-                            WELTADOR.ExceptionHandler.Process(ex);
+                            IFS.ExceptionHandler.Process(ex);
                         }
 
                     }
@@ -2018,7 +2018,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
 
 
@@ -2091,7 +2091,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -2108,7 +2108,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -2219,7 +2219,7 @@ namespace TelbeLio
         #endregion Open Form Search
 
         #region ToolTip
-        private WELTADOR2008_ToolTip tooltip;
+        private IFS2008_ToolTip tooltip;
         private string _strToolTip;
         public string strToolTip
         {
@@ -2229,7 +2229,7 @@ namespace TelbeLio
                 _strToolTip = value;
                 if (tooltip == null)
                 {
-                    tooltip = new WELTADOR2008_ToolTip();
+                    tooltip = new IFS2008_ToolTip();
                 }
                 tooltip.SetToolTip(this, _strToolTip);
             }

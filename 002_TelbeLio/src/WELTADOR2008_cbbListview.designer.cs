@@ -28,9 +28,9 @@ namespace TelbeLio
         /// </summary>
         private void InitializeComponent()
         {
-            this.label2 = new WELTADOR2008_Label();
+            this.label2 = new IFS2008_Label();
             this.textBox1 = new WELTADOR2008_TextBox();
-            this.comboBox1 = new WELTADOR2008_ComboBox();
+            this.comboBox1 = new IFS2008_ComboBox();
             this.SuspendLayout();
             // 
             // label2
@@ -104,8 +104,8 @@ namespace TelbeLio
 
         #endregion
 
-        private WELTADOR2008_ComboBox comboBox1;
-        private WELTADOR2008_Label label2;
+        private IFS2008_ComboBox comboBox1;
+        private IFS2008_Label label2;
         private WELTADOR2008_TextBox textBox1;
     }
 }

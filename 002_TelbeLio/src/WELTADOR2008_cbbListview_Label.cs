@@ -1,4 +1,3 @@
-using WELTADOR.Database;
 using TelbeLio.Delegates;
 using TelbeLio.Interfaces;
 using System;
@@ -8,9 +7,8 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WELTADOR2008_DataAccess;
+using IFS2008_DataAccess;
 using System.Xml.Serialization;
-using TelbeLio.Core.Config;
 
 
 namespace TelbeLio
@@ -57,7 +55,7 @@ namespace TelbeLio
         /// <summary>
         /// Listview dữ liệu
         /// </summary>
-        private WELTADOR2008_ListView m_lv = new WELTADOR2008_ListView();
+        private IFS2008_ListView m_lv = new IFS2008_ListView();
 
         private string m_strCbb;
 
@@ -154,15 +152,15 @@ namespace TelbeLio
         private string strLableInDB = string.Empty;
         private string valueInTable = string.Empty;
 
-        private WELTADOR2008_ToolTip tooltip;
+        private IFS2008_ToolTip tooltip;
         private float sizeOfLabel = 8.25f;
         private bool isline = true;
         private System.ComponentModel.IContainer components;
-        private WELTADOR2008_Label label1;
+        private IFS2008_Label label1;
         private WELTADOR2008_TextBox textBox1;
-        private WELTADOR2008_ComboBox comboBox1;
-        private WELTADOR2008_Label label2;
-        private WELTADOR2008_Label weltaDor2008_Label1;
+        private IFS2008_ComboBox comboBox1;
+        private IFS2008_Label label2;
+        private IFS2008_Label weltaDor2008_Label1;
 
         private DateTime LastClick = DateTime.Now;
 
@@ -634,7 +632,7 @@ namespace TelbeLio
                     }
                     else
                     {
-                        WELTADOR.ExceptionHandler.Process(new IndexOutOfRangeException("Gia tri SelectedIndex khong thuoc khoang gia tri cho phep!"));
+                        IFS.ExceptionHandler.Process(new IndexOutOfRangeException("Gia tri SelectedIndex khong thuoc khoang gia tri cho phep!"));
                     }
                 }
             }
@@ -846,7 +844,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
             // Reassigning the table to itself re-runs the setter to rebuild the list after a row
             // change.
@@ -1216,7 +1214,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
             }
             else if (m_bSplits != null && m_bSplits.Length > m_iIndex && !m_bSplits[m_iIndex])
@@ -1232,7 +1230,7 @@ namespace TelbeLio
                 }
                 catch (Exception ex)
                 {
-                    WELTADOR.ExceptionHandler.Process(ex);
+                    IFS.ExceptionHandler.Process(ex);
                 }
             }
             else
@@ -1286,7 +1284,7 @@ namespace TelbeLio
         /// </summary>
         private void createControlListview()
         {
-            m_lv = new WELTADOR2008_ListView();
+            m_lv = new IFS2008_ListView();
             addDataToListview();
             if (m_lv.Items.Count > 0)
                 rowHight += 7;
@@ -2036,7 +2034,7 @@ namespace TelbeLio
             }
             catch (Exception ex)
             {
-                WELTADOR.ExceptionHandler.Process(ex);
+                IFS.ExceptionHandler.Process(ex);
             }
         }
 
@@ -2064,7 +2062,7 @@ namespace TelbeLio
                 // nothing.
                 if (tooltip == null)
                 {
-                    tooltip = new WELTADOR2008_ToolTip();
+                    tooltip = new IFS2008_ToolTip();
                 }
                 tooltip.SetToolTip(this.textBox1, _strToolTip);
             }
@@ -2130,11 +2128,11 @@ namespace TelbeLio
 
         private void InitializeComponent()
         {
-            weltaDor2008_Label1 = new WELTADOR2008_Label();
-            label2 = new WELTADOR2008_Label();
+            weltaDor2008_Label1 = new IFS2008_Label();
+            label2 = new IFS2008_Label();
             textBox1 = new WELTADOR2008_TextBox();
-            comboBox1 = new WELTADOR2008_ComboBox();
-            label1 = new WELTADOR2008_Label();
+            comboBox1 = new IFS2008_ComboBox();
+            label1 = new IFS2008_Label();
             SuspendLayout();
             // 
             // weltaDor2008_Label1

@@ -29,6 +29,22 @@ namespace TelbeLio
         /// <summary>
         /// thông báo tooltip
         /// </summary>
-        ToolTipAlert
+        ToolTipAlert,
+        // The styles below are the other libraries' names, added after the stored ones. The
+        // lower-case ones and Critical, red show as an error, warning, or information; Alert,
+        // YesNo and Confirmation ask Yes/No like Question.
+        warning,
+        error,
+        information,
+        Information,
+        Critical,
+        Alert,
+        Success,
+        OK,
+        YesNo,
+        MessageBox,
+        red,
+        Confirmation,
+        AlertInfo
     }
 }

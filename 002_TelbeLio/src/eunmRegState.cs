@@ -6,6 +6,8 @@ namespace TelbeLio
     public enum eunmRegState {
         None,
         Demo,
-        Registed
+        Registed,
+        NoneRegister = None,
+        RegisterTrial = Demo
     }
 }

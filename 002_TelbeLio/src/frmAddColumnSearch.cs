@@ -17,7 +17,7 @@ namespace TelbeLio
 		private IFS2008_Button btnOK;
 		private ListViewShowID_Name lvColumn;
 
-		public frmAddColumnSearch(string strChecked,char chSerpare,ref IFS2008_DataGridView dgr,string header, string ColumnID,string ColumnName)
+		public frmAddColumnSearch(string strChecked,char chSerpare,ref WELTADOR2008_DataGridView dgr,string header, string ColumnID,string ColumnName)
 		{
 			InitializeComponent();
 			this.SetData(strChecked, chSerpare,ref dgr,header,ColumnID,ColumnName);
@@ -29,7 +29,7 @@ namespace TelbeLio
             // The form is 10 px wider than the list.
             this.Width = this.lvColumn.Width + 10;
         }
-		private void SetData(string strChecked, char ch, ref IFS2008_DataGridView dgr,string header,string ColumnID,string ColumnName)
+		private void SetData(string strChecked, char ch, ref WELTADOR2008_DataGridView dgr,string header,string ColumnID,string ColumnName)
 		{
             // The items must exist before strChecked, split on ch, can tick any of them.
             lvColumn._CreatItems(ref dgr, header, ColumnID);

@@ -12,16 +12,16 @@ namespace TelbeLio
     /// </summary>
     public class frmQuickPrintDGV : frmParent
     {
-        private IFS2008_DataGridView dgr;
+        private WELTADOR2008_DataGridView dgr;
         private IContainer components;
         private IFS2008_GroupBox gbType;
         private IFS2008_RadioButton rbSelection;
         private IFS2008_RadioButton rbAll;
-        private IFS2008_DataGridView dgrCol;
+        private WELTADOR2008_DataGridView dgrCol;
         private IFS2008_Button btnPrint;
         private IFS2008_Button btnExit;
         private IFS2008_Label lblTitle;
-        private IFS2008_TextBox txtTitle;
+        private WELTADOR2008_TextBox txtTitle;
         private IFS2008_CheckBox cbCheckAll;
 
         public frmQuickPrintDGV()
@@ -37,7 +37,7 @@ namespace TelbeLio
             this.dgrCol.BeginEdit(false);
         }
 
-        public frmQuickPrintDGV(IFS2008_DataGridView dgrSource, string strTitle)
+        public frmQuickPrintDGV(WELTADOR2008_DataGridView dgrSource, string strTitle)
         {
             this.InitializeComponent();
             this.dgr = dgrSource;
@@ -136,11 +136,11 @@ namespace TelbeLio
             this.gbType = new IFS2008_GroupBox();
             this.rbSelection = new IFS2008_RadioButton();
             this.rbAll = new IFS2008_RadioButton();
-            this.dgrCol = new IFS2008_DataGridView();
+            this.dgrCol = new WELTADOR2008_DataGridView();
             this.btnPrint = new IFS2008_Button();
             this.btnExit = new IFS2008_Button();
             this.lblTitle = new IFS2008_Label();
-            this.txtTitle = new IFS2008_TextBox();
+            this.txtTitle = new WELTADOR2008_TextBox();
             this.cbCheckAll = new IFS2008_CheckBox();
             this.gbType.SuspendLayout();
             ((ISupportInitialize)(this.dgrCol)).BeginInit();

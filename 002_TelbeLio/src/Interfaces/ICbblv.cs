@@ -33,7 +33,7 @@ namespace TelbeLio.Interfaces
         /// <summary>
         /// Exposes the inner text box, so callers can change it directly.
         /// </summary>
-        IFS2008_TextBox cbbTextBox { get; set; }
+        WELTADOR2008_TextBox cbbTextBox { get; set; }
         Color ColorListviewChild { get; set; }
         Color ColorListviewParent { get; set; }
         Font FontListviewChild { get; set; }
@@ -99,7 +99,7 @@ namespace TelbeLio.Interfaces
         /// Upper bound on the list width, alongside listviewWidth.
         /// </summary>
         int lsvWidthMax { get; set; }
-        event keydownEventHandle keyDownIFS;
+        event keydownEventHandle keyDownWELTADOR;
         string ParentName { get; set; }
         /// <summary>
         /// lấy giá trị của text

@@ -15,7 +15,7 @@ namespace TelbeLio.Interfaces
         /// <summary>
         /// phương thức gán dữ liệu
         /// </summary>
-        void BindDataIFS();
+        void BindDataWELTADOR();
         /// <summary>
         /// cho phép thay đổi kích thước textbox
         /// </summary>
