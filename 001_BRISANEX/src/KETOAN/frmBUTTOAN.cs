@@ -55,8 +55,8 @@ namespace KETOAN
                 + "select @nam, t.\"TK_NGUON\", t.\"TK_DICH\" from \"QUYTAC_KC\" t where t.\"NAM\" = @namtruoc and not exists "
                 + "(select 1 from \"QUYTAC_KC\" c where c.\"NAM\" = @nam and c.\"TK_NGUON\" = t.\"TK_NGUON\" and c.\"TK_DICH\" = t.\"TK_DICH\")", conn))
             {
-                cmd.Parameters.AddWithValue("nam", nam.ToString());
-                cmd.Parameters.AddWithValue("namtruoc", (nam - 1).ToString());
+                cmd.Parameters.AddWithValue("nam", nam);
+                cmd.Parameters.AddWithValue("namtruoc", nam - 1);
                 conn.Open();
                 cmd.ExecuteNonQuery();
             }
