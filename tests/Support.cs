@@ -225,22 +225,12 @@ namespace GARMERO.Tests
             return main;
         }
 
-        public static frmLogin LoginForm(frmMain main)
-        {
-            foreach (Form f in main.MdiChildren)
-            {
-                if (f is frmLogin)
-                    return (frmLogin)f;
-            }
-            return null;
-        }
-
         /// <summary>
         /// Types the user and password into frmLogin and presses its button.
         /// </summary>
         public static void Login(frmMain main, string user, string password)
         {
-            frmLogin login = LoginForm(main);
+            frmLogin login = Child<frmLogin>(main);
             login.Controls["txtUser"].Text = user;
             login.Controls["txtPassword"].Text = password;
             ((Button)login.Controls["btnLogin"]).PerformClick();
@@ -255,6 +245,48 @@ namespace GARMERO.Tests
             frmMain main = Start(db);
             Login(main, "admin", "admin");
             return main;
+        }
+
+        /// <summary>
+        /// The menu item of MENUS.MA_MENU, clicked as a user clicks it.
+        /// </summary>
+        public static void ClickMenu(frmMain main, string maMenu)
+        {
+            ToolStripItem item = MenuItem(main.mainMenu.Items, maMenu);
+            Xunit.Assert.True(item != null, "menu item " + maMenu);
+            item.PerformClick();
+            Ui.Pump(50);
+        }
+
+        /// <summary>
+        /// The menu item of that name at any depth (Mono's Items.Find does not look into
+        /// drop-downs).
+        /// </summary>
+        public static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item.Name == name)
+                    return item;
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                ToolStripItem found = menu == null ? null : MenuItem(menu.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The open child window of that type, or null.
+        /// </summary>
+        public static T Child<T>(frmMain main) where T : Form
+        {
+            foreach (Form f in main.MdiChildren)
+            {
+                if (f is T && !f.IsDisposed)
+                    return (T)f;
+            }
+            return null;
         }
 
         /// <summary>
