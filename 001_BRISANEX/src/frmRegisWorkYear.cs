@@ -234,11 +234,10 @@ namespace BRISANEX
             }
         }
         /// <summary>
-        /// Both objects are built once, from the m_strCon value in effect when this class is first
-        /// used.
+        /// Both objects are built on each use, on the m_strCon of the session that is logged in.
         /// </summary>
-        static CGetData getData = new CGetData(m_strCon);
-        static CUpdateData updateData = new CUpdateData(m_strCon);
+        static CGetData getData { get { return new CGetData(m_strCon); } }
+        static CUpdateData updateData { get { return new CUpdateData(m_strCon); } }
         static public void AddQuyTacKC(string lastYear)
         {
             // A non-numeric year throws here, outside the try, and the exception goes to the

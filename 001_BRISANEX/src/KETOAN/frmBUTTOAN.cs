@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IFS2008_DataAccess;
 using Npgsql;
 using TelbeLio;
 
@@ -40,8 +39,14 @@ namespace KETOAN
     {
         public DataTable loadQuyTac()
         {
-            return new CGetData(frmParent.m_strCon).GetDataTableBySql(
-                "select \"NAM\", \"TK_NGUON\", \"TK_DICH\" from \"QUYTAC_KC\" where \"NAM\" = '" + frmParent.m_strNamBC.Replace("'", "''") + "' order by \"TK_NGUON\"");
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection conn = new NpgsqlConnection(frmParent.m_strCon))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("select \"NAM\", \"TK_NGUON\", \"TK_DICH\" from \"QUYTAC_KC\" where \"NAM\" = @nam order by \"TK_NGUON\"", conn))
+            {
+                cmd.Parameters.AddWithValue("nam", Convert.ToInt32(frmParent.m_strNamBC));
+                new NpgsqlDataAdapter(cmd).Fill(dt);
+            }
+            return dt;
         }
 
         public void ContextItem_Click(object sender, EventArgs e)
