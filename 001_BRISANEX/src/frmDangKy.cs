@@ -154,6 +154,12 @@ namespace BRISANEX
             btnCapNhatOnline.Click += new EventHandler(btnCapNhatOnline_Clicked);
             txtMaQHNS.TextChanged += new EventHandler(txtMaQHNS_TextChanged);
 
+            //Thêm trình xử lý sự kiện cho các ô mã đăng ký
+            foreach (TextBox txt in new TextBox[] { txtSerial1, txtSerial2, txtSerial3, txtSerial4, txtSerial5 })
+            {
+                txt.KeyPress += new KeyPressEventHandler(txtSerial_KeyPress);
+                txt.TextChanged += new EventHandler(txtSerial_TextChanged);
+            }
 
 
             if (!booIsFirstTime)
@@ -519,7 +525,7 @@ namespace BRISANEX
             try
             {
                 enumState eState = enumState.None;
-                strMASO_DV_SDNS = IFS2008_DataAccess.UnitReaderInstance.GetUnitIdNumber(frmMain.m_strXMLPath);
+                strMASO_DV_SDNS = IFS2008_Util.UnitReaderInstance.GetUnitIdNumber(frmMain.m_strXMLPath);
 
                 if (string.Compare(this.strMASO_DV_SDNS, "") == 0)
                 {
@@ -561,10 +567,6 @@ namespace BRISANEX
             if (File.Exists(frmMain.m_strXMLPath + "Licenseimas" + m_strMaDV + ".dat"))
             {
                 string namelicense = "Licenseimas" + m_strMaDV + ".dat";
-                DynamicReport.UnitReaderInstance.strFileName = namelicense;
-                KETOAN.UnitReaderInstance.strFileName = namelicense;
-                TelbeLio.UnitReaderInstance.strFileName = namelicense;
-                IFS2008_DataAccess.UnitReaderInstance.strFileName = namelicense;
                 IFS2008_Util.UnitReaderInstance.strFileName = namelicense;
             }
             loadData();
@@ -589,7 +591,7 @@ namespace BRISANEX
                 {
                     createStrCon(m_strTEN_DB);
                 }
-                string maSoDvSdns = TelbeLio.UnitReaderInstance.GetUnitIdNumber(frmMain.m_strXMLPath);
+                string maSoDvSdns = IFS2008_Util.UnitReaderInstance.GetUnitIdNumber(frmMain.m_strXMLPath);
                 string tenDV = IFS2008_Util.UnitReaderInstance.GetUnitIdName(frmMain.m_strXMLPath);
                 string strSerial = frmMain.m_strXMLPath;
                 enumState eState = CheckRegister(strSerial);
