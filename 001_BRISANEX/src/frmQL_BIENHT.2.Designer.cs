@@ -1,3 +1,4 @@
+using TelbeLio;
 namespace BRISANEX
 {
     public partial class frmQL_BIENHT

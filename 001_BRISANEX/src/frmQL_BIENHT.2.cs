@@ -555,7 +555,7 @@ namespace BRISANEX
                     alert.showDialog("Cập nhật hoàn thành", alertStyle.Success);
                     // The service restart runs on its own thread, after the success message has
                     // been closed, so the form does not wait for it.
-                    System.Threading.Thread thRestart = new System.Threading.Thread(this.RestartService);
+                    System.Threading.Thread thRestart = new System.Threading.Thread(RestartService);
                     thRestart.Start();
                 }
             }

@@ -15,10 +15,10 @@ namespace BRISANEX
             // 
             // tabLUONG
             // 
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label48);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label48);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__BHXH_CQ_BH);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label47);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_GroupBox5);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label47);
+            this.tabLUONG.Controls.Add(this.ifS2008_GroupBox5);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__BHXH_CQ);
             this.tabLUONG.Controls.Add(this.chkKMCP6051);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__HS_BHXH);
@@ -33,28 +33,28 @@ namespace BRISANEX
             this.tabLUONG.Controls.Add(this.chkKMCP6001);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__HS_BHYT);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__BHYT_CQ);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label41);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label40);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label39);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label38);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label37);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label36);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label35);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label34);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label41);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label40);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label39);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label38);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label37);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label36);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label35);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label34);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__GTGC);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__SNLVT1T);
             this.tabLUONG.Controls.Add(this.txtBIEN_HT__MLTT);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label31);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label30);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label29);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label28);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label27);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label26);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label25);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label24);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label23);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label22);
-            this.tabLUONG.Controls.Add(this.weltaDor2008_Label21);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label31);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label30);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label29);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label28);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label27);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label26);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label25);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label24);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label23);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label22);
+            this.tabLUONG.Controls.Add(this.ifS2008_Label21);
             this.tabLUONG.Location = new System.Drawing.Point(4, 29);
             this.tabLUONG.Margin = new System.Windows.Forms.Padding(4);
             this.tabLUONG.Name = "tabLUONG";
@@ -63,20 +63,20 @@ namespace BRISANEX
             this.tabLUONG.Text = "Lương";
             this.tabLUONG.UseVisualStyleBackColor = true;
             // 
-            // weltaDor2008_Label55
+            // ifS2008_Label55
             // 
-            this.weltaDor2008_Label55.app1 = null;
-            this.weltaDor2008_Label55.currHeight = 0;
-            this.weltaDor2008_Label55.currWidth = 0;
-            this.weltaDor2008_Label55.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label55.Location = new System.Drawing.Point(5, 559);
-            this.weltaDor2008_Label55.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label55.Name = "weltaDor2008_Label55";
-            this.weltaDor2008_Label55.NewFont = null;
-            this.weltaDor2008_Label55.NewSize = 0F;
-            this.weltaDor2008_Label55.Size = new System.Drawing.Size(153, 41);
-            this.weltaDor2008_Label55.TabIndex = 42;
-            this.weltaDor2008_Label55.Text = "Tỷ lệ hưởng lương giờ T7, CN";
+            this.ifS2008_Label55.app1 = null;
+            this.ifS2008_Label55.currHeight = 0;
+            this.ifS2008_Label55.currWidth = 0;
+            this.ifS2008_Label55.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label55.Location = new System.Drawing.Point(5, 559);
+            this.ifS2008_Label55.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label55.Name = "ifS2008_Label55";
+            this.ifS2008_Label55.NewFont = null;
+            this.ifS2008_Label55.NewSize = 0F;
+            this.ifS2008_Label55.Size = new System.Drawing.Size(153, 41);
+            this.ifS2008_Label55.TabIndex = 42;
+            this.ifS2008_Label55.Text = "Tỷ lệ hưởng lương giờ T7, CN";
             // 
             // txtBIEN_HT__GLeTet
             // 
@@ -125,20 +125,20 @@ namespace BRISANEX
             0,
             131072});
             // 
-            // weltaDor2008_Label54
+            // ifS2008_Label54
             // 
-            this.weltaDor2008_Label54.app1 = null;
-            this.weltaDor2008_Label54.currHeight = 0;
-            this.weltaDor2008_Label54.currWidth = 0;
-            this.weltaDor2008_Label54.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label54.Location = new System.Drawing.Point(3, 604);
-            this.weltaDor2008_Label54.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label54.Name = "weltaDor2008_Label54";
-            this.weltaDor2008_Label54.NewFont = null;
-            this.weltaDor2008_Label54.NewSize = 0F;
-            this.weltaDor2008_Label54.Size = new System.Drawing.Size(153, 41);
-            this.weltaDor2008_Label54.TabIndex = 40;
-            this.weltaDor2008_Label54.Text = "Tỷ lệ hưởng lương giờ ngày lễ tết";
+            this.ifS2008_Label54.app1 = null;
+            this.ifS2008_Label54.currHeight = 0;
+            this.ifS2008_Label54.currWidth = 0;
+            this.ifS2008_Label54.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label54.Location = new System.Drawing.Point(3, 604);
+            this.ifS2008_Label54.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label54.Name = "ifS2008_Label54";
+            this.ifS2008_Label54.NewFont = null;
+            this.ifS2008_Label54.NewSize = 0F;
+            this.ifS2008_Label54.Size = new System.Drawing.Size(153, 41);
+            this.ifS2008_Label54.TabIndex = 40;
+            this.ifS2008_Label54.Text = "Tỷ lệ hưởng lương giờ ngày lễ tết";
             // 
             // txtBIEN_HT__GT7CN
             // 
@@ -234,20 +234,20 @@ namespace BRISANEX
             0,
             131072});
             // 
-            // weltaDor2008_Label53
+            // ifS2008_Label53
             // 
-            this.weltaDor2008_Label53.app1 = null;
-            this.weltaDor2008_Label53.currHeight = 0;
-            this.weltaDor2008_Label53.currWidth = 0;
-            this.weltaDor2008_Label53.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label53.Location = new System.Drawing.Point(4, 508);
-            this.weltaDor2008_Label53.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label53.Name = "weltaDor2008_Label53";
-            this.weltaDor2008_Label53.NewFont = null;
-            this.weltaDor2008_Label53.NewSize = 0F;
-            this.weltaDor2008_Label53.Size = new System.Drawing.Size(153, 41);
-            this.weltaDor2008_Label53.TabIndex = 36;
-            this.weltaDor2008_Label53.Text = "Tỷ lệ hưởng lương giờ ngày thường";
+            this.ifS2008_Label53.app1 = null;
+            this.ifS2008_Label53.currHeight = 0;
+            this.ifS2008_Label53.currWidth = 0;
+            this.ifS2008_Label53.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label53.Location = new System.Drawing.Point(4, 508);
+            this.ifS2008_Label53.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label53.Name = "ifS2008_Label53";
+            this.ifS2008_Label53.NewFont = null;
+            this.ifS2008_Label53.NewSize = 0F;
+            this.ifS2008_Label53.Size = new System.Drawing.Size(153, 41);
+            this.ifS2008_Label53.TabIndex = 36;
+            this.ifS2008_Label53.Text = "Tỷ lệ hưởng lương giờ ngày thường";
             // 
             // txtBIEN_HT__TCTG
             // 
@@ -295,52 +295,52 @@ namespace BRISANEX
             0,
             0});
             // 
-            // weltaDor2008_Label52
+            // ifS2008_Label52
             // 
-            this.weltaDor2008_Label52.app1 = null;
-            this.weltaDor2008_Label52.currHeight = 0;
-            this.weltaDor2008_Label52.currWidth = 0;
-            this.weltaDor2008_Label52.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label52.Location = new System.Drawing.Point(7, 666);
-            this.weltaDor2008_Label52.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label52.Name = "weltaDor2008_Label52";
-            this.weltaDor2008_Label52.NewFont = null;
-            this.weltaDor2008_Label52.NewSize = 0F;
-            this.weltaDor2008_Label52.Size = new System.Drawing.Size(153, 41);
-            this.weltaDor2008_Label52.TabIndex = 34;
-            this.weltaDor2008_Label52.Text = "Tiền công/giờ (lương theo giờ)";
+            this.ifS2008_Label52.app1 = null;
+            this.ifS2008_Label52.currHeight = 0;
+            this.ifS2008_Label52.currWidth = 0;
+            this.ifS2008_Label52.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label52.Location = new System.Drawing.Point(7, 666);
+            this.ifS2008_Label52.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label52.Name = "ifS2008_Label52";
+            this.ifS2008_Label52.NewFont = null;
+            this.ifS2008_Label52.NewSize = 0F;
+            this.ifS2008_Label52.Size = new System.Drawing.Size(153, 41);
+            this.ifS2008_Label52.TabIndex = 34;
+            this.ifS2008_Label52.Text = "Tiền công/giờ (lương theo giờ)";
             // 
-            // weltaDor2008_Label50
+            // ifS2008_Label50
             // 
-            this.weltaDor2008_Label50.app1 = null;
-            this.weltaDor2008_Label50.AutoSize = true;
-            this.weltaDor2008_Label50.currHeight = 0;
-            this.weltaDor2008_Label50.currWidth = 0;
-            this.weltaDor2008_Label50.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label50.Location = new System.Drawing.Point(435, 160);
-            this.weltaDor2008_Label50.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label50.Name = "weltaDor2008_Label50";
-            this.weltaDor2008_Label50.NewFont = null;
-            this.weltaDor2008_Label50.NewSize = 0F;
-            this.weltaDor2008_Label50.Size = new System.Drawing.Size(30, 17);
-            this.weltaDor2008_Label50.TabIndex = 27;
-            this.weltaDor2008_Label50.Text = "(%)";
+            this.ifS2008_Label50.app1 = null;
+            this.ifS2008_Label50.AutoSize = true;
+            this.ifS2008_Label50.currHeight = 0;
+            this.ifS2008_Label50.currWidth = 0;
+            this.ifS2008_Label50.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label50.Location = new System.Drawing.Point(435, 160);
+            this.ifS2008_Label50.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label50.Name = "ifS2008_Label50";
+            this.ifS2008_Label50.NewFont = null;
+            this.ifS2008_Label50.NewSize = 0F;
+            this.ifS2008_Label50.Size = new System.Drawing.Size(30, 17);
+            this.ifS2008_Label50.TabIndex = 27;
+            this.ifS2008_Label50.Text = "(%)";
             // 
-            // weltaDor2008_Label49
+            // ifS2008_Label49
             // 
-            this.weltaDor2008_Label49.app1 = null;
-            this.weltaDor2008_Label49.AutoSize = true;
-            this.weltaDor2008_Label49.currHeight = 0;
-            this.weltaDor2008_Label49.currWidth = 0;
-            this.weltaDor2008_Label49.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label49.Location = new System.Drawing.Point(435, 130);
-            this.weltaDor2008_Label49.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label49.Name = "weltaDor2008_Label49";
-            this.weltaDor2008_Label49.NewFont = null;
-            this.weltaDor2008_Label49.NewSize = 0F;
-            this.weltaDor2008_Label49.Size = new System.Drawing.Size(30, 17);
-            this.weltaDor2008_Label49.TabIndex = 26;
-            this.weltaDor2008_Label49.Text = "(%)";
+            this.ifS2008_Label49.app1 = null;
+            this.ifS2008_Label49.AutoSize = true;
+            this.ifS2008_Label49.currHeight = 0;
+            this.ifS2008_Label49.currWidth = 0;
+            this.ifS2008_Label49.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label49.Location = new System.Drawing.Point(435, 130);
+            this.ifS2008_Label49.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label49.Name = "ifS2008_Label49";
+            this.ifS2008_Label49.NewFont = null;
+            this.ifS2008_Label49.NewSize = 0F;
+            this.ifS2008_Label49.Size = new System.Drawing.Size(30, 17);
+            this.ifS2008_Label49.TabIndex = 26;
+            this.ifS2008_Label49.Text = "(%)";
             // 
             // cbtktg
             // 
@@ -441,21 +441,21 @@ namespace BRISANEX
             0,
             131072});
             // 
-            // weltaDor2008_Label48
+            // ifS2008_Label48
             // 
-            this.weltaDor2008_Label48.app1 = null;
-            this.weltaDor2008_Label48.AutoSize = true;
-            this.weltaDor2008_Label48.currHeight = 0;
-            this.weltaDor2008_Label48.currWidth = 0;
-            this.weltaDor2008_Label48.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label48.Location = new System.Drawing.Point(8, 160);
-            this.weltaDor2008_Label48.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label48.Name = "weltaDor2008_Label48";
-            this.weltaDor2008_Label48.NewFont = null;
-            this.weltaDor2008_Label48.NewSize = 0F;
-            this.weltaDor2008_Label48.Size = new System.Drawing.Size(126, 17);
-            this.weltaDor2008_Label48.TabIndex = 24;
-            this.weltaDor2008_Label48.Text = "Tài khoản tiền gửi)";
+            this.ifS2008_Label48.app1 = null;
+            this.ifS2008_Label48.AutoSize = true;
+            this.ifS2008_Label48.currHeight = 0;
+            this.ifS2008_Label48.currWidth = 0;
+            this.ifS2008_Label48.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label48.Location = new System.Drawing.Point(8, 160);
+            this.ifS2008_Label48.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label48.Name = "ifS2008_Label48";
+            this.ifS2008_Label48.NewFont = null;
+            this.ifS2008_Label48.NewSize = 0F;
+            this.ifS2008_Label48.Size = new System.Drawing.Size(126, 17);
+            this.ifS2008_Label48.TabIndex = 24;
+            this.ifS2008_Label48.Text = "Tài khoản tiền gửi)";
             // 
             // txtBIEN_HT__BHXH_CQ_BH
             // 
@@ -504,35 +504,35 @@ namespace BRISANEX
             0,
             131072});
             // 
-            // weltaDor2008_Label47
+            // ifS2008_Label47
             // 
-            this.weltaDor2008_Label47.app1 = null;
-            this.weltaDor2008_Label47.AutoSize = true;
-            this.weltaDor2008_Label47.currHeight = 0;
-            this.weltaDor2008_Label47.currWidth = 0;
-            this.weltaDor2008_Label47.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.weltaDor2008_Label47.Location = new System.Drawing.Point(7, 130);
-            this.weltaDor2008_Label47.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.weltaDor2008_Label47.Name = "weltaDor2008_Label47";
-            this.weltaDor2008_Label47.NewFont = null;
-            this.weltaDor2008_Label47.NewSize = 0F;
-            this.weltaDor2008_Label47.Size = new System.Drawing.Size(195, 17);
-            this.weltaDor2008_Label47.TabIndex = 22;
-            this.weltaDor2008_Label47.Text = "( Trong đó chuyển bảo hiểm: ";
+            this.ifS2008_Label47.app1 = null;
+            this.ifS2008_Label47.AutoSize = true;
+            this.ifS2008_Label47.currHeight = 0;
+            this.ifS2008_Label47.currWidth = 0;
+            this.ifS2008_Label47.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ifS2008_Label47.Location = new System.Drawing.Point(7, 130);
+            this.ifS2008_Label47.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ifS2008_Label47.Name = "ifS2008_Label47";
+            this.ifS2008_Label47.NewFont = null;
+            this.ifS2008_Label47.NewSize = 0F;
+            this.ifS2008_Label47.Size = new System.Drawing.Size(195, 17);
+            this.ifS2008_Label47.TabIndex = 22;
+            this.ifS2008_Label47.Text = "( Trong đó chuyển bảo hiểm: ";
             // 
-            // weltaDor2008_GroupBox5
+            // ifS2008_GroupBox5
             // 
-            this.weltaDor2008_GroupBox5.Controls.Add(this.dgvKHAIBAOHSL);
-            this.weltaDor2008_GroupBox5.Controls.Add(this.chkKMCP6099);
-            this.weltaDor2008_GroupBox5.Location = new System.Drawing.Point(493, 25);
-            this.weltaDor2008_GroupBox5.Margin = new System.Windows.Forms.Padding(4);
-            this.weltaDor2008_GroupBox5.Name = "weltaDor2008_GroupBox5";
-            this.weltaDor2008_GroupBox5.Padding = new System.Windows.Forms.Padding(4);
-            this.weltaDor2008_GroupBox5.Size = new System.Drawing.Size(745, 320);
-            this.weltaDor2008_GroupBox5.TabIndex = 21;
-            this.weltaDor2008_GroupBox5.TabStop = false;
-            this.weltaDor2008_GroupBox5.Text = "Mục, tiểu mục hạch toán lương";
-            this.weltaDor2008_GroupBox5.Visible = false;
+            this.ifS2008_GroupBox5.Controls.Add(this.dgvKHAIBAOHSL);
+            this.ifS2008_GroupBox5.Controls.Add(this.chkKMCP6099);
+            this.ifS2008_GroupBox5.Location = new System.Drawing.Point(493, 25);
+            this.ifS2008_GroupBox5.Margin = new System.Windows.Forms.Padding(4);
+            this.ifS2008_GroupBox5.Name = "ifS2008_GroupBox5";
+            this.ifS2008_GroupBox5.Padding = new System.Windows.Forms.Padding(4);
+            this.ifS2008_GroupBox5.Size = new System.Drawing.Size(745, 320);
+            this.ifS2008_GroupBox5.TabIndex = 21;
+            this.ifS2008_GroupBox5.TabStop = false;
+            this.ifS2008_GroupBox5.Text = "Mục, tiểu mục hạch toán lương";
+            this.ifS2008_GroupBox5.Visible = false;
             // 
             // dgvKHAIBAOHSL
             // 

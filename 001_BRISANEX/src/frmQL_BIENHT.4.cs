@@ -411,13 +411,13 @@ namespace BRISANEX
                                 // Every code in the query needs a checkbox named "chk" plus the
                                 // code, e.g. chkKMCP6049. Find returns an empty array otherwise,
                                 // the index throws, and the tab rolls back.
-                                if (!((WELTADOR2008_CheckBox)this.Controls.Find("chk" +ngdung, true)[0]).Checked)
+                                if (!((IFS2008_CheckBox)this.Controls.Find("chk" +ngdung, true)[0]).Checked)
                                 {
                                     hashtable = new Hashtable();
                                     hashtable.Add(ngdung, false);
-                                    // The empty condition updates every DM_CBO row, clearing the
+                                    // The always-true condition updates every DM_CBO row, clearing the
                                     // column named after the code.
-                                    m_updateData.Update("DM_CBO", hashtable, "", ref m_updateData.m_dbConn, ref transaction);
+                                    m_updateData.Update("DM_CBO", hashtable, " 1=1 ", ref m_updateData.m_dbConn, ref transaction);
                                     if (ngdung == "KMCP6001" )
                                     {
                                         ngdung = "KMCP";
@@ -427,7 +427,7 @@ namespace BRISANEX
                                     // HSL, KMCP6002 becomes HSL6002, KMCP6099 becomes HSL6099.
                                     // That column is zeroed in every row.
                                     hashtable.Add(ngdung.Replace("KMCP","HSL"), 0);
-                                    m_updateData.Update("CAPNHAPBANGLUONG", hashtable, "", ref m_updateData.m_dbConn, ref transaction);
+                                    m_updateData.Update("CAPNHAPBANGLUONG", hashtable, " 1=1 ", ref m_updateData.m_dbConn, ref transaction);
                                 }
                             }
                             //end

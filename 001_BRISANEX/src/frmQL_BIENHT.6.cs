@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using WELTADOR.ExceptionHandle;
 using TelbeLio;
 
 namespace BRISANEX

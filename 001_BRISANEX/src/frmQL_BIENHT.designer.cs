@@ -1,3 +1,4 @@
+using TelbeLio;
 namespace BRISANEX
 {
     partial class frmQL_BIENHT
