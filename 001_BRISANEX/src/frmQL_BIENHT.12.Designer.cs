@@ -563,7 +563,6 @@ namespace BRISANEX
             this.btnSearch1_DM_NVU.TabIndex = 18;
             this.btnSearch1_DM_NVU.Text = "...";
             this.btnSearch1_DM_NVU.UseVisualStyleBackColor = true;
-            this.btnSearch1_DM_NVU.Visible = false;
             this.btnSearch1_DM_NVU.Click += new System.EventHandler(this.btnSearch_MA_Click);
             // 
             // btnSearch2_DM_NVU
@@ -575,7 +574,6 @@ namespace BRISANEX
             this.btnSearch2_DM_NVU.TabIndex = 20;
             this.btnSearch2_DM_NVU.Text = "...";
             this.btnSearch2_DM_NVU.UseVisualStyleBackColor = true;
-            this.btnSearch2_DM_NVU.Visible = false;
             this.btnSearch2_DM_NVU.Click += new System.EventHandler(this.btnSearch_MA_Click);
             // 
             // txtNVU2__TEN_NVU
