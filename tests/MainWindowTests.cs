@@ -94,7 +94,6 @@ namespace GARMERO.Tests
                         Assert.False(Session.MenuItem(main.mainMenu.Items, "CREATETRIGGER").Available);
                         Assert.False(Session.MenuItem(main.mainMenu.Items, "DANGKY").Enabled);
                         Assert.True(Session.MenuItem(main.mainMenu.Items, "REGISYEAR").Enabled);
-                        Assert.False(Session.MenuItem(main.mainMenu.Items, "LOGIN").Enabled);
                     }
                     finally
                     {

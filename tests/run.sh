@@ -10,4 +10,7 @@ out=tests/bin/Debug
 cp -u "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cd "$out"
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe GARMERO.Tests.dll -noappdomain -parallel none "$@"
+set -o pipefail
+xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe GARMERO.Tests.dll -noappdomain -parallel none "$@" 2>&1 | tee test-output.log
+# A runner that ended without its summary (the process died) is a failure too.
+grep -q "=== TEST EXECUTION SUMMARY ===" test-output.log
