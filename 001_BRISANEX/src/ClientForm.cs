@@ -14,9 +14,9 @@ namespace Client
 
     /// <summary>
     /// Automatic-backup client, started minimized after log in: at the time of BIEN_HT
-    /// AUTO_BACKUP_TIME (HH:mm), when this user is the one allowed to fetch the backup
-    /// (booIsAllowGetFile), it backs the working year's database up with pg_dump into
-    /// AUTO_BACKUP_FOLDER.
+    /// AUTO_BACKUP_TIME it warns the user (FrmWarning) and, when this user is the one allowed to
+    /// fetch the backup (booIsAllowGetFile), backs the working year's database up with pg_dump
+    /// into AUTO_BACKUP_FOLDER.
     /// </summary>
     public class ClientForm : Form
     {
@@ -24,7 +24,8 @@ namespace Client
         public string strBDName = "";
         public bool booIsAllowGetFile = false;
         /// <summary>
-        /// When set, backups older than the newest ten are deleted from the folder.
+        /// When set, the earlier backups of the database are deleted from the folder once a new
+        /// one is made.
         /// </summary>
         public bool booIsAllowDelFile = false;
         private Timer timerBackup = new Timer();
@@ -42,13 +43,16 @@ namespace Client
 
         private void timerBackup_Tick(object sender, EventArgs e)
         {
-            if (!booIsAllowGetFile || !frmParent.m_htBienht.ContainsKey("AUTO_BACKUP_TIME"))
+            if (!frmParent.m_htBienht.ContainsKey("AUTO_BACKUP_TIME"))
                 return;
+            // frmQL_BIENHT saves "@HH:mm" (every day) or the weekday ("T2".."T7", "CN") + "@HH:mm".
             string strNow = DateTime.Now.ToString("HH:mm");
-            if (strNow != frmParent.m_htBienht["AUTO_BACKUP_TIME"].ToString().Trim() || strLastBackup == strNow)
+            string strDay = DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? "CN" : "T" + ((int)DateTime.Now.DayOfWeek + 1);
+            string strTime = frmParent.m_htBienht["AUTO_BACKUP_TIME"].ToString().Trim();
+            if ((strTime != "@" + strNow && strTime != strDay + "@" + strNow) || strLastBackup == strNow)
                 return;
             strLastBackup = strNow;
-            if (FrmWarning.confirm())
+            if (FrmWarning.confirm() && booIsAllowGetFile)
                 backup();
         }
 
@@ -83,10 +87,11 @@ namespace Client
                     backupDB.strServer, backupDB.strPort, backupDB.strUser, strFile, backupDB.strDatabaseName), true);
                 if (ok && booIsAllowDelFile)
                 {
-                    string[] files = Directory.GetFiles(strFolder, backupDB.strDatabaseName + "__*.zip");
-                    Array.Sort(files, (a, b) => File.GetLastWriteTime(b).CompareTo(File.GetLastWriteTime(a)));
-                    for (int i = 10; i < files.Length; i++)
-                        File.Delete(files[i]);
+                    foreach (string file in Directory.GetFiles(strFolder, backupDB.strDatabaseName + "__*.zip"))
+                    {
+                        if (file != strFile)
+                            File.Delete(file);
+                    }
                 }
                 return ok;
             }

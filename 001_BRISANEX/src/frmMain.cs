@@ -715,6 +715,7 @@ namespace BRISANEX
 
                     m_arrstrCon[1] = dbdefault();
                     m_strCon = CSupportMethod.createConnectionString(m_arrstrCon);
+                    m_getdata = new CGetData(m_strCon);
                     reader.Close();
                     //Xóa file sau khi đã lấy dữ liệu
                     if (File.Exists(m_strConfigFile))
@@ -1875,7 +1876,8 @@ namespace BRISANEX
         private void SetPermissionBackupFolder()
         {
             string outputdir = m_getdata.GetDataAsString("select \"GIA_TRI\" from \"BIEN_HT\" where \"TEN_BIEN\"='AUTO_BACKUP_FOLDER'");
-            if (Directory.Exists(outputdir))
+            // Folder ACLs are Windows' own; Mono has none to set (PlatformNotSupportedException).
+            if (Directory.Exists(outputdir) && Environment.OSVersion.Platform != PlatformID.Unix)
             {
                 DirectoryInfo DirInfo = new DirectoryInfo(outputdir);
                 System.Security.AccessControl.DirectorySecurity DirSec = DirInfo.GetAccessControl();
