@@ -833,7 +833,8 @@ namespace BRISANEX
             "\"PBAN_NO\" character varying(200) COLLATE pg_catalog.\"default\"," +
             "\"CTNXCCDC_ID\" integer," +
             "\"HDNXCCDC_ID\" integer," +
-            "\"MA_MAUHDON\" character varying(20) COLLATE pg_catalog.\"default\"";
+            "\"MA_MAUHDON\" character varying(20) COLLATE pg_catalog.\"default\"," +
+            "\"TEN_CTGS\" character varying(200) COLLATE pg_catalog.\"default\"";
 
         string sodu_dky = "\"MA_TK\" character varying(20) COLLATE pg_catalog.\"default\"," +
             "\"DESCRIP\" character varying(100) COLLATE pg_catalog.\"default\"," +
@@ -892,6 +893,8 @@ namespace BRISANEX
             "\"THU_CHI\" boolean ," +
             "\"MA_CTMT\" character varying(200) COLLATE pg_catalog.\"default\"," +
             "\"MA_PBAN\" character varying(200) COLLATE pg_catalog.\"default\", " +
-            "\"DIEUCHINH_SODKY\" boolean ";
+            "\"DIEUCHINH_SODKY\" boolean ," +
+            "\"SO_LUONG\" numeric(20,2)," +
+            "\"DGIA_HANG\" numeric(20,2)";
     }
 }

@@ -599,9 +599,7 @@ CREATE TABLE "SODU_DKY" (
     "MA_PBAN" varchar(200),
     "DIEUCHINH_SODKY" boolean,
     "SO_LUONG" numeric(20,2),
-    "DGIA_HANG" numeric(20,2),
-    "TMUC_KHAC" varchar(200),
-    "TMUC_KHACCHUNG" varchar(200)
+    "DGIA_HANG" numeric(20,2)
 );
 
 CREATE TABLE "POSONFORM_CTU" (
