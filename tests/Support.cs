@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BRISANEX;
@@ -83,8 +84,8 @@ namespace GARMERO.Tests
     }
 
     /// <summary>
-    /// Answers the program's message dialogs (alert) while it is in use, as a user would click,
-    /// and keeps their texts.
+    /// Answers the program's message dialogs (alert, MessageBox) while it is in use, as a user
+    /// would click, and keeps their texts.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
@@ -100,6 +101,12 @@ namespace GARMERO.Tests
             {
                 foreach (Form f in new List<Form>(EnumerateForms()))
                 {
+                    if (f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                    {
+                        // Mono's MessageBox window keeps its text in a field of its own.
+                        Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = Answer;
+                    }
                     if (f.Name != "alert" || !f.Visible)
                         continue;
                     Messages.Add(f.Controls["lblMessage"].Text);

@@ -38,6 +38,7 @@ using System.Windows.Forms;namespace BRISANEX
         public frmUpdateGarmeroOnline(string _newVersion)
         {
             InitializeComponent();
+            newVersion = _newVersion;
         }
 
         public static int compareVersion(string strVersion1, string strVersion2)
@@ -121,7 +122,7 @@ using System.Windows.Forms;namespace BRISANEX
                 
                 this.ifS2008_ButtonText1.Enabled = false;
 
-                DownloadFile(urlAddress, "c:\\temp\\download\\" + newVersion);
+                DownloadFile(urlAddress, "C:\\temp\\download\\" + newVersion);
             }
             catch (Exception)
             {
@@ -183,7 +184,7 @@ using System.Windows.Forms;namespace BRISANEX
 
                     this.ifS2008_ButtonText1.Enabled = true;
                     this.Close();
-                    string fileupdate = "c:\\temp\\download\\" + newVersion;
+                    string fileupdate = "C:\\temp\\download\\" + newVersion;
                     Process p = new Process();
                     p.StartInfo.FileName = fileupdate;
                     p.StartInfo.CreateNoWindow = true;
