@@ -7,8 +7,8 @@ using TelbeLio;
 namespace BRISANEX
 {
     /// <summary>
-    /// The main menu as a tree, docked at the left of the main window; double-clicking an item
-    /// opens its form through frmMain.OpenFormByName.
+    /// The main menu as a tree, in a child window that frmMain sizes to its work area;
+    /// double-clicking an item opens its form through frmMain.OpenFormByName.
     /// </summary>
     public class frmVerticalMenu : frmParent
     {

@@ -1,0 +1,192 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRISANEX;
+using TelbeLio;
+using Xunit;
+
+namespace GARMERO.Tests
+{
+    /// <summary>
+    /// The administrator's toolbar windows of frmMain: report catalogue, column headers, menu
+    /// management and the vertical menu, each checked where the program reads its edit back.
+    /// </summary>
+    public class AdminToolbarTests
+    {
+        private static void clickToolbar(frmMain main, string strButton)
+        {
+            ((ToolStrip)main.Controls["mainToolbar"]).Items[strButton].PerformClick();
+        }
+
+        private static T child<T>(frmMain main) where T : Form
+        {
+            return (T)main.MdiChildren.First(f => f is T);
+        }
+
+        /// <summary>
+        /// Types a value into a grid cell (or ticks a check box cell) and leaves it, as a user does.
+        /// </summary>
+        private static void type(DataGridView dgr, DataGridViewCell cell, object value)
+        {
+            dgr.CurrentCell = cell;
+            dgr.BeginEdit(true);
+            if (dgr.EditingControl != null)
+                dgr.EditingControl.Text = value.ToString();
+            else
+                ((IDataGridViewEditingCell)cell).EditingCellFormattedValue = value;
+            dgr.NotifyCurrentCellDirty(true);
+            dgr.EndEdit();
+        }
+
+        /// <summary>
+        /// A test database whose administrator is also in the developers' group (DEV), for whom
+        /// frmMain shows the column header and menu buttons.
+        /// </summary>
+        private static TestDb devDb()
+        {
+            TestDb db = new TestDb();
+            TestDb.Execute(db.YearDb, "insert into \"POS_GROUP\" values ('2', 'DEV'); insert into \"USER_POSGROUP\" values ('admin', '2')");
+            return db;
+        }
+
+        [Fact]
+        public void Report_catalogue_hides_a_report_for_the_working_year()
+        {
+            using (TestDb db = new TestDb())
+            {
+                TestDb.Execute(db.YearDb, "insert into \"CHUC_DANH_BAOCAO\" (\"USER_ID\", \"MA_NHOMBIEU\", \"TEN_NHOMBIEU\") values "
+                    + "('admin', 'B01', 'Báo cáo tài chính'), ('admin', 'B02', 'Báo cáo quyết toán')");
+                Ui.Run(() =>
+                {
+                    using (Dialogs d = new Dialogs(DialogResult.OK))
+                    {
+                        frmMain main = Session.LoggedIn(db);
+                        try
+                        {
+                            clickToolbar(main, "tbbtnDMBC");
+                            DynamicReport.frmDM_BAOCAO f = child<DynamicReport.frmDM_BAOCAO>(main);
+                            Assert.Equal(new[] { "Báo cáo tài chính", "Báo cáo quyết toán" },
+                                f.dgrBaoCao.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TEN_NHOMBIEU"].Value.ToString()));
+                            type(f.dgrBaoCao, f.dgrBaoCao.Rows[1].Cells["AN"], true);
+                            ((Button)f.Controls["btnSave"]).PerformClick();
+                            Assert.Contains("Đã lưu danh mục báo cáo.", d.Messages);
+                            // The settings window's list of report groups (frmQL_BIENHT) leaves the hidden one out.
+                            Assert.Equal("B01", db.Scalar("select string_agg(\"MA_NHOMBIEU\", ',') from \"CHUC_DANH_BAOCAO\" where \"USER_ID\" = 'admin' and \"MA_NHOMBIEU\" not in "
+                                + "(select \"KEY\" from \"HIDE_DMBC\" where \"NAM\" = " + Convert.ToInt32(frmParent.m_strNamBC) + ")"));
+                        }
+                        finally
+                        {
+                            Session.End(main);
+                        }
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void Column_header_saved_is_the_one_frmMain_loads()
+        {
+            // XML\HeaderDgr.xml as the program ships it, with one column.
+            string strFile = frmMain.m_strXMLPath + "HeaderDgr.xml";
+            DataTable dt = new DataTable("HeaderDgr");
+            foreach (string col in new[] { "MA_CTU", "TEN_FIELD", "TEN_FIELD_VI", "TEN_FIELD_EN", "NGU_DUNG", "IS_SHOW", "IS_SHOW_TMP", "VI_TRI" })
+                dt.Columns.Add(col);
+            dt.Rows.Add("", "SO_TIEN_TEST", "Tiền", "Money", "", "1", "1", "1");
+            Directory.CreateDirectory(frmMain.m_strXMLPath);
+            dt.WriteXml(strFile, XmlWriteMode.WriteSchema);
+            using (TestDb db = devDb())
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs d = new Dialogs(DialogResult.OK))
+                    {
+                        frmMain main = Session.LoggedIn(db);
+                        try
+                        {
+                            clickToolbar(main, "tbbtnColHeader");
+                            frmHeaderDgrManage f = child<frmHeaderDgrManage>(main);
+                            DataGridView dgr = f.dgrHeader;
+                            Assert.Equal("Tiền", frmParent.m_htHeaderDgr_vi["SO_TIEN_TEST"]);
+                            type(dgr, dgr.Rows[0].Cells["TEN_FIELD_VI"], "Số tiền");
+                            type(dgr, dgr.Rows[0].Cells["TEN_FIELD_EN"], "Amount");
+                            ((Button)f.Controls["btnSave"]).PerformClick();
+                            Assert.Contains("Đã lưu tiêu đề cột.", d.Messages);
+                            Assert.Equal("Số tiền", frmParent.m_htHeaderDgr_vi["SO_TIEN_TEST"]);
+                            Assert.Equal("Amount", frmParent.m_htHeaderDgr_en["SO_TIEN_TEST"]);
+                        }
+                        finally
+                        {
+                            Session.End(main);
+                            File.Delete(strFile);
+                        }
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void Menu_item_renamed_shows_at_the_next_login()
+        {
+            using (TestDb db = devDb())
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs d = new Dialogs(DialogResult.Yes))
+                    {
+                        frmMain main = Session.LoggedIn(db);
+                        try
+                        {
+                            clickToolbar(main, "tbbtnMenuManage");
+                            frmMenuManage f = child<frmMenuManage>(main);
+                            DataGridViewRow row = f.dgrMenu.Rows.Cast<DataGridViewRow>().First(r => "UPDATEONLINE".Equals(r.Cells["MA_MENU"].Value));
+                            type(f.dgrMenu, row.Cells["TEN_MENU"], "Cập nhật qua mạng");
+                            ((Button)f.Controls["btnSave"]).PerformClick();
+                            clickToolbar(main, "tbbtnLogout");
+                            clickToolbar(main, "tbbtnLogin");
+                            Session.Login(main, "admin", "admin");
+                            MenuStrip menu = (MenuStrip)main.Controls["mainMenu"];
+                            Assert.Equal("Cập nhật qua mạng", ((ToolStripMenuItem)menu.Items["HETHONG"]).DropDownItems["UPDATEONLINE"].Text);
+                        }
+                        finally
+                        {
+                            Session.End(main);
+                        }
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void Vertical_menu_shows_the_menu_and_opens_a_form_on_double_click()
+        {
+            using (TestDb db = new TestDb())
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs d = new Dialogs(DialogResult.OK))
+                    {
+                        frmMain main = Session.LoggedIn(db);
+                        try
+                        {
+                            main.openVerticalMenu();
+                            TreeView tv = child<frmVerticalMenu>(main).tvMenu;
+                            MenuStrip menu = (MenuStrip)main.Controls["mainMenu"];
+                            Assert.Equal(menu.Items.Cast<ToolStripItem>().Select(i => i.Name), tv.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                            TreeNode node = tv.Nodes["HETHONG"].Nodes["UPDATEONLINE"];
+                            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(tv, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                            Assert.Contains(main.MdiChildren, f => f is frmUpdateGarmeroOnline);
+                        }
+                        finally
+                        {
+                            Session.End(main);
+                        }
+                    }
+                });
+            }
+        }
+    }
+}
