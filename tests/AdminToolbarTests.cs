@@ -57,8 +57,6 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
-                TestDb.Execute(db.YearDb, "insert into \"CHUC_DANH_BAOCAO\" (\"USER_ID\", \"MA_NHOMBIEU\", \"TEN_NHOMBIEU\") values "
-                    + "('admin', 'B01', 'Báo cáo tài chính'), ('admin', 'B02', 'Báo cáo quyết toán')");
                 Ui.Run(() =>
                 {
                     using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -68,13 +66,13 @@ namespace GARMERO.Tests
                         {
                             clickToolbar(main, "tbbtnDMBC");
                             DynamicReport.frmDM_BAOCAO f = child<DynamicReport.frmDM_BAOCAO>(main);
-                            Assert.Equal(new[] { "Báo cáo tài chính", "Báo cáo quyết toán" },
+                            Assert.Equal(new[] { "Báo cáo tài chính", "Chứng từ kế toán", "Sổ kế toán" },
                                 f.dgrBaoCao.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TEN_NHOMBIEU"].Value.ToString()));
                             type(f.dgrBaoCao, f.dgrBaoCao.Rows[1].Cells["AN"], true);
                             ((Button)f.Controls["btnSave"]).PerformClick();
                             Assert.Contains("Đã lưu danh mục báo cáo.", d.Messages);
                             // The settings window's list of report groups (frmQL_BIENHT) leaves the hidden one out.
-                            Assert.Equal("B01", db.Scalar("select string_agg(\"MA_NHOMBIEU\", ',') from \"CHUC_DANH_BAOCAO\" where \"USER_ID\" = 'admin' and \"MA_NHOMBIEU\" not in "
+                            Assert.Equal("BCTC,SKT", db.Scalar("select string_agg(\"MA_NHOMBIEU\", ',' order by \"MA_NHOMBIEU\") from \"CHUC_DANH_BAOCAO\" where \"USER_ID\" = 'admin' and \"MA_NHOMBIEU\" not in "
                                 + "(select \"KEY\" from \"HIDE_DMBC\" where \"NAM\" = " + Convert.ToInt32(frmParent.m_strNamBC) + ")"));
                         }
                         finally
