@@ -7,7 +7,8 @@ dotnet build tests/Tests.csproj -v q -nologo
 out=tests/bin/Debug
 # The console runner runs from the test folder, so that the program's files (Icons, XML) are
 # beside Application.StartupPath, as beside the program.
-cp -u "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+cp -u "$packages"/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cd "$out"
 export MONO_IOMAP=all
 set -o pipefail
