@@ -22,8 +22,8 @@ namespace TelbeLio
         {
             this.m_ctr.EditingControlColIndex = this.ColumnIndex;
             getConfigControl();
-            base.InitializeEditingControl(rowIndex, initialFormattedValue,
-                dataGridViewCellStyle);
+            // The text box cell's own set-up is left out: under Mono it puts a plain text box in
+            // place of the date box. ApplyCellStyleToEditingControl gives the font.
             m_ctr.isShowAlert = false;
             // From here on m_ctr is the grid's own editing control, so the flags set below and
             // later SetValue calls act on the box the user types in.
@@ -41,8 +41,10 @@ namespace TelbeLio
             {
                 m_ctr.displayDateDefault = false;
             }
-            m_ctr.Visible = true;
+            // Auto text is switched off before the box is shown, or its creation puts today's
+            // date over the cell's.
             m_ctr.isSetTextAuto = false;
+            m_ctr.Visible = true;
         }
         void getConfigControl()
         {

@@ -42,7 +42,7 @@ namespace TelbeLio
                 {
                     if (checkDateValidate())
                     {
-                        return Date_DatabaseType.ToShortTimeString();
+                        return Date_DatabaseType.ToShortDateString();
                     }
                     else
                     {
@@ -194,8 +194,9 @@ namespace TelbeLio
         protected override void OnVisibleChanged(EventArgs e)
         {
             // When the grid has columns, every show or hide marks the current cell dirty, so
-            // entering edit mode alone already counts as a change.
-            if (this.EditingControlDataGridView.ColumnCount != 0)
+            // entering edit mode alone already counts as a change. Mono shows the control before
+            // the grid hands itself on.
+            if (this.EditingControlDataGridView != null && this.EditingControlDataGridView.ColumnCount != 0)
             {
                 valueChanged = true;
                 this.EditingControlDataGridView.NotifyCurrentCellDirty(true);

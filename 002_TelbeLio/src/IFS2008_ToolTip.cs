@@ -45,7 +45,10 @@ namespace TelbeLio
         {
             // Reads ToolTip's non-public Handle property through reflection, since ToolTip exposes
             // no public window handle, then sends WM_SETFONT straight to that native window. Each
-            // call creates a new HFONT via ToHfont that is never freed here.
+            // call creates a new HFONT via ToHfont that is never freed here. Under Mono the tool
+            // tip has no native window (nor user32), so it keeps its own font.
+            if (Type.GetType("Mono.Runtime") != null)
+                return;
             Win32.SendMessage((IntPtr) typeof(ToolTip).InvokeMember("Handle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, tooltip, null), Win32.WM_SETFONT, toolTipFont.ToHfont(), IntPtr.Zero);
         }
         protected override void Dispose(bool disposing)

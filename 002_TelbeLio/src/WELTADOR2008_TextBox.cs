@@ -426,9 +426,17 @@ namespace TelbeLio
                 {
                     // Virtual key 9 is Tab. The first call presses it and flag 2 (KEYEVENTF_KEYUP)
                     // releases it. The keystroke is queued as real input, so focus moves after
-                    // this handler returns, following the form's Tab order.
-                    keybd_event(9, 0, (int)0, (UIntPtr)0);
-                    keybd_event(9, 0, (int)2, (UIntPtr)0);
+                    // this handler returns, following the form's Tab order. Without user32 (Mono)
+                    // the focus moves on in that order at once.
+                    try
+                    {
+                        keybd_event(9, 0, (int)0, (UIntPtr)0);
+                        keybd_event(9, 0, (int)2, (UIntPtr)0);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        this.FindForm().SelectNextControl(this, true, true, true, true);
+                    }
 
                 }
             if (_regNot.Length > 0)

@@ -1300,11 +1300,19 @@ namespace TelbeLio
 
                 // The injected key press and release go into the system input queue. They are
                 // handled after this handler returns, by the control that has focus then (the text
-                // box). Grid editing skips them.
+                // box). Grid editing skips them. Without user32 (Mono) the focus moves on from the
+                // text box at once.
                 if (!drg && textBox1.keyPressActive == true)
                 {
-                    keybd_event(9, 0x0, 0, UIntPtr.Zero);
-                    keybd_event(9, 0x0, 2, UIntPtr.Zero);
+                    try
+                    {
+                        keybd_event(9, 0x0, 0, UIntPtr.Zero);
+                        keybd_event(9, 0x0, 2, UIntPtr.Zero);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        this.FindForm().SelectNextControl(textBox1, true, true, true, true);
+                    }
                 }
 
                 if (keyDownWELTADOR != null)

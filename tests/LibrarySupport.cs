@@ -1,0 +1,61 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GARMERO.Tests
+{
+    /// <summary>
+    /// Types on a control as the keyboard does: each key goes as WM_KEYDOWN, WM_CHAR and WM_KEYUP
+    /// through the control's message pre-processing (ProcessCmdKey, dialog keys) and window
+    /// procedure, as the message loop hands them on.
+    /// </summary>
+    public static class Keyboard
+    {
+        private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102;
+        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>Types the text, one character at a time.</summary>
+        public static void Type(Control c, string text)
+        {
+            foreach (char ch in text)
+            {
+                Keys key = char.IsDigit(ch) ? Keys.D0 + (ch - '0') : char.IsLetter(ch) ? (Keys)char.ToUpper(ch) : Keys.None;
+                Send(c, WM_KEYDOWN, (int)key);
+                Send(c, WM_CHAR, ch);
+                Send(c, WM_KEYUP, (int)key);
+            }
+        }
+
+        /// <summary>Presses one key (with Keys.Shift/Control/Alt modifiers ignored for the char).</summary>
+        public static void Press(Control c, Keys key)
+        {
+            Control target = c.ContainsFocus && !c.Focused ? Focused(c) : c;
+            if (!Send(target, WM_KEYDOWN, (int)key) && (key == Keys.Enter || key == Keys.Escape || key == Keys.Tab))
+                Send(target, WM_CHAR, key == Keys.Tab ? 9 : (int)key);
+            Send(target, WM_KEYUP, (int)key);
+        }
+
+        private static Control Focused(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child.Focused)
+                    return child;
+                if (child.ContainsFocus)
+                    return Focused(child);
+            }
+            return c;
+        }
+
+        /// <summary>Returns true when the pre-processing took the key.</summary>
+        private static bool Send(Control c, int msg, int wParam)
+        {
+            Message m = Message.Create(c.Handle, msg, (IntPtr)wParam, IntPtr.Zero);
+            if (c.PreProcessMessage(ref m))
+                return true;
+            object[] args = { m };
+            wndProc.Invoke(c, args);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using TelbeLio;
+using Xunit;
+
+namespace GARMERO.Tests
+{
+    /// <summary>
+    /// A caller's window built on the library (the README's example): a lookup of accounts, a
+    /// date box and a grid of vouchers, filled through the window's own data access.
+    /// </summary>
+    public class frmVouchers : frmParent
+    {
+        public WELTADOR2008_cbbListview cbbTK = new WELTADOR2008_cbbListview();
+        public IFS2008_DateTextBox txtNgay = new IFS2008_DateTextBox();
+        public WELTADOR2008_DataGridView dgr = new WELTADOR2008_DataGridView();
+
+        public frmVouchers()
+        {
+            Name = "frmVouchers";
+            cbbTK.Name = "cbbTK";
+            cbbTK.SetBounds(8, 8, 120, 21);
+            txtNgay.Name = "txtNgay";
+            txtNgay.SetBounds(136, 8, 80, 20);
+            dgr.Name = "dgr";
+            dgr.SetBounds(8, 36, 560, 300);
+            Controls.AddRange(new Control[] { cbbTK, txtNgay, dgr });
+            Load += delegate
+            {
+                cbbTK.dataTable = m_getData.GetDataTableBySql("select \"MA_TK\", \"TEN_TK\" from \"DM_TK\" order by 1");
+                dgr.dataBinding(m_getData.GetDataTableBySql("select \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\" from \"CTKT\" order by 1"),
+                    new ArrayList { "SO_TIEN" }, true, false);
+            };
+        }
+    }
+
+    public class LibraryTests
+    {
+        /// <summary>
+        /// A session on a year database with two accounts and two vouchers, as log in leaves it
+        /// for the library (frmParent's connection and XML folder); the action runs on the UI
+        /// thread with the message dialogs answered, and the session ends after it.
+        /// </summary>
+        private static void WithSession(Action<Dialogs> action)
+        {
+            using (TestDb db = new TestDb())
+            {
+                TestDb.Execute(db.YearDb, "insert into \"DM_TK\" (\"MA_TK\", \"TEN_TK\") values ('111', 'Tiền mặt'), ('112', 'Tiền gửi ngân hàng');"
+                    + "insert into \"CTKT\" (\"PR_KEY\", \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\", \"MA_TK\", \"DIEN_GIAI\", \"NN_1N\") values"
+                    + " (1, 'PC02', '2024-03-06', 30500, '112', 'Chi mua văn phòng phẩm', 1), (2, 'PT01', '2024-03-05', 1250000, '111', 'Thu tiền', 1)");
+                frmParent.m_strCon = db.YearCon;
+                Directory.CreateDirectory(frmParent.m_strXMLPath);
+                File.Delete(frmParent.m_strXMLPath + "header.resx");
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        using (Dialogs d = new Dialogs(DialogResult.OK))
+                        {
+                            try
+                            {
+                                action(d);
+                            }
+                            finally
+                            {
+                                foreach (Form f in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+                                {
+                                    if (f is frmParent)
+                                        f.Dispose();
+                                }
+                            }
+                        }
+                    });
+                }
+                finally
+                {
+                    frmParent.m_strCon = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void Grid_shows_headers_numbers_and_dates_and_edits_rows()
+        {
+            WithSession(d =>
+            {
+                frmParent.m_htHeaderDgr_vi["SO_CTU"] = "Số chứng từ";
+                try
+                {
+                    frmVouchers f = new frmVouchers();
+                    f.Show();
+                    WELTADOR2008_DataGridView dgr = f.dgr;
+                    Assert.Equal("Số chứng từ", dgr.Columns["SO_CTU"].HeaderText);
+                    Assert.IsType<DataGridViewTextboxNumberColumn>(dgr.Columns["SO_TIEN"]);
+                    Assert.IsType<DataGridViewDateTextBoxColumn>(dgr.Columns["NGAY_CTU"]);
+                    Assert.Equal("30.500", dgr["SO_TIEN", 0].FormattedValue);
+                    Assert.Equal("1.250.000", dgr["SO_TIEN", 1].FormattedValue);
+                    Assert.Equal("06/03/2024", dgr["NGAY_CTU", 0].FormattedValue);
+
+                    // A date typed into the date cell, a number into the number cell.
+                    dgr.CurrentCell = dgr["NGAY_CTU", 1];
+                    dgr.BeginEdit(true);
+                    Assert.Equal("05/03/2024", dgr.EditingControl.Text);
+                    ((MaskedTextBox)dgr.EditingControl).SelectAll();
+                    Keyboard.Type(dgr.EditingControl, "07042024");
+                    dgr.EndEdit();
+                    Assert.Equal(new DateTime(2024, 4, 7), dgr["NGAY_CTU", 1].Value);
+                    dgr.CurrentCell = dgr["SO_TIEN", 1];
+                    dgr.BeginEdit(true);
+                    Keyboard.Type(dgr.EditingControl, "45000");
+                    dgr.EndEdit();
+                    Assert.Equal("45.000", dgr["SO_TIEN", 1].Value);
+
+                    // Alt+Delete adds a row to the bound table; a row deleted from it leaves.
+                    Keyboard.Press(dgr, Keys.Delete | Keys.Alt);
+                    DataTable table = (DataTable)dgr.DataSource;
+                    Assert.Equal(3, table.Rows.Count);
+                    Assert.Equal(3, dgr.Rows.Count);
+                    table.Rows[0].Delete();
+                    Assert.Equal(2, dgr.Rows.Count);
+                    Assert.Equal("PT01", dgr["SO_CTU", 0].Value);
+                }
+                finally
+                {
+                    frmParent.m_htHeaderDgr_vi.Remove("SO_CTU");
+                }
+            });
+        }
+
+        [Fact]
+        public void Lookups_fill_from_sql_filter_by_typing_and_pick_an_item()
+        {
+            WithSession(d =>
+            {
+                frmVouchers f = new frmVouchers();
+                f.Show();
+                WELTADOR2008_cbbListview cbb = f.cbbTK;
+                System.Collections.Generic.List<string> events = new System.Collections.Generic.List<string>();
+                cbb.selectedIndexChange += delegate { events.Add("change " + cbb.Index); };
+                cbb.getValue += delegate { events.Add("value " + cbb.Text); };
+                Assert.Equal(2, cbb.Count);
+
+                // An unknown code opens the list on the nearest code; Enter there picks it.
+                cbb.cbbTextBox.Focus();
+                Keyboard.Type(cbb.cbbTextBox, "113");
+                Keyboard.Press(cbb.cbbTextBox, Keys.Enter);
+                Assert.True(cbb.m_lv.Items[0].Selected);
+                Keyboard.Press(cbb.m_lv, Keys.Enter);
+                Assert.Equal("111", cbb.Text);
+                Assert.Equal("Tiền mặt", cbb.col2ListviewValue);
+                Assert.Contains("value 111", events);
+                Assert.True(f.txtNgay.Focused);
+
+                // A known code typed in full is taken as it is.
+                cbb.cbbTextBox.Focus();
+                cbb.cbbTextBox.SelectAll();
+                Keyboard.Type(cbb.cbbTextBox, "112");
+                Keyboard.Press(cbb.cbbTextBox, Keys.Enter);
+                Assert.Equal(1, cbb.Index);
+                Assert.Equal("Tiền gửi ngân hàng", cbb.col2ListviewValue);
+                Assert.Contains("change 1", events);
+
+                // The lookup with its name label.
+                WELTADOR2008_cbbListview_Label cbbl = new WELTADOR2008_cbbListview_Label();
+                f.Controls.Add(cbbl);
+                cbbl.dataTable = f.m_getData.GetDataTableBySql("select \"MA_TK\", \"TEN_TK\" from \"DM_TK\" order by 1");
+                cbbl.cbbTextBox.Focus();
+                Keyboard.Type(cbbl.cbbTextBox, "112");
+                Keyboard.Press(cbbl.cbbTextBox, Keys.Enter);
+                Assert.Equal("112", cbbl.Text);
+                Assert.Equal("Tiền gửi ngân hàng", cbbl.col2ListviewValue);
+
+                // The tick list of IDs and names.
+                ListViewShowID_Name lst = new ListViewShowID_Name();
+                f.Controls.Add(lst);
+                lst._CreatItems(cbbl.dataTable, "Mã", "Tên", "MA_TK");
+                lst._CheckedItems("112", ',');
+                Assert.Equal("112", lst.GetCheckedItems(','));
+            });
+        }
+    }
+}
