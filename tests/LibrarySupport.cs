@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -56,6 +57,61 @@ namespace GARMERO.Tests
             object[] args = { m };
             wndProc.Invoke(c, args);
             return false;
+        }
+    }
+
+    /// <summary>
+    /// Answers Mono's common dialogs while in use, as a user would: Save As gets SavePath typed
+    /// in its file name box and Save pressed; Print is cancelled, keeping the name of the
+    /// document it was asked to print; Mono's own message boxes (a preview with no printer
+    /// installed) get OK.
+    /// </summary>
+    public sealed class CommonDialogs : IDisposable
+    {
+        public string SavePath;
+        public readonly List<string> Printed = new List<string>();
+        private readonly Timer timer = new Timer();
+
+        public CommonDialogs(string savePath)
+        {
+            SavePath = savePath;
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+                {
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm")
+                        f.DialogResult = DialogResult.OK;
+                    if (!f.Visible || f.GetType().Name != "DialogForm")
+                        continue;
+                    object owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    if (owner is FileDialog)
+                    {
+                        foreach (Control c in f.Controls)
+                        {
+                            if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                c.Text = SavePath;
+                        }
+                        foreach (Control c in f.Controls)
+                        {
+                            if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                                ((Button)c).PerformClick();
+                        }
+                    }
+                    else if (owner is PrintDialog)
+                    {
+                        Printed.Add(((PrintDialog)owner).Document.DocumentName);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
         }
     }
 }

@@ -181,5 +181,68 @@ namespace GARMERO.Tests
                 Assert.Equal("112", lst.GetCheckedItems(','));
             });
         }
+    
+        [Fact]
+        public void Grid_data_exports_to_excel_prints_and_exports_a_report()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "garmero_lib_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                WithSession(d =>
+                {
+                    frmVouchers f = new frmVouchers();
+                    f.Show();
+                    DataTable table = (DataTable)f.dgr.DataSource;
+
+                    // Through the spreadsheet program: written, saved, read back.
+                    clsExcel2 xls = new clsExcel2();
+                    Assert.True(xls.saveExcelFile(Path.Combine(dir, "ctkt.xls"), table, true));
+                    xls.flush();
+                    clsExcel2 back = new clsExcel2(Path.Combine(dir, "ctkt.xls"));
+                    Assert.True(back.setCurrentSheet(0, false));
+                    Assert.Equal("1.250.000", back.getValue(2, "C"));
+                    back.flush();
+
+                    using (CommonDialogs cd = new CommonDialogs(Path.Combine(dir, "preview.xls")))
+                    {
+                        // The print preview's Excel button saves its table as a spreadsheet.
+                        frmIFSPrintPreviewDialog preview = new frmIFSPrintPreviewDialog();
+                        preview.Document = new System.Drawing.Printing.PrintDocument();
+                        preview.tbSource = table;
+                        preview.Show();
+                        foreach (Control c in preview.Controls)
+                        {
+                            if (c is ToolStrip && ((ToolStrip)c).Items[0].Text == "Excel")
+                                ((ToolStrip)c).Items[0].PerformClick();
+                        }
+                        preview.Close();
+                        Assert.Contains("Xuất thành công !", d.Messages);
+                        Assert.Contains("<Data ss:Type=\"String\">PC02</Data>", File.ReadAllText(Path.Combine(dir, "preview.xls")));
+
+                        // Quick print of the grid under the title the user typed.
+                        frmQuickPrintDGV print = new frmQuickPrintDGV(f.dgr, "Danh sách chứng từ");
+                        print.Show();
+                        ((Button)print.Controls["btnPrint"]).PerformClick();
+                        Assert.Equal(new[] { "Danh sách chứng từ" }, cd.Printed);
+                        print.Close();
+
+                        // A report exported from the viewer as PDF.
+                        cd.SavePath = Path.Combine(dir, "report.pdf");
+                        CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                        rd.SetDataSource(table);
+                        EVBELIO_CrystalReportViewer viewer = new EVBELIO_CrystalReportViewer();
+                        f.Controls.Add(viewer);
+                        viewer.ReportSource = rd;
+                        viewer.btExport_Click(null, EventArgs.Empty);
+                        Assert.Contains("PT01", File.ReadAllText(cd.SavePath));
+                    }
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

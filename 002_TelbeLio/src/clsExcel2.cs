@@ -1326,13 +1326,14 @@ namespace TelbeLio
 
         /// <summary>
         /// Releases the COM references and resets all loaded state, so the next load starts from
-        /// scratch. close() runs afterwards even if a release throws.
+        /// scratch. close() runs afterwards even if a release throws. Objects that are not COM
+        /// objects (a spreadsheet program that is not Excel's) have nothing to release.
         /// </summary>
         public void flush()
         {
             try
             {
-                if (excelApp != null)
+                if (excelApp != null && Marshal.IsComObject(excelApp))
                 {
                     Marshal.ReleaseComObject(excelWorkSheet);
                     Marshal.ReleaseComObject(excelWorkBook);

@@ -50,6 +50,18 @@ namespace TelbeLio
             System.Type type = typeof(System.Windows.Forms.PrintPreviewDialog);
             System.Reflection.FieldInfo field = type.GetField("toolStrip1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);			
             System.Reflection.FieldInfo printButtonField  = type.GetField("printButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            // Mono's preview has no such tool strip (its buttons are on a ToolBar of its own), so
+            // the Excel button goes on a strip of its own there.
+            if (field == null)
+            {
+                if (this.tbSource != null)
+                {
+                    ToolStrip strip = new ToolStrip();
+                    strip.Items.Add("Excel", null, btExcel_Click).ToolTipText = "Lưu ra Excel";
+                    this.Controls.Add(strip);
+                }
+                return;
+            }
             System.Windows.Forms.ToolStrip toolStrip1 = (System.Windows.Forms.ToolStrip)field.GetValue(this);            
             // Only the stock print button's image index is reused. The button itself is dropped.
             System.Windows.Forms.ToolStripButton printButton =(System.Windows.Forms.ToolStripButton) toolStrip1.Items[0];

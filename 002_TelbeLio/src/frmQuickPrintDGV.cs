@@ -104,6 +104,7 @@ namespace TelbeLio
                 }
 
             }
+            CUtil.QuickPrintDgr(this.dgr, new DataGridView(), this.txtTitle.Text, "", this.rbAll.Checked, arUnVisibleColumn, arColTitle);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
