@@ -114,4 +114,46 @@ namespace GARMERO.Tests
             timer.Dispose();
         }
     }
+
+    /// <summary>
+    /// Acts once on the next shown form of type T (a modal dialog), from the message loop, as a
+    /// user acts on it; a failure of the step closes the form and is thrown on Dispose.
+    /// </summary>
+    public sealed class WhenShown<T> : IDisposable where T : Form
+    {
+        private readonly Timer timer = new Timer();
+        private Exception error;
+
+        public WhenShown(Action<T> step)
+        {
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (T f in System.Linq.Enumerable.OfType<T>(new List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms))))
+                {
+                    if (!f.Visible)
+                        continue;
+                    timer.Stop();
+                    try
+                    {
+                        step(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        f.Close();
+                    }
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            if (error != null)
+                throw new Exception("In " + typeof(T).Name + ": " + error.Message, error);
+        }
+    }
 }

@@ -244,5 +244,72 @@ namespace GARMERO.Tests
                 Directory.Delete(dir, true);
             }
         }
+    
+        [Fact]
+        public void Search_dialogs_find_rows_by_typed_text_and_return_the_picked_ones()
+        {
+            WithSession(d =>
+            {
+                frmVouchers f = new frmVouchers();
+                f.Show();
+
+                // F3 in the lookup opens the search; Tab moves it to the names, where the typed
+                // words (any case) narrow the list.
+                int found = 0;
+                using (new WhenShown<frmSearch2>(s =>
+                {
+                    ListForUpdateSearch2 lv = (ListForUpdateSearch2)s.Controls["lv1"];
+                    lv.txtSearch.Focus();
+                    Keyboard.Press(lv.txtSearch, Keys.Tab);
+                    Keyboard.Type(lv.txtSearch, "TIỀN G");
+                    Keyboard.Press(lv.txtSearch, Keys.Enter);
+                    found = ((DataGridView)lv.Controls.Find("dgrData", true)[0]).Rows.Count;
+                    ((Button)s.Controls["btnSelect"]).PerformClick();
+                }))
+                {
+                    f.cbbTK.cbbTextBox.Focus();
+                    Keyboard.Press(f.cbbTK.cbbTextBox, Keys.F3);
+                }
+                Assert.Equal(1, found);
+                Assert.Equal("112", f.cbbTK.Text);
+
+                // With check boxes, Space ticks rows and Enter returns every ticked one.
+                TextBox caller = new TextBox();
+                f.Controls.Add(caller);
+                ArrayList picked;
+                using (new WhenShown<frmSearch2>(s =>
+                {
+                    DataGridView grid = (DataGridView)s.Controls.Find("dgrData", true)[0];
+                    grid.CurrentCell = grid[0, 0];
+                    Keyboard.Press(s, Keys.Space);
+                    grid.CurrentCell = grid[0, 1];
+                    Keyboard.Press(s, Keys.Space);
+                    grid.Focus();
+                    Keyboard.Press(s, Keys.Enter);
+                }))
+                {
+                    picked = Searcher.search(caller, f.cbbTK.dataTable, true);
+                }
+                Assert.Equal(new ArrayList { "111", "112" }, picked);
+                Assert.Equal("111,112", caller.Text);
+
+                // The columns a search window shows are picked in frmAddColumnSearch.
+                frmSearch search = new frmSearch();
+                search.dgrData.dataBinding(f.cbbTK.dataTable.Copy());
+                search.Show();
+                frmAddColumnSearch columns = new frmAddColumnSearch("MA_TK", ',', ref search.dgrData, "Cột", "MA_TK", "TEN_TK") { frmSearch = search };
+                columns.Show();
+                ((Button)columns.Controls["btnOK"]).PerformClick();
+                Assert.True(search.dgrData.Columns["MA_TK"].Visible);
+                Assert.False(search.dgrData.Columns["TEN_TK"].Visible);
+
+                // The search box over a grid's rows.
+                ListForUpdateSearch1 list = new ListForUpdateSearch1();
+                f.Controls.Add(list);
+                list._loadData(f.dgr, new Hashtable { { "SO_CTU", "Số" } }, new Hashtable { { "SO_CTU", 100 } }, "SO_CTU", "SO_CTU");
+                list.Search("pt", f.dgr, 0);
+                Assert.Equal(new ArrayList { "PT01" }, list.GetMulltiSelectedROW());
+            });
+        }
     }
 }
