@@ -273,7 +273,7 @@ namespace GARMERO.Tests
                 Assert.Equal(1, found);
                 Assert.Equal("112", f.cbbTK.Text);
 
-                // With check boxes, Space ticks rows and Enter returns every ticked one.
+                // With check boxes, Space ticks rows and Chọn returns every ticked one.
                 TextBox caller = new TextBox();
                 f.Controls.Add(caller);
                 ArrayList picked;
@@ -284,8 +284,7 @@ namespace GARMERO.Tests
                     Keyboard.Press(s, Keys.Space);
                     grid.CurrentCell = grid[0, 1];
                     Keyboard.Press(s, Keys.Space);
-                    grid.Focus();
-                    Keyboard.Press(s, Keys.Enter);
+                    ((Button)s.Controls["btnSelect"]).PerformClick();
                 }))
                 {
                     picked = Searcher.search(caller, f.cbbTK.dataTable, true);

@@ -333,7 +333,7 @@ namespace TelbeLio
             {
                 if (row.Visible)
                 {
-                    DataGridViewColumn firstColumns = dgrData.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    DataGridViewColumn firstColumns = dgrData.Columns.GetFirstColumn(DataGridViewElementStates.Visible) ?? visibleColumnAfter(null);
                     this.CoumnIndex = firstColumns.Index;
 
                     if (firstColumns.Name != this.strColumn)
@@ -369,6 +369,23 @@ namespace TelbeLio
                 }
             }
 
+        }
+
+        /// <summary>
+        /// The first visible column after start (after none: the first of all), in display order.
+        /// Mono's column collection leaves GetFirstColumn and GetNextColumn unimplemented (they
+        /// return null), so the search falls back on this.
+        /// </summary>
+        private DataGridViewColumn visibleColumnAfter(DataGridViewColumn start)
+        {
+            DataGridViewColumn result = null;
+            foreach (DataGridViewColumn col in dgrData.Columns)
+            {
+                if (col.Visible && (start == null || col.DisplayIndex > start.DisplayIndex)
+                    && (result == null || col.DisplayIndex < result.DisplayIndex))
+                    result = col;
+            }
+            return result;
         }
 
         private void SetTextForLable()
@@ -459,14 +476,14 @@ namespace TelbeLio
             {
                 if (row.Visible)
                 {
-                    DataGridViewColumn firstColumns = dgrData.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                    DataGridViewColumn firstColumns = dgrData.Columns.GetFirstColumn(DataGridViewElementStates.Visible) ?? visibleColumnAfter(null);
 
                     if (firstColumns.Name != this.strColumn)
                     {
                         // When the first visible column is not the ID column, the next visible
                         // column is taken. GetNextColumn returns null if there is none, so a
                         // second visible column is needed in that case.
-                        firstColumns = dgrData.Columns.GetNextColumn(firstColumns, DataGridViewElementStates.Visible, DataGridViewElementStates.Visible);
+                        firstColumns = dgrData.Columns.GetNextColumn(firstColumns, DataGridViewElementStates.Visible, DataGridViewElementStates.None) ?? visibleColumnAfter(firstColumns);
                     }
 
                     dgrData.CurrentCell = row.Cells[firstColumns.Index];
