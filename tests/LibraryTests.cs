@@ -50,7 +50,9 @@ namespace GARMERO.Tests
             {
                 TestDb.Execute(db.YearDb, "insert into \"DM_TK\" (\"MA_TK\", \"TEN_TK\") values ('111', 'Tiền mặt'), ('112', 'Tiền gửi ngân hàng');"
                     + "insert into \"CTKT\" (\"PR_KEY\", \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\", \"MA_TK\", \"DIEN_GIAI\", \"NN_1N\") values"
-                    + " (1, 'PC02', '2024-03-06', 30500, '112', 'Chi mua văn phòng phẩm', 1), (2, 'PT01', '2024-03-05', 1250000, '111', 'Thu tiền', 1)");
+                    + " (1, 'PC02', '2024-03-06', 30500, '112', 'Chi mua văn phòng phẩm', 1), (2, 'PT01', '2024-03-05', 1250000, '111', 'Thu tiền', 1);"
+                    + "insert into \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\", \"TK_NO\", \"TK_CO\", \"KMCP_NO\", \"SO_TIEN\") values (1, 1, '6612', '112', '6001', 30500), (2, 2, '111', '511', null, 1250000);"
+                    + "insert into \"DM_KMCP\" (\"MA_KMCP\", \"TEN_KMCP\", \"PARENT\") values ('6000', 'Chi thường xuyên', null), ('6001', 'Tiền lương', '6000')");
                 frmParent.m_strCon = db.YearCon;
                 Directory.CreateDirectory(frmParent.m_strXMLPath);
                 File.Delete(frmParent.m_strXMLPath + "header.resx");
@@ -308,6 +310,39 @@ namespace GARMERO.Tests
                 list._loadData(f.dgr, new Hashtable { { "SO_CTU", "Số" } }, new Hashtable { { "SO_CTU", 100 } }, "SO_CTU", "SO_CTU");
                 list.Search("pt", f.dgr, 0);
                 Assert.Equal(new ArrayList { "PT01" }, list.GetMulltiSelectedROW());
+            });
+        }
+    
+        [Fact]
+        public void Voucher_filter_builds_the_where_clause_of_the_users_choices()
+        {
+            WithSession(d =>
+            {
+                frmVouchers f = new frmVouchers();
+                UcLocCTKT uc = new UcLocCTKT();
+                uc.m_getData = f.m_getData;
+                f.Controls.Add(uc);
+                f.Show();
+
+                // Debit account 111, dates from 1 to 5 March, amounts from 1 000 000.
+                Keyboard.Type(uc.txtSLGOC__TK_NO, "111");
+                uc.txtCTKT__NGAY_CTU_1.SelectAll();
+                Keyboard.Type(uc.txtCTKT__NGAY_CTU_1, "01032024");
+                uc.txtCTKT__NGAY_CTU_2.SelectAll();
+                Keyboard.Type(uc.txtCTKT__NGAY_CTU_2, "05032024");
+                Keyboard.Type(uc.txtCTKT__SO_TIEN_1, "1000000");
+                Assert.Equal("1.000.000", uc.txtCTKT__SO_TIEN_1.Text);
+                Assert.Equal(new ArrayList { 2 }, f.m_getData.GetColAsArrayList(uc.search()));
+
+                // Account 112 on either side; then a budget item, which takes its children.
+                uc.clear();
+                uc.rbTK_NOCO.Checked = true;
+                uc.txtCTKT__NGAY_CTU_1.Text = uc.txtCTKT__NGAY_CTU_2.Text = "";
+                Keyboard.Type(uc.txtSLGOC__TK_NO, "112");
+                Assert.Equal(new ArrayList { 1 }, f.m_getData.GetColAsArrayList(uc.search()));
+                uc.clear();
+                Keyboard.Type(uc.txtDM_KMCP__MA_KMCP, "6000");
+                Assert.Equal(new ArrayList { 1 }, f.m_getData.GetColAsArrayList(uc.search()));
             });
         }
     }
