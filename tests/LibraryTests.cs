@@ -345,5 +345,78 @@ namespace GARMERO.Tests
                 Assert.Equal(new ArrayList { 1 }, f.m_getData.GetColAsArrayList(uc.search()));
             });
         }
+    
+        [Fact]
+        public void Text_boxes_format_numbers_and_take_only_valid_dates()
+        {
+            WithSession(d =>
+            {
+                frmVouchers f = new frmVouchers();
+                IFS2008_TextBoxNumberUnderline money = new IFS2008_TextBoxNumberUnderline();
+                IFS2008_TextBoxNumber rate = new IFS2008_TextBoxNumber { _NumOfAfterDigitDecimal = ApterDecimal.s2, AllowSoAm = false };
+                IFS2008_DateTextBoxUnderLine dateLine = new IFS2008_DateTextBoxUnderLine();
+                faDateTimePicker picker = new faDateTimePicker();
+                IFS2008_TextBoxUnderLine note = new IFS2008_TextBoxUnderLine();
+                IFS2008_MaskedTextBox code = new IFS2008_MaskedTextBox { Mask = "000-00" };
+                int top = 340;
+                foreach (Control c in new Control[] { money, rate, dateLine, picker, note, code })
+                {
+                    c.Top = top += 24;
+                    f.Controls.Add(c);
+                }
+                f.Show();
+
+                // Thousands and decimals with the session's separators; "-" turns the sign where
+                // negatives are allowed.
+                IFS2008_TextBoxNumber box = money.TextBoxNumberIFS;
+                box.AllowSoAm = true;
+                box.Focus();
+                Keyboard.Type(box, "1234567-");
+                Assert.Equal("-1.234.567", money.setText);
+                Assert.Equal(-1234567m, box.Value);
+                rate.Focus();
+                Keyboard.Type(rate, "12,5-");
+                Assert.Equal("12,50", rate.Text);
+
+                // dd/MM/yyyy: a valid date is taken, an impossible one refused on leaving.
+                f.txtNgay.Focus();
+                f.txtNgay.SelectAll();
+                Keyboard.Type(f.txtNgay, "29022024");
+                Keyboard.Press(f.txtNgay, Keys.Enter);
+                Assert.Equal(new DateTime(2024, 2, 29), f.txtNgay.Date_DatabaseType);
+                Assert.False(f.txtNgay.Focused);
+                f.txtNgay.Focus();
+                f.txtNgay.SelectAll();
+                Keyboard.Type(f.txtNgay, "31022023");
+                Assert.False(f.txtNgay.IsValidate);
+                dateLine.DateText.Focus();
+                Assert.Contains("Ngày tháng không hợp lệ", d.Messages);
+                Keyboard.Type(dateLine.DateText, "05032024");
+                Assert.Equal(new DateTime(2024, 3, 5), dateLine.Date_DatabaseType);
+
+                // The picker reports the typed date, and a bad one as not valid.
+                IFS2008_DateTextBox pickerText = (IFS2008_DateTextBox)picker.Controls.Find("txtDateTime", true)[0];
+                pickerText.Focus();
+                Keyboard.Type(pickerText, "07042024");
+                note.Focus();
+                Assert.Equal(new DateTime(2024, 4, 7), picker.GetDateTime());
+                pickerText.Focus();
+                pickerText.SelectAll();
+                Keyboard.Type(pickerText, "32042024");
+                note.Focus();
+                Assert.False(picker.IsValidDate);
+
+                // Plain boxes: typed text, Enter to the next field, a mask.
+                string changed = null;
+                note._TextChanged += delegate { changed = note.setText; };
+                note.Focus();
+                Keyboard.Type(note.Controls[0], "Ghi chú");
+                Assert.Equal("Ghi chú", changed);
+                Keyboard.Press(note.Controls[0], Keys.Enter);
+                Assert.True(code.Focused);
+                Keyboard.Type(code, "12345");
+                Assert.Equal("123-45", code.Text);
+            });
+        }
     }
 }

@@ -793,11 +793,23 @@ namespace TelbeLio
             base.OnKeyPress(e);
             if (e.KeyChar == 13)
             {
-                if (keyPressActive)
+                // Without user32 (Mono) the focus moves on at once, after the year is completed.
+                try
                 {
-                    keybd_event(0x09, 0, 0, (UIntPtr)0);//'Tab
+                    if (keyPressActive)
+                    {
+                        keybd_event(0x09, 0, 0, (UIntPtr)0);//'Tab
+                    }
+                    keybd_event(0x09, 0, 2, (UIntPtr)0);
                 }
-                keybd_event(0x09, 0, 2, (UIntPtr)0);
+                catch (TypeLoadException)
+                {
+                    if (keyPressActive)
+                    {
+                        twoValueEnd();
+                        this.FindForm().SelectNextControl(this, true, true, true, true);
+                    }
+                }
                 twoValueEnd();
             }
         }

@@ -68,13 +68,10 @@ namespace TelbeLio
         }
 
         /// <summary>
-        /// False makes the box read-only.
+        /// Kept for the designer files, which set it false on boxes the user types in; whether
+        /// the box takes input is ReadOnly's.
         /// </summary>
-        public bool _blAlowWrite
-        {
-            get { return !ReadOnly; }
-            set { ReadOnly = !value; }
-        }
+        public bool _blAlowWrite { get; set; }
 
         /// <summary>
         /// False refuses the minus key, so no negative number can be typed.

@@ -8,7 +8,7 @@ namespace TelbeLio
 {
     /// <summary>
     /// A date text box with a calendar button beside it. GetDateTime returns null when the text is
-    /// empty or invalid, and a DateTime otherwise.
+    /// empty, and the last valid date otherwise; IsValidDate is false while the text is invalid.
     /// </summary>
     public class faDateTimePicker : System.Windows.Forms.UserControl
     {
