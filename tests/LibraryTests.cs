@@ -418,5 +418,38 @@ namespace GARMERO.Tests
                 Assert.Equal("123-45", code.Text);
             });
         }
+    
+        [Fact]
+        public void Toolbar_buttons_raise_the_forms_events_as_permissions_allow()
+        {
+            WithSession(d =>
+            {
+                frmVouchers f = new frmVouchers();
+                IFS2008_ToolStrip_Standard toolbar = new IFS2008_ToolStrip_Standard();
+                f.Controls.Add(toolbar);
+                System.Collections.Generic.List<string> raised = new System.Collections.Generic.List<string>();
+                toolbar.tbbtnAdd_Click += delegate { raised.Add("add"); };
+                toolbar.tbbtnEdit_Click += delegate { raised.Add("edit"); };
+                toolbar.tbbtnDel_Click += delegate { raised.Add("delete"); };
+                toolbar.tbbtnSave_Click += delegate { raised.Add("save"); };
+                toolbar.tbbtnPrint_Click += delegate { raised.Add("print"); };
+                toolbar.tbbtnExit_Click += delegate { raised.Add("exit"); };
+                f.Show();
+                Assert.Equal("&Thêm mới", toolbar.tbbtnAdd.Text);
+                foreach (ToolStripButton b in new[] { toolbar.tbbtnAdd, toolbar.tbbtnEdit, toolbar.tbbtnDel, toolbar.tbbtnSave, toolbar.tbbtnPrint, toolbar.tbbtnExit })
+                    b.PerformClick();
+                Assert.Equal(new[] { "add", "edit", "delete", "save", "print", "exit" }, raised);
+
+                // Rights of the user's group: no deleting, no printing; Search follows Add/Edit/Copy.
+                // The rights apply at the form's next change of a button.
+                toolbar.htQuyen = new Hashtable { { "tbbtnDel", "0" }, { "tbbtnPrint", "-1" } };
+                toolbar.tbbtnAdd.Enabled = false;
+                Assert.False(toolbar.tbbtnDel.Enabled);
+                Assert.False(toolbar.tbbtnPrint.Available);
+                Assert.True(toolbar.tbbtnSearch.Enabled);
+                toolbar.tbbtnEdit.Enabled = toolbar.tbbtnCopy.Enabled = false;
+                Assert.False(toolbar.tbbtnSearch.Enabled);
+            });
+        }
     }
 }
