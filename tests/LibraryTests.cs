@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using Npgsql;
 using TelbeLio;
 using Xunit;
 
@@ -450,6 +452,98 @@ namespace GARMERO.Tests
                 toolbar.tbbtnEdit.Enabled = toolbar.tbbtnCopy.Enabled = false;
                 Assert.False(toolbar.tbbtnSearch.Enabled);
             });
+        }
+    
+        [Fact]
+        public void Utilities_spell_amounts_find_names_keep_window_places_and_clear_old_files()
+        {
+            int wording = Dichso.m_blSDungNgonNhuMB;
+            string tmp = Path.Combine(Path.GetTempPath(), "garmero_lib_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tmp);
+            try
+            {
+                WithSession(d =>
+                {
+                    TestDb.Execute(new NpgsqlConnectionStringBuilder(frmParent.m_strCon).Database,
+                        "insert into \"BIEN_HT\" (\"TEN_BIEN\", \"GIA_TRI\") values ('SUDUNG_NNMIENBAC', 'False'), ('DEFA_DONVI_TT', 'VND');"
+                        + "insert into \"DM_TTE\" values ('VND', 'đồng'); insert into \"DM_CBO\" (\"MA_CBO\", \"TEN_CBO\") values ('CB01', 'Nguyễn Văn An')");
+
+                    // The southern wording, as the unit's system variable chooses.
+                    Dichso.m_blSDungNgonNhuMB = -1;
+                    CUtil util = new CUtil();
+                    Assert.Equal("Một triệu hai trăm năm mươi ngàn một trăm lẻ năm đồng./.", util.CHUYENSO("1250105").Replace("  ", " "));
+                    Assert.Equal("False", frmParent.m_htBienht["SUDUNG_NNMIENBAC"]);
+                    Assert.Equal("Nguyễn Văn An", util.TIMTEN("DM_CBO", "CB01"));
+
+                    // A window opens again where it was closed; the places are kept in the file.
+                    frmVouchers f = new frmVouchers();
+                    f.Show();
+                    f.Location = new System.Drawing.Point(120, 64);
+                    f.Close();
+                    CUtil.WriteLocationOfForm();
+                    using (System.Resources.ResourceReader reader = new System.Resources.ResourceReader(frmParent.m_strXMLPath + "LocationForm.resx"))
+                    {
+                        foreach (System.Collections.DictionaryEntry entry in reader)
+                        {
+                            if ("DicLocation".Equals(entry.Key))
+                                Assert.Equal(new System.Drawing.Point(120, 64), ((System.Collections.Generic.Dictionary<string, object[]>)entry.Value)["frmVouchers"][0]);
+                        }
+                    }
+                    f = new frmVouchers();
+                    f.Show();
+                    Assert.Equal(new System.Drawing.Point(120, 64), f.Location);
+
+                    // Reports older than a day are removed from the temporary folder.
+                    foreach (string name in new[] { "old.rpt", "new.rpt", "old.txt" })
+                        File.WriteAllText(Path.Combine(tmp, name), "");
+                    File.SetLastAccessTime(Path.Combine(tmp, "old.rpt"), DateTime.Now.AddDays(-3));
+                    File.SetLastAccessTime(Path.Combine(tmp, "old.txt"), DateTime.Now.AddDays(-3));
+                    CUtil.EmptyFileInFolder(tmp, false, null, "rpt", DateTime.Now.AddDays(-1));
+                    Assert.Equal(new[] { "new.rpt", "old.txt" }, Array.ConvertAll(Directory.GetFiles(tmp), Path.GetFileName).OrderBy(n => n));
+
+                    // Tool tips: the plain one on a control, the balloon on a field's focus.
+                    IFS2008_ToolTip tip = new IFS2008_ToolTip();
+                    tip.SetToolTip(f.txtNgay, "Ngày chứng từ");
+                    Assert.Equal("Ngày chứng từ", tip.GetToolTip(f.txtNgay));
+                    IFS2008ToolTip balloon = new IFS2008ToolTip { SetToolTipText = "Nhập mã tài khoản", blIsShow = true };
+                    f.cbbTK.cbbTextBox.GotFocus += balloon.TextBoxToolTip_GotFocus;
+                    f.cbbTK.cbbTextBox.LostFocus += balloon.TextBoxToolTip_LostFocus;
+                    f.txtNgay.Focus();
+                    f.cbbTK.cbbTextBox.Focus();
+                    Assert.True(balloon.Visible);
+                    Assert.Same(f, balloon.Parent);
+                    f.txtNgay.Focus();
+                    Assert.False(balloon.Visible);
+
+                    // Buttons get their shortcut letter; a label shows a grouped number; check and
+                    // radio boxes tell a change once and move on with Enter.
+                    IFS2008_Button save = new IFS2008_Button { Text = "Lưu" };
+                    IFS2008_Label total = new IFS2008_Label();
+                    IFS2008_CheckBox check = new IFS2008_CheckBox();
+                    IFS2008_RadioButton radio = new IFS2008_RadioButton { Checked = true };
+                    Form g = new Form();
+                    g.Controls.AddRange(new Control[] { save, total, check, radio });
+                    g.Show();
+                    Assert.Equal("&Lưu", save.Text);
+                    total.isNumber(true, ".");
+                    total.Text = "1234567";
+                    Assert.Equal("1.234.567", total.Text);
+                    check.Checked = true;
+                    Assert.True(check.isChangeValue());
+                    Assert.False(check.isChangeValue());
+                    check.Focus();
+                    Keyboard.Press(check, Keys.Enter);
+                    Assert.True(radio.Focused);
+                    Keyboard.Press(radio, Keys.Enter);
+                    Assert.False(radio.Focused);
+                    g.Dispose();
+                });
+            }
+            finally
+            {
+                Dichso.m_blSDungNgonNhuMB = wording;
+                Directory.Delete(tmp, true);
+            }
         }
     }
 }

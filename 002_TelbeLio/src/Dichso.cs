@@ -13,7 +13,7 @@ namespace TelbeLio
         /// ReplaceNgonNguBN keeps ngàn and lẻ only for 2. Both 1 and any other value turn them into
         /// nghìn and linh. While the value is -1, DIchso calls GetNgonNguMB.
         /// </summary>
-        public static int m_blSDungNgonNhuMB = -1; //-1 == chua xac dinh; 1	= mien bac; 2	= mien bac
+        public static int m_blSDungNgonNhuMB = -1; //-1 == chua xac dinh; 1	= mien bac; 2	= mien nam
         public static string m_mavnd = "VND";
         public static string m_tenvnd = "đồng";
 
@@ -58,7 +58,7 @@ namespace TelbeLio
             {
                 strGetData = clsGetData.GetDataAsString("SELECT \"GIA_TRI\" FROM \"BIEN_HT\" WHERE \"TEN_BIEN\" = 'DEFA_DONVI_TT'");
                 m_mavnd = strGetData.ToString();
-                frmParent.m_htBienht["SUDUNG_NNMIENBAC"] = strGetData;
+                frmParent.m_htBienht["DEFA_DONVI_TT"] = strGetData;
             }
             catch
             {

@@ -41,9 +41,17 @@ namespace TelbeLio
                 if (e.KeyChar.Equals((char)13))
                 {
                     // Flag 0 is key down and flag 2 is key up; sending both makes Windows see a
-                    // full Tab press, so focus moves to the next control in tab order.
-                    keybd_event((byte)Keys.Tab, 0, (uint)0, (UIntPtr)0);
-                    keybd_event((byte)Keys.Tab, 0, (uint)2, (UIntPtr)0);
+                    // full Tab press, so focus moves to the next control in tab order. Without
+                    // user32 (Mono) it moves there at once.
+                    try
+                    {
+                        keybd_event((byte)Keys.Tab, 0, (uint)0, (UIntPtr)0);
+                        keybd_event((byte)Keys.Tab, 0, (uint)2, (UIntPtr)0);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        this.FindForm().SelectNextControl(this, true, true, true, true);
+                    }
                 }
             }
         }

@@ -27,8 +27,16 @@ namespace TelbeLio
             {
                 if (e.KeyChar.Equals((char)13))
                 {
-                    keybd_event((byte)Keys.Tab, 0, (uint)0, (UIntPtr)0);
-                    keybd_event((byte)Keys.Tab, 0, (uint)2, (UIntPtr)0);
+                    // Without user32 (Mono) the focus moves on at once.
+                    try
+                    {
+                        keybd_event((byte)Keys.Tab, 0, (uint)0, (UIntPtr)0);
+                        keybd_event((byte)Keys.Tab, 0, (uint)2, (UIntPtr)0);
+                    }
+                    catch (TypeLoadException)
+                    {
+                        this.FindForm().SelectNextControl(this, true, true, true, true);
+                    }
                 }
             }
         }
