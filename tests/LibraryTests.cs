@@ -126,6 +126,18 @@ namespace GARMERO.Tests
                     table.Rows[0].Delete();
                     Assert.Equal(2, dgr.Rows.Count);
                     Assert.Equal("PT01", dgr["SO_CTU", 0].Value);
+
+                    // The master grid walked with its buttons.
+                    WELTADOR2008_Mutil_DataGridView2 master = new WELTADOR2008_Mutil_DataGridView2 { Dock = DockStyle.None };
+                    EVBELIO_btnGoToForMutilDgr buttons = new EVBELIO_btnGoToForMutilDgr();
+                    f.Controls.AddRange(new Control[] { master, buttons });
+                    master.dataBinding(table.Copy());
+                    buttons.referDgr(master);
+                    master.referDgr(buttons);
+                    master.CurrentCell = master[0, 0];
+                    ((Button)buttons.Controls.Find("btnNext", true)[0]).PerformClick();
+                    Assert.Equal(1, master.CurrentCell.RowIndex);
+                    Assert.False(buttons.Controls.Find("btnNext", true)[0].Enabled);
                 }
                 finally
                 {
