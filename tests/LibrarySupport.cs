@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -27,7 +28,11 @@ namespace GARMERO.Tests
             }
         }
 
-        /// <summary>Presses one key (with Keys.Shift/Control/Alt modifiers ignored for the char).</summary>
+        /// <summary>
+        /// Presses one key on the focused control inside c; modifier bits (Keys.Control, Shift, Alt)
+        /// go with the key code, as the pre-processing reads them. Only Enter, Escape and Tab give a
+        /// character.
+        /// </summary>
         public static void Press(Control c, Keys key)
         {
             Control target = c.ContainsFocus && !c.Focused ? Focused(c) : c;
@@ -78,7 +83,7 @@ namespace GARMERO.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+                foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
                 {
                     if (f.Visible && f.GetType().Name == "MessageBoxForm")
                         f.DialogResult = DialogResult.OK;
@@ -129,7 +134,7 @@ namespace GARMERO.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                foreach (T f in System.Linq.Enumerable.OfType<T>(new List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms))))
+                foreach (T f in Application.OpenForms.OfType<Form>().ToList().OfType<T>())
                 {
                     if (!f.Visible)
                         continue;

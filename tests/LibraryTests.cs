@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -70,7 +71,7 @@ namespace GARMERO.Tests
                             }
                             finally
                             {
-                                foreach (Form f in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+                                foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
                                 {
                                     if (f is frmParent)
                                         f.Dispose();
@@ -100,6 +101,16 @@ namespace GARMERO.Tests
                     Assert.Equal("Số chứng từ", dgr.Columns["SO_CTU"].HeaderText);
                     Assert.IsType<DataGridViewTextboxNumberColumn>(dgr.Columns["SO_TIEN"]);
                     Assert.IsType<DataGridViewDateTextBoxColumn>(dgr.Columns["NGAY_CTU"]);
+                    using (new WhenShown<frmQLLuoi>(q =>
+                    {
+                        DataGridView columns = (DataGridView)q.Controls["dgrColumns"];
+                        columns["HEADER", 2].Value = "Số tiền";
+                        ((Button)q.Controls["btnOK"]).PerformClick();
+                    }))
+                    {
+                        Keyboard.Press(dgr, Keys.Control | Keys.Shift | Keys.F11);
+                    }
+                    Assert.Equal("Số tiền", dgr.Columns["SO_TIEN"].HeaderText);
                     Assert.Equal("30.500", dgr["SO_TIEN", 0].FormattedValue);
                     Assert.Equal("1.250.000", dgr["SO_TIEN", 1].FormattedValue);
                     Assert.Equal("06/03/2024", dgr["NGAY_CTU", 0].FormattedValue);
@@ -154,7 +165,7 @@ namespace GARMERO.Tests
                 frmVouchers f = new frmVouchers();
                 f.Show();
                 WELTADOR2008_cbbListview cbb = f.cbbTK;
-                System.Collections.Generic.List<string> events = new System.Collections.Generic.List<string>();
+                List<string> events = new List<string>();
                 cbb.selectedIndexChange += delegate { events.Add("change " + cbb.Index); };
                 cbb.getValue += delegate { events.Add("value " + cbb.Text); };
                 Assert.Equal(2, cbb.Count);
@@ -441,7 +452,7 @@ namespace GARMERO.Tests
                 frmVouchers f = new frmVouchers();
                 IFS2008_ToolStrip_Standard toolbar = new IFS2008_ToolStrip_Standard();
                 f.Controls.Add(toolbar);
-                System.Collections.Generic.List<string> raised = new System.Collections.Generic.List<string>();
+                List<string> raised = new List<string>();
                 toolbar.tbbtnAdd_Click += delegate { raised.Add("add"); };
                 toolbar.tbbtnEdit_Click += delegate { raised.Add("edit"); };
                 toolbar.tbbtnDel_Click += delegate { raised.Add("delete"); };
@@ -495,10 +506,10 @@ namespace GARMERO.Tests
                     CUtil.WriteLocationOfForm();
                     using (System.Resources.ResourceReader reader = new System.Resources.ResourceReader(frmParent.m_strXMLPath + "LocationForm.resx"))
                     {
-                        foreach (System.Collections.DictionaryEntry entry in reader)
+                        foreach (DictionaryEntry entry in reader)
                         {
                             if ("DicLocation".Equals(entry.Key))
-                                Assert.Equal(new System.Drawing.Point(120, 64), ((System.Collections.Generic.Dictionary<string, object[]>)entry.Value)["frmVouchers"][0]);
+                                Assert.Equal(new System.Drawing.Point(120, 64), ((Dictionary<string, object[]>)entry.Value)["frmVouchers"][0]);
                         }
                     }
                     f = new frmVouchers();
