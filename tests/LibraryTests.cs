@@ -481,6 +481,7 @@ namespace GARMERO.Tests
         public void Utilities_spell_amounts_find_names_keep_window_places_and_clear_old_files()
         {
             int wording = Dichso.m_blSDungNgonNhuMB;
+            Hashtable bienht = (Hashtable)frmParent.m_htBienht.Clone();
             string tmp = Path.Combine(Path.GetTempPath(), "garmero_lib_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tmp);
             try
@@ -565,6 +566,7 @@ namespace GARMERO.Tests
             finally
             {
                 Dichso.m_blSDungNgonNhuMB = wording;
+                frmParent.m_htBienht = bienht;
                 Directory.Delete(tmp, true);
             }
         }
