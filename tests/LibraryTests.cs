@@ -566,7 +566,9 @@ namespace GARMERO.Tests
             finally
             {
                 Dichso.m_blSDungNgonNhuMB = wording;
-                frmParent.m_htBienht = bienht;
+                frmParent.m_htBienht.Clear();
+                foreach (DictionaryEntry entry in bienht)
+                    frmParent.m_htBienht.Add(entry.Key, entry.Value);
                 Directory.Delete(tmp, true);
             }
         }
