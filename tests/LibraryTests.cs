@@ -489,13 +489,13 @@ namespace GARMERO.Tests
                 WithSession(d =>
                 {
                     TestDb.Execute(new NpgsqlConnectionStringBuilder(frmParent.m_strCon).Database,
-                        "insert into \"BIEN_HT\" (\"TEN_BIEN\", \"GIA_TRI\") values ('SUDUNG_NNMIENBAC', 'False'), ('DEFA_DONVI_TT', 'VND');"
-                        + "insert into \"DM_TTE\" values ('VND', 'đồng'); insert into \"DM_CBO\" (\"MA_CBO\", \"TEN_CBO\") values ('CB01', 'Nguyễn Văn An')");
+                        "insert into \"BIEN_HT\" (\"TEN_BIEN\", \"GIA_TRI\") values ('SUDUNG_NNMIENBAC', 'False'), ('DEFA_DONVI_TT', 'VND') on conflict (\"TEN_BIEN\") do update set \"GIA_TRI\" = excluded.\"GIA_TRI\";"
+                        + "insert into \"DM_CBO\" (\"MA_CBO\", \"TEN_CBO\") values ('CB01', 'Nguyễn Văn An')");
 
                     // The southern wording, as the unit's system variable chooses.
                     Dichso.m_blSDungNgonNhuMB = -1;
                     CUtil util = new CUtil();
-                    Assert.Equal("Một triệu hai trăm năm mươi ngàn một trăm lẻ năm đồng./.", util.CHUYENSO("1250105").Replace("  ", " "));
+                    Assert.Equal("Một triệu hai trăm năm mươi ngàn một trăm lẻ năm Việt Nam đồng./.", util.CHUYENSO("1250105").Replace("  ", " "));
                     Assert.Equal("False", frmParent.m_htBienht["SUDUNG_NNMIENBAC"]);
                     Assert.Equal("Nguyễn Văn An", util.TIMTEN("DM_CBO", "CB01"));
 
