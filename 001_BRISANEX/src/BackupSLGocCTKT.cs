@@ -9,7 +9,7 @@ namespace BRISANEX
     public class BackupSLGocCTKT
     {
         /// <summary>
-        /// Rebuilds SLGOC from the accounting vouchers (database function backupSLGocVTHH); false
+        /// Rebuilds SLGOC from the accounting vouchers (database function backupSLGocCTKT); false
         /// when it fails.
         /// </summary>
         public bool BackupSLGoc()

@@ -9,8 +9,8 @@ namespace BRISANEX
     public class BackupSLGocTSCD
     {
         /// <summary>
-        /// Rebuilds SLGOC from the fixed-asset vouchers (database function backupSLGocVTHH); false
-        /// when it fails.
+        /// Rebuilds SLGOC from the fixed assets' depreciation (database function backupSLGocTSCD);
+        /// false when it fails.
         /// </summary>
         public bool BackupSLGocHM()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using IFS;
@@ -14,17 +15,27 @@ namespace BRISANEX
     /// </summary>
     public partial class frmLogin
     {
+        /// <summary>
+        /// Runs the database's update files, then records the program's version (without its
+        /// "@date") as the database's VERSION.
+        /// </summary>
         public static bool updateCSDL(string strVersionCompare)
         {
-            bool ok = runUpdateFiles("CSDL", strVersionCompare);
-            if (ok)
+            if (!runUpdateFiles("CSDL", strVersionCompare))
+                return false;
+            string strVersion = frmMain.m_strVersion;
+            int i = strVersion.IndexOf('@');
+            try
             {
-                string strVersion = frmMain.m_strVersion;
-                int i = strVersion.IndexOf('@');
-                ok = new CUpdateData(frmParent.m_strCon).UpdateBySql(
-                    "update \"BIEN_HT\" set \"GIA_TRI\" = '" + (i < 0 ? strVersion : strVersion.Substring(0, i)).Replace("'", "''") + "' where \"TEN_BIEN\" = 'VERSION'");
+                new CUpdateData(frmParent.m_strCon).ExcuteNonQuery2("update \"BIEN_HT\" set \"GIA_TRI\" = @version where \"TEN_BIEN\" = 'VERSION'",
+                    CommandType.Text, new string[] { "version" }, new object[] { i < 0 ? strVersion : strVersion.Substring(0, i) }, null);
+                return true;
             }
-            return ok;
+            catch (Exception ex)
+            {
+                ExceptionHandler.ProcessNotShowMessage(ex);
+                return false;
+            }
         }
 
         public static bool updateVTHH(string strVersionCompare)

@@ -1521,7 +1521,7 @@ namespace BRISANEX
         private void onDone()
         {
             if (dialogWating != null)
-                dialogWating.Dispose();
+                dialogWating.Close();
         }
 
         private void updateDB()

@@ -607,7 +607,7 @@ namespace BRISANEX
         {
             if (this.dialogWating != null)
             {
-                this.dialogWating.Dispose();
+                this.dialogWating.Close();
             }
         }
         /// <summary>
@@ -690,12 +690,12 @@ namespace BRISANEX
                     break;
             }
 
-            // When isCapNhatDB is true the dialog is neither disposed nor answered here, so the
+            // When isCapNhatDB is true the dialog is neither closed nor answered here, so the
             // caller has to read isSuccess and close it.
             if (!this.isCapNhatDB)
             {
                 // The waiting dialog belongs to the UI thread, so onDone is marshalled through
-                // Invoke rather than called from this worker thread. Disposing the dialog ends its
+                // Invoke rather than called from this worker thread. Closing the dialog ends its
                 // ShowDialog call in DoWork, which then goes on to Close.
                 MethodInvoker invoker = new MethodInvoker(onDone);
                 this.Invoke(invoker);

@@ -1325,14 +1325,15 @@ namespace TelbeLio
         }
 
         /// <summary>
-        /// Releases the COM references and resets all loaded state, so the next load starts from
-        /// scratch. close() runs afterwards even if a release throws.
+        /// Releases the COM references (when the application is a COM object) and resets all
+        /// loaded state, so the next load starts from scratch. close() runs afterwards even if a
+        /// release throws.
         /// </summary>
         public void flush()
         {
             try
             {
-                if (excelApp != null)
+                if (excelApp != null && Marshal.IsComObject(excelApp))
                 {
                     Marshal.ReleaseComObject(excelWorkSheet);
                     Marshal.ReleaseComObject(excelWorkBook);

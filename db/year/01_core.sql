@@ -15,18 +15,18 @@ CREATE TABLE "USERS" (
 );
 
 CREATE TABLE "POS_GROUP" (
-    "POSGROUP_ID" varchar(20) PRIMARY KEY,
+    "POSGROUP_ID" integer PRIMARY KEY,
     "POSGROUP_NAME" varchar(100)
 );
 
 CREATE TABLE "USER_POSGROUP" (
     "USER_ID" varchar(50),
-    "POSGROUP_ID" varchar(20),
+    "POSGROUP_ID" integer,
     PRIMARY KEY ("USER_ID", "POSGROUP_ID")
 );
 
 CREATE TABLE "POSONFORM" (
-    "POSGROUP_ID" varchar(20),
+    "POSGROUP_ID" integer,
     "FORMNAME" varchar(100),
     "POS_VIEW" smallint DEFAULT 1,
     "POS_ADD" smallint DEFAULT 1,
@@ -132,4 +132,4 @@ INSERT INTO "MENUS" ("MA_MENU", "PARENT", "SO_TT", "TEN_MENU", "TEN_MENU_EN", "M
     ('REPMA', 'TROGIUP', 3, 'Công cụ cập nhật', 'Update tool', 'OpenREP_MA', '');
 
 -- The administrator group sees every menu item.
-INSERT INTO "POSONFORM" ("POSGROUP_ID", "FORMNAME") SELECT '1', "MODULE_PATH" FROM "MENUS";
+INSERT INTO "POSONFORM" ("POSGROUP_ID", "FORMNAME") SELECT 1, "MODULE_PATH" FROM "MENUS";

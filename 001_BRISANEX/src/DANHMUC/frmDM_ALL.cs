@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using IFS2008_DataAccess;
@@ -31,11 +32,19 @@ namespace DANHMUC
             this.Load += new EventHandler(frmDM_ALL_Load);
         }
 
+        /// <summary>
+        /// The names of the database's tables, in order (also listed by the Excel export and
+        /// import windows).
+        /// </summary>
+        public static ArrayList getTableNames(CGetData getData)
+        {
+            return getData.GetColAsArrayList("select table_name from information_schema.tables where table_schema = 'public' and table_type = 'BASE TABLE' order by table_name");
+        }
+
         private void frmDM_ALL_Load(object sender, EventArgs e)
         {
-            DataTable dt = m_getData.GetDataTableBySql("select table_name from information_schema.tables where table_schema = 'public' and table_type = 'BASE TABLE' order by table_name");
-            foreach (DataRow row in dt.Rows)
-                lstTables.Items.Add(row[0].ToString());
+            foreach (object table in getTableNames(m_getData))
+                lstTables.Items.Add(table.ToString());
         }
 
         private void lstTables_SelectedIndexChanged(object sender, EventArgs e)
