@@ -1325,9 +1325,9 @@ namespace TelbeLio
         }
 
         /// <summary>
-        /// Releases the COM references (when the application is a COM object) and resets all
-        /// loaded state, so the next load starts from scratch. close() runs afterwards even if a
-        /// release throws.
+        /// Releases the COM references and resets all loaded state, so the next load starts from
+        /// scratch. close() runs afterwards even if a release throws. Objects that are not COM
+        /// objects (a spreadsheet program that is not Excel's) have nothing to release.
         /// </summary>
         public void flush()
         {
