@@ -1522,7 +1522,7 @@ namespace BRISANEX
         private void onDone()
         {
             if (dialogWating != null)
-                dialogWating.Dispose();
+                dialogWating.Close();
         }
 
         private void updateDB()
