@@ -313,7 +313,7 @@ namespace GARMERO.Tests
                                 import.cbbTable.SelectedItem = strTable;
                                 ((Button)import.Controls["btnImport"]).PerformClick();
                             }
-                            Assert.Equal(new[] { "Xuất thành công !", "Đã nhập 2 dòng vào bảng DM_TTE.", "Đã nhập 1 dòng vào bảng CTKT." }, d.Messages);
+                            Assert.Equal(new[] { "Xuất thành công !", "Đã nhập 3 dòng vào bảng DM_TTE.", "Đã nhập 1 dòng vào bảng CTKT." }, d.Messages);
                         }
                         Assert.Equal("Đô la <Mỹ>", db.Scalar("select \"TEN_NTE\" from \"DM_TTE\" where \"MA_NTE\" = 'USD'"));
                         Assert.Equal(DBNull.Value, db.Scalar("select \"TEN_NTE\" from \"DM_TTE\" where \"MA_NTE\" = 'EUR'"));
