@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using KETOAN;
 using DynamicReport;
-using TelbeLio.Dynamic_DataBinding;
 using IFS.DynamicReport;
 
 namespace BRISANEX

@@ -7,11 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using TelbeLio;
 using KETOAN;
-using DynamicReport.Dynamic_DataBinding;
 using IFS.Classes;
 using IFS2008_Util;
 using IFS.DynamicReport;
-using TelbeLio.Dynamic_DataBinding;
 namespace BRISANEX
 {
     public class frmBX : frmParent
@@ -74,12 +72,12 @@ namespace BRISANEX
                         #region "Bang ke chầng từ thanh toán"
                         maCTKT = masophieulieutrongDL.bangkechungtuthanhtoan;
                         ucBangKeCTThanhToan1 = new UCBangKeCTThanhToan();
-                        ucGiayDeNghiThanhToanTU1.tbCO = tbCO;
-                        ucGiayDeNghiThanhToanTU1.tbNO = tbNO;
-                        ucGiayDeNghiThanhToanTU1.tbDuLieuCu = GetCTKT();
-                        ucGiayDeNghiThanhToanTU1.tbHeThong = GetDonViAsDataTable(m_strMaDV);
-                        ucGiayDeNghiThanhToanTU1.Location = new Point(5, 5);
-                        this.Controls.Add(ucGiayDeNghiThanhToanTU1);
+                        ucBangKeCTThanhToan1.tbCO = tbCO;
+                        ucBangKeCTThanhToan1.tbNO = tbNO;
+                        ucBangKeCTThanhToan1.tbDuLieuCu = GetCTKT();
+                        ucBangKeCTThanhToan1.tbHeThong = GetDonViAsDataTable(m_strMaDV);
+                        ucBangKeCTThanhToan1.Location = new Point(5, 5);
+                        this.Controls.Add(ucBangKeCTThanhToan1);
                         #endregion
                     }
                     break;
@@ -308,12 +306,12 @@ namespace BRISANEX
                 }
         }
         /// <summary>
-        /// QuanHuyen is tested first and returns 1, then TinhThanhPho returns 2. Anything else
-        /// returns 3, including when no button is checked.
+        /// TrungUong returns 1 and TinhThanhPho 2, the codes CheckMaNganSach reads back. Anything
+        /// else returns 3, including when no button is checked.
         /// </summary>
         public static int GetMaNganSach(RadioButton rdobtTrungUong, RadioButton rdobtTinhThanhPho, RadioButton rdobtQuanHuyen)
         {
-            if (rdobtQuanHuyen.Checked)
+            if (rdobtTrungUong.Checked)
             {
                 return 1;
             }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TelbeLio;
 using IFS2008_DataAccess;
-using QueryADataset;
 using BRISANEX.Properties;
 using IFS.Util;
 
@@ -589,7 +588,7 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)rd_GIAY_DNTTTUVDT).Checked == true)//Giấy đề nghị thanh toán tạm ứng và vay tươm tự
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDeNghiThanhToanTU;
                     frm.tbNO = ((DataGridView)dgr).DataSource as DataTable;
                     frm.tbCO = tblFilter_Co;
                     frm.m_soBangKe = soBK;
@@ -623,7 +622,7 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)(rd_Giay_DNTTTU_C203)).Checked == true)
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.C203_GiayDENGHITAMUNGVATAMUNGTUONGTU;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC203;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
                     frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();
@@ -647,7 +646,7 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)(rd_Giay_DNTTTU_C302)).Checked == true)
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.C302_GiayDENGHITAMUNGVATAMUNGTUONGTU;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC302;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
                     frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();

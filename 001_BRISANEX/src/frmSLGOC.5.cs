@@ -12,7 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource;
 using DynamicReport;
-using QueryADataset;
 
 
 

@@ -5,7 +5,6 @@ using System.Collections;
 using System.ServiceProcess;
 using TelbeLio;
 using CrystalDecisions.CrystalReports.Engine;
-using TelbeLio.reportdataset;
 using IFS2008_Util;
 using BRISANEX;
 
@@ -99,7 +98,7 @@ namespace BRISANEX
                     " and ((\"SO_BKKB\" <> '' or \"SO_BKKB\" is not null) and \"DUYET_TTKB\"=TRUE)  ";
 
                 {
-                    CO_sWhere = CO_sWhere + @" and to_number(""SO_BKKB"",'999999') < " + getSoBKFromDgr() + "";
+                    CO_sWhere = CO_sWhere + @" and to_number(""SO_BKKB"",'999999') < " + getSoBKFromDgr() + " ";
                 }
                 tblFilter_No1 = new DataTable();
                 String core = "select \"PR_KEY\",\"SO_BKKB\",\"DUYET_TTKB\",\"NVTT_KBAC\",\"MA_NVU\", \"MA_CTU\",\"SO_CTU\",\"NGAY_CTU\",\"DIEN_GIAI\" ,\"TK_NO\",\"TK_CO\",\"SO_TIEN\",\"SO_LUONG\",\"DGIA_HANG\",\"CHUA_DUYET\",'' as \"Da_Duyet\",\"NVON_NO\", \"CHUONG_NO\",\"LOAIKHOAN_NO\",\"NTN_NO\",\"KMCP_NO\",\"CHUONG_CO\",\"LOAIKHOAN_CO\",\"NTN_CO\",\"KMCP_CO\",\"DTTH_CO\",\"NVON_CO\", \"DM_KMCP\".\"PARENT\",\"DM_LOAIKHOAN\".\"MA_LOAI\" as \"LOAI\",\"NGAY_BKKB\",\"NO_CO\",\"TMUC_KHAC\",\"TMUC_KHACCHUNG\",\"SO_HDON\",\"NGAY_HDON\" from \"VW_SLGOC\"  left join \"DM_KMCP\" on \"VW_SLGOC\".\"KMCP_NO\" = \"DM_KMCP\".\"MA_KMCP\"  left join \"DM_LOAIKHOAN\" on \"VW_SLGOC\".\"LOAIKHOAN_NO\" = \"DM_LOAIKHOAN\".\"MA_LOAIKHOAN\" where " + strwhere_no(CO_sWhere) + "  order by \"MA_NVU\"";
@@ -193,7 +192,7 @@ namespace BRISANEX
             
                 string sWhereNo = " 1 =1";
                 sWhereNo += " and ((\"SO_BKKB\" <> '' or \"SO_BKKB\" is not null) and \"DUYET_TTKB\"=TRUE)  ";
-                    sWhereNo = sWhereNo + @" and to_number(""SO_BKKB"",'999999') < " + getSoBKFromDgr() + "";
+                    sWhereNo = sWhereNo + @" and to_number(""SO_BKKB"",'999999') < " + getSoBKFromDgr() + " ";
                 tblFilter_No1 = new DataTable();
                 string NOr = @"select ""UNIQUEID"" AS ""PR_KEY"",""SO_BKKB"",""DUYET_TTKB"",""NVTT_KBAC"",""MA_NVU"",NULL AS ""MA_CTU"",NULL AS ""SO_CTU"",('01/01/' || ""NAM"")::timestamp without time zone AS ""NGAY_CTU"",NULL AS ""DIEN_GIAI"" ,""MA_TK"" AS ""TK_NO"",NULL AS ""TK_CO"",""NO_DKY"" AS ""SO_TIEN"",""SO_LUONG"",""DGIA_HANG"",""CHUA_DUYET"",'' as ""Da_Duyet"", ""MA_NVON"" AS ""NVON_NO"",""MA_CHUONG"" AS ""CHUONG_NO"",""SODU_DKY"".""MA_LOAIKHOAN"" AS ""LOAIKHOAN_NO"",""SODU_DKY"".""MA_NTN"" AS ""NTN_NO"",""SODU_DKY"".""MA_KMCP"" AS ""KMCP_NO"",NULL AS ""CHUONG_CO"",NULL AS ""LOAIKHOAN_CO"", NULL AS ""NTN_CO"", NULL AS ""KMCP_CO"",NULL AS ""DTTH_CO"",NULL AS ""NVON_CO"", ""DM_KMCP"".""PARENT"",""DM_LOAIKHOAN"".""MA_LOAI"" as ""LOAI"",""NGAY_BKKB"",'N' AS ""NO_CO"",""TMUC_KHAC"",""TMUC_KHACCHUNG"",NULL AS ""SO_HDON"",NULL AS ""NGAY_HDON"" from ""SODU_DKY""  left join ""DM_KMCP"" on ""SODU_DKY"".""MA_KMCP"" = ""DM_KMCP"".""MA_KMCP""  left join ""DM_LOAIKHOAN"" on ""SODU_DKY"".""MA_LOAIKHOAN"" = ""DM_LOAIKHOAN"".""MA_LOAIKHOAN"" where " + strwhere_no(sWhereNo) + "  order by \"MA_NVU\"";
                 tblFilter_No1 = m_getData.GetDataTableBySql(NOr);

@@ -196,7 +196,7 @@ namespace BRISANEX
 
             dgr.Columns["DUYET_TTKB"].HeaderText = "";
 
-            WELTADOR2008_cbbListview list_cbbDuyet = new WELTADOR2008_cbbListview();
+            TelbeLio.WELTADOR2008_cbbListview list_cbbDuyet = new TelbeLio.WELTADOR2008_cbbListview();
             // The task dropdown offers only tasks whose code starts with KB03.
             list_cbbDuyet.dataTable = m_getData.GetDataTableBySql("select \"MA_NVU\",\"TEN_NVU\"  from \"DM_NVU\" where \"MA_NVU\" like 'KB03%' " +
                 " order by \"MA_NVU\"");

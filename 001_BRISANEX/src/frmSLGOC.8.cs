@@ -6,8 +6,6 @@ using IFS2008_Util;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;        
 using CrystalDecisions.Shared;
-using IFS2008_DataAccess.SqlClient;
-using BRISANEX.ReportForm;
 
 namespace BRISANEX {
     public partial class frmSLGOC : frmParent {

@@ -599,9 +599,7 @@ CREATE TABLE "SODU_DKY" (
     "MA_PBAN" varchar(200),
     "DIEUCHINH_SODKY" boolean,
     "SO_LUONG" numeric(20,2),
-    "DGIA_HANG" numeric(20,2),
-    "TMUC_KHAC" varchar(200),
-    "TMUC_KHACCHUNG" varchar(200)
+    "DGIA_HANG" numeric(20,2)
 );
 
 CREATE TABLE "POSONFORM_CTU" (
@@ -650,8 +648,8 @@ CREATE TABLE "DM_KMCP" (
     "TEN_KMCP" varchar(200),
     "PARENT" varchar(200),
     "SPLITS" boolean,
-    "TMUC_KHAC" varchar(200),
-    "TMUC_KHACCHUNG" varchar(200)
+    "TMUC_KHAC" boolean,
+    "TMUC_KHACCHUNG" boolean
 );
 
 CREATE TABLE "DM_NVU" (

@@ -1,7 +1,8 @@
 // Stand-in for the Crystal Reports runtime (report engine and parameter types), used by
-// 002_TelbeLio/src/EVBELIO_CrystalReportViewer.cs; 001_BRISANEX/src/frmSLGOC.*.cs only import
-// the namespaces. It is not a report designer: a report is its name, its parameter fields and
-// an optional data source, and it renders them as plain text (for the viewer and for export).
+// 002_TelbeLio/src/EVBELIO_CrystalReportViewer.cs and 001_BRISANEX/src/KETOAN/frmPrintPreview.cs.
+// It is not a report designer and reads no layout: a report is its name (the loaded .rpt file's
+// name), its parameter fields and an optional data source, and it renders them as plain text
+// (for the viewer and for export).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -88,6 +89,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         private readonly ParameterFields parameterFields = new ParameterFields();
         private object dataSource;
+        private string layoutFile;
 
         public ParameterFields ParameterFields
         {
@@ -95,8 +97,20 @@ namespace CrystalDecisions.CrystalReports.Engine
         }
 
         /// <summary>
-        /// Not called by the project; it is here so that a report can carry data rows for
-        /// <see cref="ExportToDisk"/> and the viewer. Accepts a DataTable or a DataSet.
+        /// Takes the layout file <paramref name="filename"/> (path as given, '\\' or '/'). The
+        /// stand-in renders every report the same way, so only the file's name is kept, as the
+        /// report's name; the file itself is not read.
+        /// </summary>
+        public void Load(string filename)
+        {
+            if (string.IsNullOrEmpty(filename))
+                throw new ArgumentException("A report file name is required.", "filename");
+            layoutFile = filename;
+        }
+
+        /// <summary>
+        /// The data rows the report shows, for <see cref="ExportToDisk"/> and the viewer. Accepts
+        /// a DataTable or a DataSet.
         /// </summary>
         public void SetDataSource(object source)
         {
@@ -121,7 +135,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         internal string ReportName
         {
-            get { return GetType().Name; }
+            get { return layoutFile == null ? GetType().Name : Path.GetFileNameWithoutExtension(layoutFile.Replace('\\', '/')); }
         }
 
         /// <summary>Name, parameters with their current values, then every table as aligned columns.</summary>
