@@ -587,7 +587,7 @@ namespace BRISANEX
             {
                 htb.Add("MA_DONVI", m_strMaDVthanhvien);
             }
-            htb.Add("USER_NAME", m_strUser);
+            htb.Add("USER_NAME", frmMain.m_strUser);
             return htb;
         }
 
@@ -601,7 +601,7 @@ namespace BRISANEX
             UtilVTHH.AddValueToHashtable(htb, "DIEN_GIAI", "", "", NpgsqlTypes.NpgsqlDbType.Varchar);
             AddDecimalValueToHashtable(htb, "SO_TIEN", 0, 0);
             UtilVTHH.AddValueToHashtable(htb, "NGAY_HT", this.dtSLGOC_NGAY_TTKB.GetValue2(), DateTime.Now, NpgsqlTypes.NpgsqlDbType.TimestampTZ);
-            UtilVTHH.AddValueToHashtable(htb, "USER_NAME", m_strUser, "", NpgsqlTypes.NpgsqlDbType.Varchar);            
+            UtilVTHH.AddValueToHashtable(htb, "USER_NAME", frmMain.m_strUser, "", NpgsqlTypes.NpgsqlDbType.Varchar);            
             if (m_strMaDVthanhvien.Length > 0)
             {
                 htb.Add("MA_DONVI", m_strMaDVthanhvien);

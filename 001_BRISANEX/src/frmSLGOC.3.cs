@@ -568,12 +568,12 @@ namespace BRISANEX
                 {
                     ShowPreview.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105;
                     KETOAN.GiayDeNghiThanhToan _ReportGeneral = new KETOAN.GiayDeNghiThanhToan();
-                    _ReportGeneral.SO = this.soBK;
+                    _ReportGeneral.SO = getSoBKFromDgr().ToString();
                     // m_blSuDungPhieuMoi chooses between the two form layouts.
                     var OpenReporClick2 = m_blSuDungPhieuMoi ? Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN2.rpt" : Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN1.rpt";
                     // This dialog gets the grid's own table, not a copy, and this form as frm.
                     // m_blCancel is read only after it closes.
-                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = ((DataGridView)dgr).DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = soBK, m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
+                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = ((DataGridView)dgr).DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = getSoBKFromDgr().ToString(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
 
                     if (!m_blCancel)
                     {
@@ -591,7 +591,7 @@ namespace BRISANEX
                     frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDeNghiThanhToanTU;
                     frm.tbNO = ((DataGridView)dgr).DataSource as DataTable;
                     frm.tbCO = tblFilter_Co;
-                    frm.m_soBangKe = soBK;
+                    frm.m_soBangKe = getSoBKFromDgr().ToString();
                     frm.ShowDialog();
                 }
                 else if (((RadioButton)rd_BKCTTTTU).Checked == true)//Bảng kê chứng từ thanh toán tạm ứng

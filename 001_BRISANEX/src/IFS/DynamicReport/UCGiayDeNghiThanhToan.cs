@@ -106,10 +106,12 @@ namespace IFS.DynamicReport
             lbhelp.Text = "Nhập các thông tin bổ sung rồi nhấn In; chúng được ghi lại cho lần in sau.";
             lbhelp.AutoSize = true;
             lbhelp.Location = new Point(10, 442);
+            btnXem.Name = "btnXem";
             btnXem.Text = "In";
             btnXem.Size = new Size(80, 25);
             btnXem.Location = new Point(560, 435);
             btnXem.Click += new EventHandler(btnXem_Click);
+            btnClose.Name = "btnClose";
             btnClose.Text = "Đóng";
             btnClose.Size = new Size(80, 25);
             btnClose.Location = new Point(650, 435);
