@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TelbeLio;
 using IFS2008_DataAccess;
-using QueryADataset;
 using BRISANEX.Properties;
 using IFS.Util;
 
@@ -569,12 +568,12 @@ namespace BRISANEX
                 {
                     ShowPreview.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105;
                     KETOAN.GiayDeNghiThanhToan _ReportGeneral = new KETOAN.GiayDeNghiThanhToan();
-                    _ReportGeneral.SO = this.soBK;
+                    _ReportGeneral.SO = getSoBKFromDgr().ToString();
                     // m_blSuDungPhieuMoi chooses between the two form layouts.
                     var OpenReporClick2 = m_blSuDungPhieuMoi ? Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN2.rpt" : Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN1.rpt";
                     // This dialog gets the grid's own table, not a copy, and this form as frm.
                     // m_blCancel is read only after it closes.
-                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = ((DataGridView)dgr).DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = soBK, m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
+                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = ((DataGridView)dgr).DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = getSoBKFromDgr().ToString(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
 
                     if (!m_blCancel)
                     {
@@ -589,10 +588,10 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)rd_GIAY_DNTTTUVDT).Checked == true)//Giấy đề nghị thanh toán tạm ứng và vay tươm tự
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDeNghiThanhToanTU;
                     frm.tbNO = ((DataGridView)dgr).DataSource as DataTable;
                     frm.tbCO = tblFilter_Co;
-                    frm.m_soBangKe = soBK;
+                    frm.m_soBangKe = getSoBKFromDgr().ToString();
                     frm.ShowDialog();
                 }
                 else if (((RadioButton)rd_BKCTTTTU).Checked == true)//Bảng kê chứng từ thanh toán tạm ứng
@@ -623,7 +622,7 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)(rd_Giay_DNTTTU_C203)).Checked == true)
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.C203_GiayDENGHITAMUNGVATAMUNGTUONGTU;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC203;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
                     frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();
@@ -647,7 +646,7 @@ namespace BRISANEX
                 }
                 else if (((RadioButton)(rd_Giay_DNTTTU_C302)).Checked == true)
                 {
-                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.C302_GiayDENGHITAMUNGVATAMUNGTUONGTU;
+                    frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC302;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
                     frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();

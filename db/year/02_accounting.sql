@@ -648,8 +648,8 @@ CREATE TABLE "DM_KMCP" (
     "TEN_KMCP" varchar(200),
     "PARENT" varchar(200),
     "SPLITS" boolean,
-    "TMUC_KHAC" varchar(200),
-    "TMUC_KHACCHUNG" varchar(200)
+    "TMUC_KHAC" boolean,
+    "TMUC_KHACCHUNG" boolean
 );
 
 CREATE TABLE "DM_NVU" (
