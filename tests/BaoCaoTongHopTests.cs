@@ -30,7 +30,7 @@ namespace GARMERO.Tests
             TestDb.Execute("postgres", "DROP DATABASE IF EXISTS \"" + name + "\" WITH (FORCE)");
             TestDb.Execute("postgres", "CREATE DATABASE \"" + name + "\" TEMPLATE \"" + db.YearDb + "\"");
             TestDb.Execute(db.SysDb, "UPDATE \"DONVI\" SET \"MA_DONVI\" = '" + madv + "'; UPDATE \"DM_DB\" SET \"MA_DONVI\" = '" + madv + "', \"TEN_DB\" = '" + name + "';");
-            TestDb.Execute(name, "INSERT INTO \"SLGOC\" (\"PR_KEY\", \"SO_TIEN\") VALUES (1, 100);"
+            TestDb.Execute(name, "DELETE FROM \"SLGOC\"; INSERT INTO \"SLGOC\" (\"PR_KEY\", \"SO_TIEN\") VALUES (1, 100);"
                 + "INSERT INTO \"CTU_DT02\" (\"PR_KEY\", \"SO_TIEN\") VALUES (1, 100);");
             return db;
         }

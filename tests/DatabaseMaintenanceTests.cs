@@ -103,7 +103,7 @@ namespace GARMERO.Tests
                     + "update \"BIEN_HT\" set \"GIA_TRI\" = '.' where \"TEN_BIEN\" = 'DECIMAL_SYMBOL';"
                     + "update \"BIEN_HT\" set \"GIA_TRI\" = '12.0.2.7' where \"TEN_BIEN\" = 'VERSION';"
                     + "update \"POSONFORM\" set \"POS_EDIT\" = 0 where \"FORMNAME\" = 'frmSLGOC';"
-                    + "insert into \"SLGOC\" (\"PR_KEY\") values (40);");
+                    + "delete from \"SLGOC\"; insert into \"SLGOC\" (\"PR_KEY\") values (40);");
                 Ui.Run(() =>
                 {
                     frmMain main = LoggedIn(db);
@@ -415,7 +415,7 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
-                TestDb.Execute(db.YearDb, VoucherData
+                TestDb.Execute(db.YearDb, "delete from \"SLGOC\";" + VoucherData
                     + "insert into \"TSCD\" (\"PR_KEY\", \"SO_THE\", \"MA_CHUONG\") values (1, 'TS01', '622');"
                     + "insert into \"CTHMTSCD\" (\"FR_KEY\", \"NAM\", \"TKNO_GTHM\", \"TKCO_GTHM\", \"GT_HM_KY\") values (1, 2017, '466', '214', 1200);"
                     + "insert into \"SLGOC\" (\"PR_KEY\", \"TSCD_ID\", \"SO_TIEN\") values (90, 1, 1);");

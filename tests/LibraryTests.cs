@@ -51,7 +51,9 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
-                TestDb.Execute(db.YearDb, "insert into \"DM_TK\" (\"MA_TK\", \"TEN_TK\") values ('111', 'Tiền mặt'), ('112', 'Tiền gửi ngân hàng');"
+                // Only these rows: the seed's catalogues are left out.
+                TestDb.Execute(db.YearDb, "delete from \"DM_TK\"; delete from \"DM_KMCP\";"
+                    + "insert into \"DM_TK\" (\"MA_TK\", \"TEN_TK\") values ('111', 'Tiền mặt'), ('112', 'Tiền gửi ngân hàng');"
                     + "insert into \"CTKT\" (\"PR_KEY\", \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\", \"MA_TK\", \"DIEN_GIAI\", \"NN_1N\") values"
                     + " (1, 'PC02', '2024-03-06', 30500, '112', 'Chi mua văn phòng phẩm', 1), (2, 'PT01', '2024-03-05', 1250000, '111', 'Thu tiền', 1);"
                     + "insert into \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\", \"TK_NO\", \"TK_CO\", \"KMCP_NO\", \"SO_TIEN\") values (1, 1, '6612', '112', '6001', 30500), (2, 2, '111', '511', null, 1250000);"
