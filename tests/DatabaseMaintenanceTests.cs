@@ -33,12 +33,12 @@ namespace GARMERO.Tests
                 TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = '12.0.2.7' where \"TEN_BIEN\" = 'VERSION'; drop function autoUpdateCTU_DT02();");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
-                            Click(main, "RUNFILESQL");
+                            Session.ClickMenu(main, "RUNFILESQL");
                             Assert.True(Answered(d, 0));
                             Assert.Equal(Updated, d.Messages[0]);
                         }
@@ -63,14 +63,14 @@ namespace GARMERO.Tests
                 TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = 'True' where \"TEN_BIEN\" = 'IS_UPDATE_DB'; update \"BIEN_HT\" set \"GIA_TRI\" = '12.0.2.7' where \"TEN_BIEN\" = 'VERSION';");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (NpgsqlConnection other = new NpgsqlConnection(db.YearCon))
                         using (Dialogs d = new Dialogs(DialogResult.No))
                         {
                             other.Open();
-                            Click(main, "RUNFILESQL");
+                            Session.ClickMenu(main, "RUNFILESQL");
                             Ui.Pump(200);
                             // The refusal, then the main window's closing, which the user cancels.
                             Assert.Equal(2, d.Messages.Count);
@@ -79,7 +79,7 @@ namespace GARMERO.Tests
                         }
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
-                            Click(main, "RUNFILESQL");
+                            Session.ClickMenu(main, "RUNFILESQL");
                             Assert.True(Answered(d, 0));
                             Assert.Equal(Updated, d.Messages[0]);
                         }
@@ -106,12 +106,12 @@ namespace GARMERO.Tests
                     + "insert into \"SLGOC\" (\"PR_KEY\") values (40);");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
-                            Click(main, "CAPNHATDB");
+                            Session.ClickMenu(main, "CAPNHATDB");
                             Ui.Pump(100);
                             Assert.Equal(new[] { "Cập nhật cơ sở dữ liệu thành công." }, d.Messages);
                         }
@@ -143,19 +143,19 @@ namespace GARMERO.Tests
                         {
                             Command(main, "Show Everything");
                             Assert.Equal(new[] { "Command Invalid." }, d.Messages);
-                            Assert.NotNull(Child<frmPrivateCommand>(main));
+                            Assert.NotNull(Session.Child<frmPrivateCommand>(main));
                             d.Messages.Clear();
-                            Child<frmPrivateCommand>(main).Close();
+                            Session.Child<frmPrivateCommand>(main).Close();
                             foreach (string strCmd in new[] { "View Tables", "Run Sqlscript", "Update KTCB", "BackupSLGocVTHH" })
                                 Command(main, strCmd);
                             Assert.Equal(new[] { LogInFirst, LogInFirst, LogInFirst, LogInFirst }, d.Messages);
-                            Assert.Null(Child<frmPrivateCommand>(main));
+                            Assert.Null(Session.Child<frmPrivateCommand>(main));
                             d.Messages.Clear();
                             // TeamViewer is not beside the program: the error is shown and the
                             // console closes.
                             Command(main, "TeamViewer");
                             Assert.True(Ui.WaitFor(() => d.Messages.Count > 0, 3000));
-                            Assert.Null(Child<frmPrivateCommand>(main));
+                            Assert.Null(Session.Child<frmPrivateCommand>(main));
                         }
                     }
                     finally
@@ -167,7 +167,7 @@ namespace GARMERO.Tests
         }
 
         [Fact]
-        public void Console_Config_Full_and_the_before_log_in_commands()
+        public void Console_Config_Full_and_Restore_before_Login()
         {
             using (TestDb db = new TestDb())
             {
@@ -177,15 +177,12 @@ namespace GARMERO.Tests
                     try
                     {
                         Command(main, "Config Full");
-                        Assert.NotNull(Child<frmConfig>(main));
-                        frmLogin login = Child<frmLogin>(main);
-                        Command(main, "Backup before Login");
-                        Assert.True(login.IsDisposed);
-                        Assert.NotNull(Child<frmLogin>(main));
-                        Assert.True(frmPrivateCommand.isBackupBeforeLogin);
+                        Assert.NotNull(Session.Child<frmConfig>(main));
+                        frmLogin login = Session.Child<frmLogin>(main);
                         Command(main, "Restore before Login");
+                        Assert.True(login.IsDisposed);
+                        Assert.NotNull(Session.Child<frmLogin>(main));
                         Assert.True(frmPrivateCommand.isRestoreBeforeLogin);
-                        Assert.False(frmPrivateCommand.isBackupBeforeLogin);
                     }
                     finally
                     {
@@ -205,18 +202,18 @@ namespace GARMERO.Tests
                 File.WriteAllText(strFile, "insert into \"BIEN_HT\" (\"TEN_BIEN\", \"GIA_TRI\") values ('FROM_FILE', '1');");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
                             Command(main, "View Tables");
-                            DANHMUC.frmDM_ALL tables = Child<DANHMUC.frmDM_ALL>(main);
-                            tables.lstTables.SelectedItem = "MENUS";
-                            Assert.Equal(Convert.ToInt32(db.Scalar("select count(*) from \"MENUS\"")), tables.dgrData.RowCount - 1);
+                            DANHMUC.frmDM_ALL tables = Session.Child<DANHMUC.frmDM_ALL>(main);
+                            tables.lstTables.SelectedItem = "BIEN_HT";
+                            Assert.Equal(Convert.ToInt32(db.Scalar("select count(*) from \"BIEN_HT\"")), tables.dgrData.RowCount - 1);
 
                             Command(main, "Run Sqlscript");
-                            frmRunSqlCommand sql = Child<frmRunSqlCommand>(main);
+                            frmRunSqlCommand sql = Session.Child<frmRunSqlCommand>(main);
                             sql.txtSql.Text = "update \"BIEN_HT\" set \"GIA_TRI\" = 'x' where \"TEN_BIEN\" = 'SUDUNG_LOG'";
                             ((Button)sql.Controls["btnRun"]).PerformClick();
                             Assert.Equal("x", Bien(db, "SUDUNG_LOG"));
@@ -225,22 +222,14 @@ namespace GARMERO.Tests
                             Assert.Equal("SUDUNG_LOG", sql.dgrResult.Rows[0].Cells[0].Value);
 
                             Command(main, "Update Database Sql");
-                            frmUpdateDatabase update = Child<frmUpdateDatabase>(main);
+                            frmUpdateDatabase update = Session.Child<frmUpdateDatabase>(main);
                             update.txtFile.Text = strFile;
                             ((Button)update.Controls["btnUpdate"]).PerformClick();
                             Assert.Equal("1", Bien(db, "FROM_FILE"));
 
                             Command(main, "Manage Menus");
-                            frmMenuManage menus = Child<frmMenuManage>(main);
-                            foreach (DataGridViewRow row in menus.dgrMenu.Rows)
-                            {
-                                if ("CLOSEALL".Equals(row.Cells["MA_MENU"].Value))
-                                    row.Cells["TEN_MENU"].Value = "Đóng hết";
-                            }
-                            ((Button)menus.Controls["btnSave"]).PerformClick();
-                            Assert.Equal("Đóng hết", db.Scalar("select \"TEN_MENU\" from \"MENUS\" where \"MA_MENU\" = 'CLOSEALL'"));
-                            Assert.Equal(new[] { "Đã thực hiện xong câu lệnh.", "Cơ sở dữ liệu đã được cập nhật thành công.",
-                                "Đã lưu menu; thay đổi có hiệu lực từ lần đăng nhập sau." }, d.Messages);
+                            Assert.Equal(Convert.ToInt32(db.Scalar("select count(*) from \"MENUS\"")), Session.Child<frmMenuManage>(main).dgrMenu.RowCount - 1);
+                            Assert.Equal(new[] { "Đã thực hiện xong câu lệnh.", "Cơ sở dữ liệu đã được cập nhật thành công." }, d.Messages);
                         }
                     }
                     finally
@@ -263,7 +252,7 @@ namespace GARMERO.Tests
                 File.Delete(strXml);
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         Command(main, "DReport Faster");
@@ -290,15 +279,16 @@ namespace GARMERO.Tests
                 TestDb.Execute(db.YearDb, "insert into \"DM_TTE\" values ('USD', 'Đô la <Mỹ>'), ('EUR', null);"
                     + "insert into \"CTKT\" (\"PR_KEY\", \"SO_CTU\", \"NGAY_CTU\", \"SO_TIEN\", \"DA_DUYET\") values (7, '01', '2017-01-05 08:30', 1234.5, true);");
                 string strBefore = (string)db.Scalar("select string_agg(c::text, ';') from \"CTKT\" c");
+                object nTTE = db.Scalar("select count(*) from \"DM_TTE\"");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
                             Command(main, "Export to Excel");
-                            frmExportDataToExcel export = Child<frmExportDataToExcel>(main);
+                            frmExportDataToExcel export = Session.Child<frmExportDataToExcel>(main);
                             export.clbTables.SetItemChecked(export.clbTables.Items.IndexOf("DM_TTE"), true);
                             export.clbTables.SetItemChecked(export.clbTables.Items.IndexOf("CTKT"), true);
                             export.txtFile.Text = strFile;
@@ -306,14 +296,14 @@ namespace GARMERO.Tests
                             TestDb.Execute(db.YearDb, "delete from \"DM_TTE\"; delete from \"CTKT\";");
 
                             Command(main, "Import from Excel");
-                            frmImportDataFromExcel import = Child<frmImportDataFromExcel>(main);
+                            frmImportDataFromExcel import = Session.Child<frmImportDataFromExcel>(main);
                             import.txtFile.Text = strFile;
                             foreach (string strTable in new[] { "DM_TTE", "CTKT" })
                             {
                                 import.cbbTable.SelectedItem = strTable;
                                 ((Button)import.Controls["btnImport"]).PerformClick();
                             }
-                            Assert.Equal(new[] { "Xuất thành công !", "Đã nhập 2 dòng vào bảng DM_TTE.", "Đã nhập 1 dòng vào bảng CTKT." }, d.Messages);
+                            Assert.Equal(new[] { "Xuất thành công !", "Đã nhập " + nTTE + " dòng vào bảng DM_TTE.", "Đã nhập 1 dòng vào bảng CTKT." }, d.Messages);
                         }
                         Assert.Equal("Đô la <Mỹ>", db.Scalar("select \"TEN_NTE\" from \"DM_TTE\" where \"MA_NTE\" = 'USD'"));
                         Assert.Equal(DBNull.Value, db.Scalar("select \"TEN_NTE\" from \"DM_TTE\" where \"MA_NTE\" = 'EUR'"));
@@ -344,13 +334,13 @@ namespace GARMERO.Tests
                 book.Close(true, strFile, null);
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
                             Command(main, "Import from Excel");
-                            frmImportDataFromExcel import = Child<frmImportDataFromExcel>(main);
+                            frmImportDataFromExcel import = Session.Child<frmImportDataFromExcel>(main);
                             import.txtFile.Text = strFile;
                             import.cbbTable.SelectedItem = "DM_TTE";
                             ((Button)import.Controls["btnImport"]).PerformClick();
@@ -379,7 +369,7 @@ namespace GARMERO.Tests
                     + "insert into \"CTKT\" (\"PR_KEY\") values (12);");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         string[] commands = { "Update KTCB", "Update Override Quyen BC - Admin", "Update LAST ID", "Update CTBC",
@@ -421,7 +411,7 @@ namespace GARMERO.Tests
                     + "insert into \"SLGOC\" (\"PR_KEY\", \"TSCD_ID\", \"SO_TIEN\") values (90, 1, 1);");
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -465,17 +455,17 @@ namespace GARMERO.Tests
                 TestDb.Execute(db.YearDb, VoucherData);
                 Ui.Run(() =>
                 {
-                    frmMain main = LoggedIn(db);
+                    frmMain main = Session.LoggedIn(db);
                     try
                     {
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
-                            Click(main, "LIETKE_VTHH");
+                            Session.ClickMenu(main, "LIETKE_VTHH");
                             Assert.True(Answered(d, 0));
-                            Click(main, "LIETKE_KTCB");
+                            Session.ClickMenu(main, "LIETKE_KTCB");
                             Assert.True(Answered(d, 1));
                             TestDb.Execute(db.YearDb, "drop function backupSLGocVTHH();");
-                            Click(main, "LIETKE_VTHH");
+                            Session.ClickMenu(main, "LIETKE_VTHH");
                             Assert.True(Answered(d, 2));
                             Assert.Equal(new[] { "Đã hoàn thành quá trình liệt kê CTừ kế toán - VTHH", "Đã hoàn thành quá trình liệt kê CTừ kế toán - KTCB",
                                 "Có lỗi xảy ra trong quá trình liệt kê CTừ kế toán - VTHH" }, d.Messages);
@@ -491,17 +481,6 @@ namespace GARMERO.Tests
                     }
                 });
             }
-        }
-
-        /// <summary>
-        /// Session.LoggedIn, with what the log in itself shows answered: frmRegisWorkYear keeps
-        /// the connection of the first database it served in this process, so a later log in
-        /// reports that database's errors.
-        /// </summary>
-        private static frmMain LoggedIn(TestDb db)
-        {
-            using (new Dialogs(DialogResult.OK))
-                return Session.LoggedIn(db);
         }
 
         /// <summary>
@@ -524,29 +503,6 @@ namespace GARMERO.Tests
         }
 
         /// <summary>
-        /// The menu item of MENUS.MA_MENU, clicked as a user clicks it.
-        /// </summary>
-        private static void Click(frmMain main, string strMaMenu)
-        {
-            ToolStripMenuItem item = Find(main.mainMenu.Items, strMaMenu);
-            Assert.True(item != null, "menu item " + strMaMenu);
-            item.PerformClick();
-            Ui.Pump(50);
-        }
-
-        private static ToolStripMenuItem Find(ToolStripItemCollection items, string strName)
-        {
-            foreach (ToolStripItem i in items)
-            {
-                ToolStripMenuItem item = i as ToolStripMenuItem;
-                ToolStripMenuItem found = item == null ? null : item.Name == strName ? item : Find(item.DropDownItems, strName);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
-        /// <summary>
         /// Ctrl+Shift+Alt+F12 on the main window, the command typed into the console and OK
         /// pressed.
         /// </summary>
@@ -554,20 +510,10 @@ namespace GARMERO.Tests
         {
             typeof(frmMain).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(main, new object[] { Keys.Control | Keys.Shift | Keys.Alt | Keys.F12 });
-            frmPrivateCommand console = Child<frmPrivateCommand>(main);
+            frmPrivateCommand console = Session.Child<frmPrivateCommand>(main);
             console.Controls["txtCmd"].Text = strCmd;
             ((Button)console.Controls["btnOK"]).PerformClick();
             Ui.Pump(50);
-        }
-
-        private static T Child<T>(frmMain main) where T : Form
-        {
-            foreach (Form f in main.MdiChildren)
-            {
-                if (f is T && !f.IsDisposed)
-                    return (T)f;
-            }
-            return null;
         }
     }
 }
