@@ -53,6 +53,8 @@ namespace BRISANEX
             try
             {
                 dgrMenu.EndEdit();
+                // The row being edited is only handed to the table when its edit ends.
+                this.BindingContext[dtMenu].EndCurrentEdit();
                 adapter.Update(dtMenu);
                 alert.showDialog("Đã lưu menu; thay đổi có hiệu lực từ lần đăng nhập sau.", alertStyle.Infomation);
             }
