@@ -28,6 +28,14 @@ namespace GARMERO.Tests
         {
             if (host == null || thread == null || !thread.IsAlive || host.IsDisposed)
             {
+                if (thread != null && thread.IsAlive)
+                {
+                    // Under Mono the loop of a host that frmMain's Application.Exit closed goes
+                    // on, and would take X events from the new thread (a scrolling text box then
+                    // waits for its NoExpose forever).
+                    thread.Abort();
+                    thread.Join(5000);
+                }
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread t = thread = new Thread(() =>
                 {

@@ -14,6 +14,10 @@ namespace IFS.DynamicReport
     /// </summary>
     public class UCBangKeCTThanhToan : UserControl
     {
+        /// <summary>
+        /// The advances, which frmBX hands to each of its forms; the statement of vouchers lists
+        /// the payments (tbNO) only.
+        /// </summary>
         public DataTable tbCO;
         public DataTable tbNO;
         public DataTable tbDuLieuCu;
