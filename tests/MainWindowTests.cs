@@ -30,20 +30,30 @@ namespace GARMERO.Tests
                     frmMain main = new frmMain();
                     try
                     {
+                        Action<string> save = password =>
+                        {
+                            frmConfig config = Session.Child<frmConfig>(main);
+                            string[] values = { TestDb.Host, db.SysDb, TestDb.User, password, TestDb.Port };
+                            for (int i = 0; i < values.Length; i++)
+                                config.Controls["txt" + i].Text = values[i];
+                            ((Button)config.Controls["btnSave"]).PerformClick();
+                            Ui.Pump(100);
+                        };
                         using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
                             main.Show();
                             Ui.Pump(200);
                             Assert.Contains("Bạn hãy thiết lập kết nối tới Database", d.Messages);
+                            // A wrong password reaches the failed connection's message (Mono has no
+                            // services to look for) and the connection window again.
+                            d.Messages.Clear();
+                            save("wrong");
+                            Assert.Contains("Bạn hãy thiết lập kết nối tới Database", d.Messages);
+                            Assert.False(File.Exists(frmMain.m_strConfigFile));
+                            Assert.NotNull(Session.Child<frmConfig>(main));
                         }
                         Assert.NotNull(main.StatusLabel1.Image);
-                        frmConfig config = Session.Child<frmConfig>(main);
-                        Assert.NotNull(config);
-                        string[] values = { TestDb.Host, db.SysDb, TestDb.User, TestDb.Password, TestDb.Port };
-                        for (int i = 0; i < values.Length; i++)
-                            config.Controls["txt" + i].Text = values[i];
-                        ((Button)config.Controls["btnSave"]).PerformClick();
-                        Ui.Pump(100);
+                        save(TestDb.Password);
                         string stored = File.ReadAllText(frmMain.m_strXMLPath + "Config.ifs");
                         Assert.DoesNotContain(db.SysDb, stored);
                         Assert.False(File.Exists(frmMain.m_strConfigFile));
@@ -115,6 +125,8 @@ namespace GARMERO.Tests
                     {
                         Session.ClickMenu(main, "REGISYEAR");
                         Assert.NotNull(Session.Child<frmRegisWorkYear>(main));
+                        // The Window menu marks its items when a window becomes active.
+                        Assert.NotNull(Session.MenuItem(main.mainMenu.Items, "CLOSEALL").Image);
                         Session.ClickMenu(main, "English");
                         Assert.Equal("en", frmMain.m_strLanguage);
                         Session.ClickMenu(main, "Vietnamese");
