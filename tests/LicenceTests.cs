@@ -137,6 +137,12 @@ namespace GARMERO.Tests
                 Assert.Equal(new[] { "File bản quyền không tồn tại." }, d.Messages);
                 Assert.Equal(eunmRegState.None, frmParent.eRegState);
                 Assert.Equal(UnitSeeded, new CGetData(db.SysCon).GetDataAsString(Unit));
+
+                // Thoát deletes the temp folder that Online made, and closes the window.
+                Assert.True(Directory.Exists("C:/Temp/GARMERO"));
+                Find<Button>(f, "btnThoat").PerformClick();
+                Assert.False(Directory.Exists("C:/Temp/GARMERO"));
+                Assert.True(f.IsDisposed);
             });
         }
 

@@ -174,7 +174,7 @@ namespace BRISANEX
 
             m_strMaDV = frmParent.m_strMaDV;
         }
-        string dir = @"C:\Temp\GARMERO";
+        string dir = "C:/Temp/GARMERO";
         string pathOnline = "";
         void txtMaQHNS_TextChanged(object sender, EventArgs e)
         {
