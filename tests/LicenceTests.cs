@@ -139,9 +139,9 @@ namespace GARMERO.Tests
                 Assert.Equal(UnitSeeded, new CGetData(db.SysCon).GetDataAsString(Unit));
 
                 // Thoát deletes the temp folder that Online made, and closes the window.
-                Assert.True(Directory.Exists("C:/Temp/GARMERO"));
+                Assert.True(Directory.Exists("C:/temp/GARMERO"));
                 Find<Button>(f, "btnThoat").PerformClick();
-                Assert.False(Directory.Exists("C:/Temp/GARMERO"));
+                Assert.False(Directory.Exists("C:/temp/GARMERO"));
                 Assert.True(f.IsDisposed);
             });
         }

@@ -174,7 +174,8 @@ namespace BRISANEX
 
             m_strMaDV = frmParent.m_strMaDV;
         }
-        string dir = "C:/Temp/GARMERO";
+        // Written as frmUpdateGarmeroOnline writes C:/temp, so that Mono (MONO_IOMAP) creates and deletes the one folder.
+        string dir = "C:/temp/GARMERO";
         string pathOnline = "";
         void txtMaQHNS_TextChanged(object sender, EventArgs e)
         {
