@@ -101,9 +101,9 @@ namespace GARMERO.Tests
             {
                 WithSettings(db, (main, f, d) =>
                 {
-                    PickSection(f, "TTDV");
+                    // The unit name is typed on the tab shown at open, its section not clicked; the
+                    // default values are saved whichever sections are picked.
                     Find<Control>(f, "txtDONVI__TEN_DONVI").Text = "Đơn vị mới";
-                    PickSection(f, "GTND");
                     Find<ComboBox>(f, "cbbBIEN_HT__DINHDANG_SOAM").SelectedIndex = 1;
                     PickSection(f, "TSCD");
                     Find<RadioButton>(f, "rd_TINH_KH_TRON_THANG_0").Checked = true;

@@ -48,6 +48,9 @@ namespace BRISANEX
                 this.addItem_cbb_BIEN_HT__NUMBER_SEPARATOR();
                 this.cbbBIEN_HT__DEFA_NGUONVON.Text = this.NGUONVON;
                 this.txtDONVI__MASO_DV_SDNS.Text = this.CheckbanQuyenMaDV;
+                // The section of the tab shown at open is picked (and so recorded for saving) as a
+                // click on it does.
+                this.lviewHT.Items["TTDV"].Selected = true;
                 this.formLoaded = true;
             }
             catch (Exception ex)

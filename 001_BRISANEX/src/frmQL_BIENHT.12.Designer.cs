@@ -9,7 +9,7 @@ namespace BRISANEX
         private void InitializeComponentPart3()
         {
             this.lblDONVI__KETOAN_TRUONG.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDONVI__KETOAN_TRUONG.Location = new System.Drawing.Point(420, 59);
+            this.lblDONVI__KETOAN_TRUONG.Location = new System.Drawing.Point(460, 59);
             this.lblDONVI__KETOAN_TRUONG.Name = "lblDONVI__KETOAN_TRUONG";
             this.lblDONVI__KETOAN_TRUONG.Size = new System.Drawing.Size(110, 17);
             this.lblDONVI__KETOAN_TRUONG.TabIndex = 101;
@@ -29,7 +29,7 @@ namespace BRISANEX
             // 
             this.lblDONVI__TEN_GIAMDOC_TTDV.AutoSize = true;
             this.lblDONVI__TEN_GIAMDOC_TTDV.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDONVI__TEN_GIAMDOC_TTDV.Location = new System.Drawing.Point(420, 27);
+            this.lblDONVI__TEN_GIAMDOC_TTDV.Location = new System.Drawing.Point(460, 27);
             this.lblDONVI__TEN_GIAMDOC_TTDV.Name = "lblDONVI__TEN_GIAMDOC_TTDV";
             this.lblDONVI__TEN_GIAMDOC_TTDV.Size = new System.Drawing.Size(130, 17);
             this.lblDONVI__TEN_GIAMDOC_TTDV.TabIndex = 102;
