@@ -14,7 +14,7 @@ namespace GARMERO.Tests
     public static class Keyboard
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102;
-        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+        internal static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>Types the text, one character at a time.</summary>
         public static void Type(Control c, string text)
@@ -62,6 +62,20 @@ namespace GARMERO.Tests
             object[] args = { m };
             wndProc.Invoke(c, args);
             return false;
+        }
+    }
+
+    /// <summary>
+    /// Clicks as the mouse does: the left button goes down and up at a point of the control,
+    /// through its window procedure.
+    /// </summary>
+    public static class Mouse
+    {
+        public static void Click(Control c, System.Drawing.Point p)
+        {
+            IntPtr at = (IntPtr)((p.Y << 16) | (p.X & 0xFFFF));
+            foreach (int msg in new[] { 0x201, 0x202 })
+                Keyboard.wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), at) });
         }
     }
 

@@ -302,17 +302,25 @@ namespace GARMERO.Tests
                 Assert.Equal(1, found);
                 Assert.Equal("112", f.cbbTK.Text);
 
-                // With check boxes, Space ticks rows and Chọn returns every ticked one.
+                // With check boxes, Space or a click in the row's header ticks rows, which stay
+                // ticked through searches; Chọn returns every ticked one.
                 TextBox caller = new TextBox();
                 f.Controls.Add(caller);
                 ArrayList picked;
                 using (new WhenShown<frmSearch2>(s =>
                 {
+                    ListForUpdateSearch2 lv = (ListForUpdateSearch2)s.Controls["lv1"];
                     DataGridView grid = (DataGridView)s.Controls.Find("dgrData", true)[0];
                     grid.CurrentCell = grid[0, 0];
                     Keyboard.Press(s, Keys.Space);
-                    grid.CurrentCell = grid[0, 1];
-                    Keyboard.Press(s, Keys.Space);
+                    foreach (string word in new[] { "1", "2" })
+                    {
+                        lv.txtSearch.Text = word;
+                        ((Button)lv.Controls.Find("btnSearch", true)[0]).PerformClick();
+                    }
+                    Assert.Equal("112", grid[0, 0].Value);
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+                    Mouse.Click(grid, new System.Drawing.Point(grid.RowHeadersWidth / 2, cell.Y + cell.Height / 2));
                     ((Button)s.Controls["btnSelect"]).PerformClick();
                 }))
                 {
@@ -320,6 +328,7 @@ namespace GARMERO.Tests
                 }
                 Assert.Equal(new ArrayList { "111", "112" }, picked);
                 Assert.Equal("111,112", caller.Text);
+                Assert.Empty(d.Messages);
 
                 // The columns a search window shows are picked in frmAddColumnSearch.
                 frmSearch search = new frmSearch();
@@ -433,13 +442,17 @@ namespace GARMERO.Tests
                 note.Focus();
                 Assert.False(picker.IsValidDate);
 
-                // Plain boxes: typed text, Enter to the next field, a mask.
+                // Plain boxes: typed text, Enter or Down to the next field (Up back), a mask.
                 string changed = null;
                 note._TextChanged += delegate { changed = note.setText; };
                 note.Focus();
                 Keyboard.Type(note.Controls[0], "Ghi chú");
                 Assert.Equal("Ghi chú", changed);
                 Keyboard.Press(note.Controls[0], Keys.Enter);
+                Assert.True(code.Focused);
+                note.Controls[0].Focus();
+                Keyboard.Press(note.Controls[0], Keys.Up);
+                Keyboard.Press(note.Controls[0], Keys.Down);
                 Assert.True(code.Focused);
                 Keyboard.Type(code, "12345");
                 Assert.Equal("123-45", code.Text);

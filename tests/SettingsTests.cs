@@ -150,7 +150,8 @@ namespace GARMERO.Tests
                             pick.Stop();
                             DataGridView grid = Find<DataGridView>(search, "dgrData");
                             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => "TU".Equals(c.Value)));
-                            row.Cells["colChecked"].Value = true;
+                            grid.CurrentCell = row.Cells[0];
+                            Keyboard.Press(search, Keys.Space);
                             Find<Button>(search, "btnSelect").PerformClick();
                         };
                         pick.Start();

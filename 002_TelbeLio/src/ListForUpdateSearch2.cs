@@ -1,19 +1,29 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TelbeLio
 {
     /// <summary>
-    /// The search list of frmSearch2: ListForUpdate over a DataTable, with a check box column when
-    /// m_blIsShowCheckbox is set, so several rows can be picked (Space ticks the current row).
+    /// The search list of frmSearch2: ListForUpdate over a DataTable, with a check box in each row's
+    /// header when m_blIsShowCheckbox is set, so several rows can be picked (Space ticks the current
+    /// row, a click in the header ticks that row).
     /// </summary>
     public class ListForUpdateSearch2 : ListForUpdate
     {
-        private const string CHECK_COLUMN = "colChecked";
         public bool m_blIsShowCheckbox = false;
+        // The ticked IDs (first column). Every search binds the grid anew, so the ticks are kept
+        // here and drawn in the row headers, which no search or key move takes for a column.
         private ArrayList arrCheckedValue = new ArrayList();
+        private DataTable dtData = new DataTable();
+
+        public ListForUpdateSearch2()
+        {
+            dgrData.RowPostPaint += new DataGridViewRowPostPaintEventHandler(dgrData_RowPostPaint);
+            dgrData.MouseClick += new MouseEventHandler(dgrData_MouseClick);
+        }
 
         public WELTADOR2008_TextBox txtSearch
         {
@@ -40,37 +50,35 @@ namespace TelbeLio
         {
             set
             {
-                arrCheckedValue = value ?? new ArrayList();
-                applyCheckedValue();
+                arrCheckedValue = new ArrayList(value ?? new ArrayList());
+                dgrData.Invalidate();
             }
         }
 
         public new void _loadData(DataTable dtable, Hashtable htbColumnSelect_AndNewCaption, Hashtable htbWidth, string ColumnID, string ColumnName)
         {
-            base._loadData(dtable, htbColumnSelect_AndNewCaption, htbWidth, ColumnID, ColumnName);
-            if (m_blIsShowCheckbox && !dgrData.Columns.Contains(CHECK_COLUMN))
+            dtData = dtable;
+            if (m_blIsShowCheckbox)
             {
-                DataGridViewCheckBoxColumn col = new DataGridViewCheckBoxColumn();
-                col.Name = CHECK_COLUMN;
-                col.HeaderText = "";
-                col.Width = 30;
-                dgrData.Columns.Add(col);
+                dgrData.RowHeadersVisible = true;
+                dgrData.RowHeadersWidth = 24;
             }
-            applyCheckedValue();
+            base._loadData(dtable, htbColumnSelect_AndNewCaption, htbWidth, ColumnID, ColumnName);
         }
 
         /// <summary>
-        /// With check boxes, the ticked rows' IDs; otherwise the selected rows'.
+        /// With check boxes, the IDs of the ticked rows, in the table's order, whether the last
+        /// search shows them or not; otherwise the selected rows'.
         /// </summary>
         public new ArrayList GetMulltiSelectedROW()
         {
             if (!m_blIsShowCheckbox)
                 return base.GetMulltiSelectedROW();
             ArrayList arrResult = new ArrayList();
-            foreach (DataGridViewRow row in dgrData.Rows)
+            foreach (DataRow row in dtData.Rows)
             {
-                if (Convert.ToBoolean(row.Cells[CHECK_COLUMN].Value) && row.Cells[0].Value != null)
-                    arrResult.Add(row.Cells[0].Value.ToString());
+                if (arrCheckedValue.Contains(Convert.ToString(row[0])))
+                    arrResult.Add(Convert.ToString(row[0]));
             }
             return arrResult;
         }
@@ -80,20 +88,39 @@ namespace TelbeLio
         /// </summary>
         public void SetCheckedRow()
         {
-            if (!m_blIsShowCheckbox || dgrData.CurrentRow == null)
-                return;
-            DataGridViewCell cell = dgrData.CurrentRow.Cells[CHECK_COLUMN];
-            cell.Value = !Convert.ToBoolean(cell.Value);
+            if (m_blIsShowCheckbox && dgrData.CurrentRow != null)
+                setCheckedRow(dgrData.CurrentRow.Index);
         }
 
-        private void applyCheckedValue()
+        private void setCheckedRow(int rowIndex)
         {
-            if (!m_blIsShowCheckbox || !dgrData.Columns.Contains(CHECK_COLUMN))
+            object id = dgrData[0, rowIndex].Value;
+            if (id == null)
                 return;
-            foreach (DataGridViewRow row in dgrData.Rows)
-            {
-                row.Cells[CHECK_COLUMN].Value = row.Cells[0].Value != null && arrCheckedValue.Contains(row.Cells[0].Value.ToString());
-            }
+            if (arrCheckedValue.Contains(id.ToString()))
+                arrCheckedValue.Remove(id.ToString());
+            else
+                arrCheckedValue.Add(id.ToString());
+            dgrData.InvalidateRow(rowIndex);
+        }
+
+        /// <summary>
+        /// A click in a row's header ticks or unticks that row.
+        /// </summary>
+        private void dgrData_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = dgrData.HitTest(e.X, e.Y);
+            if (m_blIsShowCheckbox && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+                setCheckedRow(hit.RowIndex);
+        }
+
+        private void dgrData_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (!m_blIsShowCheckbox)
+                return;
+            object id = dgrData[0, e.RowIndex].Value;
+            Rectangle box = new Rectangle(e.RowBounds.Left + (dgrData.RowHeadersWidth - 13) / 2, e.RowBounds.Top + (e.RowBounds.Height - 13) / 2, 13, 13);
+            ControlPaint.DrawCheckBox(e.Graphics, box, id != null && arrCheckedValue.Contains(id.ToString()) ? ButtonState.Checked : ButtonState.Normal);
         }
     }
 }

@@ -395,23 +395,32 @@ namespace TelbeLio
         {
             if (this._booAlowSendTabByKeyArrow && e.Alt == false)
             {
-                switch (e.KeyCode)
+                try
                 {
-                    case Keys.Up://Chuyển về phía trước
-                        // 0xA0 (left Shift) is held around a Tab press and release, giving
-                        // Shift+Tab. So Up moves to the previous control and Down to the next.
-                        // Releases come in reverse order so Shift is not left down.
-                        keybd_event(0xA0, 0x45, (int)0, (UIntPtr)0);
-                        keybd_event(0x09, 0x45, (int)0, (UIntPtr)0);
-                        keybd_event(0x09, 0x45, (int)2, (UIntPtr)0);
-                        keybd_event(0xA0, 0x45, (int)2, (UIntPtr)0);
-                        break;
-                    case Keys.Down:// Chuyển về phía sau
-                        keybd_event(9, 0, (int)0, (UIntPtr)0);
-                        keybd_event(9, 0, (int)2, (UIntPtr)0);
-                        break;
-                    default:
-                        break;
+                    switch (e.KeyCode)
+                    {
+                        case Keys.Up://Chuyển về phía trước
+                            // 0xA0 (left Shift) is held around a Tab press and release, giving
+                            // Shift+Tab. So Up moves to the previous control and Down to the next.
+                            // Releases come in reverse order so Shift is not left down.
+                            keybd_event(0xA0, 0x45, (int)0, (UIntPtr)0);
+                            keybd_event(0x09, 0x45, (int)0, (UIntPtr)0);
+                            keybd_event(0x09, 0x45, (int)2, (UIntPtr)0);
+                            keybd_event(0xA0, 0x45, (int)2, (UIntPtr)0);
+                            break;
+                        case Keys.Down:// Chuyển về phía sau
+                            keybd_event(9, 0, (int)0, (UIntPtr)0);
+                            keybd_event(9, 0, (int)2, (UIntPtr)0);
+                            break;
+                        default:
+                            break;
+                    }
+                }
+                catch (TypeLoadException)
+                {
+                    // Without user32 (Mono) the focus moves in the form's Tab order at once, as on
+                    // Enter: back for Up, on for Down.
+                    this.FindForm().SelectNextControl(this, e.KeyCode == Keys.Down, true, true, true);
                 }
             }
         }
