@@ -148,16 +148,22 @@ namespace GARMERO.Tests
                 WithForm(db, (main, form) =>
                 {
                     NewStatement(form, "", "");
-                    Assert.Equal(3, C<DataGridView>(form, "dgr").Rows.Count);
+                    DataGridView dgr = C<DataGridView>(form, "dgr");
+                    Assert.Equal(3, dgr.Rows.Count);
                     using (Dialogs d = new Dialogs(DialogResult.OK))
                     {
                         Click(form, "btnCheckAll");
+                        dgr["DUYET_TTKB", 2].Value = false;
                         Click(form, "btnGhilai");
-                        Assert.Contains("Đã ghi lại thành công", d.Messages);
+                        // Under Mono a paint that failed while the rows were rebound ends in the
+                        // main window's question whether to quit.
+                        Assert.Equal(new[] { "Đã ghi lại thành công" }, d.Messages);
                     }
+                    Assert.Equal(new object[] { "PC01", "PC02" }, new[] { dgr["SO_CTU", 0].Value, dgr["SO_CTU", 1].Value });
+                    Assert.Equal(2, dgr.Rows.Count);
                 });
-                Assert.Equal(3L, db.Scalar("select count(*) from \"SLGOC\" where \"SO_BKKB\" = '1' and \"NGAY_BKKB\" is not null and \"DUYET_TTKB\""
-                    + " and \"DIEUKIEN_LOC\" like '31/03/2018@01/01/2018@31/03/2018@KB2.1@008211@6111@%' and \"PR_KEY\" in (5003, 5004, 5005)"));
+                Assert.Equal("5003,5004", db.Scalar("select string_agg(\"PR_KEY\"::text, ',' order by \"PR_KEY\") from \"SLGOC\" where \"SO_BKKB\" = '1' and \"NGAY_BKKB\" is not null and \"DUYET_TTKB\""
+                    + " and \"DIEUKIEN_LOC\" like '31/03/2018@01/01/2018@31/03/2018@KB2.1@008211@6111@%'"));
             }
         }
 
@@ -228,6 +234,8 @@ namespace GARMERO.Tests
             {
                 Saved(db, "1", "5003, 5004, 5005", "008211");
                 TestDb.Execute(db.YearDb, "insert into \"CTKT\" (\"PR_KEY\", \"SO_CTU\", \"NGAY_CTU\", \"GHI_CHU\") values (900, 'TTTU1', '2018-04-05', 'TTTU');"
+                    + "insert into \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\") values (901, 900), (902, 900);"
+                    + "insert into \"SLGOC\" (\"PR_KEY\", \"CTKT_ID\", \"CTKT_NN_ID\", \"SO_CTU\") values (903, 900, 901, 'TTTU1'), (904, 900, 902, 'TTTU1');"
                     + "insert into \"CTKT_BX\" (\"MA_CTU\", \"MA_LOAI_CTU\") values ('C2-03', '1')");
                 WithForm(db, (main, form) =>
                 {
@@ -240,6 +248,7 @@ namespace GARMERO.Tests
                 });
                 Assert.Equal(0L, db.Scalar("select count(*) from \"SLGOC\" where \"SO_BKKB\" is not null or \"NGAY_BKKB\" is not null or \"DIEUKIEN_LOC\" <> ''"));
                 Assert.Equal(0L, db.Scalar("select count(*) from \"CTKT\""));
+                Assert.Equal(0L, db.Scalar("select (select count(*) from \"CTKT_NN\") + (select count(*) from \"SLGOC\" where \"CTKT_ID\" is not null)"));
                 Assert.Equal(0L, db.Scalar("select count(*) from \"CTKT_BX\""));
             }
         }
@@ -300,28 +309,36 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
-                Saved(db, "1", "5003, 5004, 5005", "008211");
+                // Statement 2 pays 2.000.000 on 6549, whose advance of 5.000.000 is still open;
+                // 7.000.000 of the 10.000.000 on 6501 went on statement 1.
+                Saved(db, "1", "5003, 5004", "008211");
+                Saved(db, "2", "5005", "008211");
                 WithForm(db, (main, form) =>
                 {
+                    DataTable list = (DataTable)C<DataGridView>(form, "dgrSoBangKe").DataSource;
+                    list.Rows[0]["CHON"] = false;
+                    list.Rows[1]["CHON"] = true;
                     Click(form, "btnUpdate");
                     Click(form, "btnContinue_to_tab3");
+                    Assert.Equal(5000000m, Balance(form, "6549"));
                     C<RadioButton>(form, "rd_Giay_DNTTTU").Checked = true;
                     using (WhenShown("frmBoXungSoLieuGoc", f => ((Button)f.Controls["btnDongY"]).PerformClick()))
                         Click(form, "tbnXem");
                     string request = Printed();
                     Assert.Contains("Report: GIAYDENGHITHANHTOAN2", request);
-                    Assert.Contains("SO (StringParameter) = 1", request);
-                    Assert.Contains("SO_TAMUNG (NumberParameter) = 15000000", request);
-                    Assert.Contains("CHENH_LECH (NumberParameter) = 6000000", request);
+                    Assert.Contains("SO (StringParameter) = 2", request);
+                    Assert.Contains("SO_TAMUNG (NumberParameter) = 5000000", request);
+                    Assert.Contains("CHENH_LECH (NumberParameter) = 3000000", request);
+                    Assert.Matches(@"6549 +\| 422 +\| 341 +\| 12 +\| 5000000 +\| 2000000", request);
                     C<RadioButton>(form, "rd_BKCTTTTU").Checked = true;
                     using (WhenShown("frmBoXungSoLieuGoc", f => ((Button)f.Controls["btnDongY"]).PerformClick()))
                         Click(form, "tbnXem");
                     string text = Printed();
                     Assert.Contains("Report: Bangkechungtuthanhtoan1", text);
                     Assert.Contains("TEN_DONVI (StringParameter) = Đơn vị thử", text);
-                    Assert.Contains("TONG_TIEN (NumberParameter) = 9000000", text);
-                    Assert.Contains("tien_chu (stringparameter) = chín triệu", text.ToLower());
-                    Assert.Contains("Data: CHI_TIET (3 rows)", text);
+                    Assert.Contains("TONG_TIEN (NumberParameter) = 2000000", text);
+                    Assert.Contains("tien_chu (stringparameter) = hai triệu", text.ToLower());
+                    Assert.Contains("Data: CHI_TIET (1 rows)", text);
                 });
             }
         }

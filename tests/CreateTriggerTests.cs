@@ -59,8 +59,7 @@ namespace GARMERO.Tests
             string path = Path.GetTempFileName();
             using (TestDb db = new TestDb())
             {
-                TestDb.Execute(db.YearDb, "ALTER TABLE \"CTKT_NN\" ADD CONSTRAINT \"CTKT_NN_FR_KEY_fkey\" FOREIGN KEY (\"FR_KEY\") REFERENCES \"CTKT\" (\"PR_KEY\");"
-                    + "INSERT INTO \"CTKT\" (\"PR_KEY\") VALUES (1), (5);"
+                TestDb.Execute(db.YearDb, "INSERT INTO \"CTKT\" (\"PR_KEY\") VALUES (1), (5);"
                     + "INSERT INTO \"CTKT_NN\" (\"PR_KEY\", \"FR_KEY\") VALUES (10, 1), (11, 1), (12, 5);");
                 Ui.Run(() =>
                 {

@@ -11,12 +11,17 @@ namespace BRISANEX
     /// <summary>
     /// Asks for what the printed form needs besides the statement (date, requester and purpose of
     /// the payment request; the 14-column layout of the statement of vouchers), then fills the
-    /// report values m_ObjReport from the statement rows m_tbPrint, the advances m_tbCO and the
-    /// unit. "Đồng ý" lets frmSLGOC show the preview, as a child of its main window; closing
-    /// otherwise sets frm.m_blCancel.
+    /// report values m_ObjReport from the statement rows m_tbPrint (the statement of vouchers),
+    /// the advance balances per item that frm computed (the request) and the unit. "Đồng ý" lets
+    /// frmSLGOC show the preview, as a child of its main window; closing otherwise sets
+    /// frm.m_blCancel.
     /// </summary>
     public class frmBoXungSoLieuGoc : frmParent
     {
+        /// <summary>
+        /// The advances of the filter, as frmSLGOC hands them; the request takes their balances
+        /// from frm instead.
+        /// </summary>
         public DataTable m_tbCO;
         public DataTable m_tbPrint;
         public frmPrintPreview frmPreview;
@@ -109,7 +114,7 @@ namespace BRISANEX
                 giay.HO_TEN = txtHoTen.Text.Trim();
                 giay.NOI_DUNG = txtNoiDung.Text.Trim();
                 giay.MAU_MOI = m_blSuDungPhieuMoi;
-                giay.ganChiTiet(m_tbPrint, m_tbCO);
+                giay.ganChiTiet(frm.GetTableGIAYDENGHI());
             }
             frmPreview.MdiParent = frm.MdiParent;
             m_blDongY = true;

@@ -292,7 +292,7 @@ namespace BRISANEX
         /// its SODUTAMUNG is zeroed unless it is ticked in "chon". A row not in the grid is kept
         /// only when ticked, and its SO_TIEN is zeroed.
         /// </summary>
-        private DataTable GetTableGIAYDENGHI()
+        internal DataTable GetTableGIAYDENGHI()
         {
             // Ends the pending edit first so a tick still being edited counts in "chon".
             dgr_Rut.EndEdit();

@@ -822,6 +822,10 @@ namespace TelbeLio
 			}
 			if (booIsClearColumns)
 			{
+				// Unbound first: under Mono a column added back to a grid still bound rebinds and
+				// paints at once, from the first column of an earlier horizontal scroll, past
+				// the columns there so far.
+				this.DataSource = null;
 				this.Columns.Clear();
 			}
 			if (booIsClearCbbListView)

@@ -258,7 +258,7 @@ CREATE TABLE "CTKT_NN" (
     "TT_PBCPMH" varchar(10),
     "PARENT_KEY" integer,
     "PR_KEY" integer PRIMARY KEY,
-    "FR_KEY" integer,
+    "FR_KEY" integer REFERENCES "CTKT" ON DELETE CASCADE, -- the voucher; deleting it deletes its lines
     "LQ1_NO" varchar(20),
     "LQ1_CO" varchar(20),
     "LQ2_NO" varchar(20),
@@ -503,7 +503,7 @@ CREATE TABLE "SLGOC" (
     "TSCD_ID" integer,
     "CTNX_ID" integer,
     "HDNX_ID" integer,
-    "CTKT_ID" integer,
+    "CTKT_ID" integer REFERENCES "CTKT" ON DELETE CASCADE, -- the voucher of the line, as CTKT_NN.FR_KEY
     "CTKT_CT_ID" integer,
     "PARENT_KEY" integer,
     "PR_KEY" integer PRIMARY KEY,

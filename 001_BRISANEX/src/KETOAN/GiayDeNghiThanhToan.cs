@@ -62,11 +62,11 @@ namespace KETOAN
 
         /// <summary>
         /// The request lines (item, chapter, kind, source, advance balance SODUTAMUNG, amount
-        /// requested SO_TIEN) and their totals. The advances are the SODUTAMUNG of the lines, or
-        /// the SO_TIEN total of tbTamUng when it is given; CHENH_LECH is advances less payments and
-        /// TIEN_CHU the payments in words.
+        /// requested SO_TIEN) and their totals. The advances are the SODUTAMUNG of the lines, the
+        /// balances frmSLGOC computed per item (GetTableGIAYDENGHI); CHENH_LECH is advances less
+        /// payments and TIEN_CHU the payments in words.
         /// </summary>
-        public void ganChiTiet(DataTable tbDeNghi, DataTable tbTamUng)
+        public void ganChiTiet(DataTable tbDeNghi)
         {
             CHI_TIET = new DataTable("CHI_TIET");
             foreach (string col in s_cotChiTiet)
@@ -99,17 +99,6 @@ namespace KETOAN
                 SO_TAMUNG += (decimal)dr["SODUTAMUNG"];
                 SO_THANHTOAN += (decimal)dr["SO_TIEN"];
                 CHI_TIET.Rows.Add(dr);
-            }
-            if (tbTamUng != null)
-            {
-                SO_TAMUNG = 0;
-                foreach (DataRow row in tbTamUng.Rows)
-                {
-                    if (row.RowState != DataRowState.Deleted)
-                    {
-                        SO_TAMUNG += BKchungTu.SoTien(row["SO_TIEN"]);
-                    }
-                }
             }
             CHENH_LECH = SO_TAMUNG - SO_THANHTOAN;
             string err = "";

@@ -204,7 +204,7 @@ namespace IFS.DynamicReport
                 giay.DV_NHANTIEN = txtDV_NHANTIEN.Text.Trim();
                 giay.TK_NHANTIEN = txtTK_NHANTIEN.Text.Trim();
                 giay.NOI_MOTK = txtNOI_MOTK.Text.Trim();
-                giay.ganChiTiet(tbCO, null);
+                giay.ganChiTiet(tbCO);
                 themTenMuc(giay.CHI_TIET);
                 giay.TIEN_CHU = TONGTIENCHU;
                 if (cbBangke.Checked)
