@@ -27,7 +27,7 @@ namespace GARMERO.Tests
         }
 
         [Fact]
-        public void Download_brings_the_installer_from_the_server_and_starts_it()
+        public void Log_in_finds_a_newer_version_that_the_download_brings_and_starts()
         {
             string folder = Path.Combine(Path.GetTempPath(), "update_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -38,20 +38,28 @@ namespace GARMERO.Tests
             {
                 Ui.Run(() =>
                 {
-                    using (Dialogs d = new Dialogs(DialogResult.OK))
+                    // The program's own version is no new one.
+                    foreach (string strNewest in new[] { "GARMERO_Setup_12.0.2.8.exe", Installer })
                     {
-                        frmMain main = Session.LoggedIn(db);
-                        try
+                        File.WriteAllText(Path.Combine(folder, "version.txt"), strNewest + "\n");
+                        using (Dialogs d = new Dialogs(DialogResult.OK))
                         {
-                            frmUpdateGarmeroOnline.newVersion = Installer;
-                            clickDownload(main);
-                            Assert.True(Ui.WaitFor(() => File.Exists(Download + Installer + ".installed"), 30000));
-                            Assert.Contains("Download hoàn thành! Trình cài đặt sẽ tự động chạy ngay sau đây", d.Messages);
-                        }
-                        finally
-                        {
-                            frmUpdateGarmeroOnline.newVersion = "";
-                            Session.End(main);
+                            frmMain main = Session.LoggedIn(db);
+                            try
+                            {
+                                clickDownload(main);
+                                if (strNewest == Installer)
+                                {
+                                    Assert.True(Ui.WaitFor(() => File.Exists(Download + Installer + ".installed"), 30000));
+                                    Assert.Contains("Download hoàn thành! Trình cài đặt sẽ tự động chạy ngay sau đây", d.Messages);
+                                }
+                                else
+                                    Assert.Equal(new[] { "Chưa có phiên bản mới" }, d.Messages);
+                            }
+                            finally
+                            {
+                                Session.End(main);
+                            }
                         }
                     }
                 });

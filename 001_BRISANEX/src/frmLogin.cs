@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using IFS;
 using IFS2008_DataAccess;
@@ -166,6 +168,36 @@ namespace BRISANEX
             {
                 frmPrivateCommand.isBackupBeforeLogin = false;
                 main.RunBackupDatabase();
+            }
+            checkNewVersion();
+        }
+
+        /// <summary>
+        /// Asks the update server for its newest installer: the file version.txt beside the
+        /// installers holds its file name (GARMERO_Setup_12.0.3.0.exe). When the version in that
+        /// name is newer than the program's, the menu's online update downloads it; an unreachable
+        /// server leaves nothing to download.
+        /// </summary>
+        private static void checkNewVersion()
+        {
+            frmUpdateGarmeroOnline.newVersion = "";
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://updates.example/update/version.txt");
+                request.Timeout = 10000;
+                string strFile;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    strFile = reader.ReadToEnd().Trim();
+                }
+                string strVersion = Regex.Match(strFile, @"\d+(\.\d+)+").Value;
+                if (strVersion != "" && frmUpdateGarmeroOnline.compareVersion(strVersion, frmMain.m_strVersion.Split('@')[0]) > 0)
+                    frmUpdateGarmeroOnline.newVersion = strFile;
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.ProcessNotShowMessage(ex);
             }
         }
 
