@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -28,9 +29,13 @@ namespace GARMERO.Tests
         [Fact]
         public void RunFileSql_brings_an_older_database_to_the_program_version()
         {
+            // A module's update file between the database's version and the program's.
+            string strVTHH = Path.Combine(Path.Combine(Application.StartupPath, "Update"), "VTHH");
+            Directory.CreateDirectory(strVTHH);
+            File.WriteAllText(Path.Combine(strVTHH, "12.0.2.5.sql"), "insert into \"BIEN_HT\" (\"TEN_BIEN\", \"GIA_TRI\") values ('VTHH_12025', '1');");
             using (TestDb db = new TestDb())
             {
-                TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = '12.0.2.7' where \"TEN_BIEN\" = 'VERSION'; drop function autoUpdateCTU_DT02();");
+                TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = '12.0.2.0' where \"TEN_BIEN\" = 'VERSION'; drop function autoUpdateCTU_DT02();");
                 Ui.Run(() =>
                 {
                     frmMain main = Session.LoggedIn(db);
@@ -45,11 +50,13 @@ namespace GARMERO.Tests
                         // The flag is reset once the message is answered.
                         Assert.True(Ui.WaitFor(() => Bien(db, "IS_UPDATE_DB") == "False", 3000));
                         Assert.Equal("12.0.2.8", Bien(db, "VERSION"));
+                        Assert.Equal("1", Bien(db, "VTHH_12025"));
                         Assert.Equal(1L, db.Scalar("select count(*) from pg_proc where proname = 'autoupdatectu_dt02'"));
                     }
                     finally
                     {
                         Session.End(main);
+                        Directory.Delete(strVTHH, true);
                     }
                 });
             }
@@ -171,6 +178,14 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
+                // A backup of the kind the program writes, holding a row deleted since.
+                string strArchive = Path.Combine(Path.GetTempPath(), db.YearDb + "__01012017__000000.zip");
+                TestDb.Execute(db.YearDb, "insert into \"DM_TTE\" values ('USD', 'Đô la')");
+                ProcessStartInfo info = new ProcessStartInfo("pg_dump", "-h localhost -U garmero -F c -f \"" + strArchive + "\" " + db.YearDb);
+                info.UseShellExecute = false;
+                info.EnvironmentVariables["PGPASSWORD"] = TestDb.Password;
+                Process.Start(info).WaitForExit();
+                TestDb.Execute(db.YearDb, "delete from \"DM_TTE\" where \"MA_NTE\" = 'USD'");
                 Ui.Run(() =>
                 {
                     frmMain main = Session.Start(db);
@@ -183,13 +198,20 @@ namespace GARMERO.Tests
                         Assert.True(login.IsDisposed);
                         Assert.NotNull(Session.Child<frmLogin>(main));
                         Assert.True(frmPrivateCommand.isRestoreBeforeLogin);
+                        using (new Dialogs(DialogResult.OK))
+                        using (new CommonDialogs(strArchive))
+                            Session.Login(main, "admin", "admin");
+                        Assert.False(frmPrivateCommand.isRestoreBeforeLogin);
+                        Assert.Equal("Quản trị", frmMain.m_strUser);
                     }
                     finally
                     {
                         frmPrivateCommand.isRestoreBeforeLogin = false;
                         Session.End(main);
+                        File.Delete(strArchive);
                     }
                 });
+                Assert.Equal("Đô la", db.Scalar("select \"TEN_NTE\" from \"DM_TTE\" where \"MA_NTE\" = 'USD'"));
             }
         }
 
@@ -387,6 +409,16 @@ namespace GARMERO.Tests
                             d.Messages.RemoveAt(commands.Length - 1);
                             Assert.All(d.Messages, m => Assert.Equal(Updated, m));
                         }
+                        // A table of LAST ID missing: both commands fail with the message.
+                        TestDb.Execute(db.YearDb, "drop table \"CTBL_NN\";");
+                        using (Dialogs d = new Dialogs(DialogResult.OK))
+                        {
+                            Command(main, "Update LAST ID");
+                            Assert.True(Answered(d, 0));
+                            Command(main, "Update DB All");
+                            Assert.True(Answered(d, 1));
+                            Assert.Equal(new[] { NotUpdated, NotUpdated }, d.Messages);
+                        }
                         Assert.Equal("12.0.2.8", Bien(db, "VERSION"));
                         Assert.Equal("622", db.Scalar("select \"MA_CHUONG\" from \"CTU_DT02\""));
                         Assert.Equal((short)1, db.Scalar("select \"POS_DEL\" from \"POSONFORM\" where \"FORMNAME\" = 'frmSLGOC'"));
@@ -464,11 +496,13 @@ namespace GARMERO.Tests
                             Assert.True(Answered(d, 0));
                             Session.ClickMenu(main, "LIETKE_KTCB");
                             Assert.True(Answered(d, 1));
-                            TestDb.Execute(db.YearDb, "drop function backupSLGocVTHH();");
+                            TestDb.Execute(db.YearDb, "drop function backupSLGocVTHH(); drop function chuanHoaDuLieuKTCB();");
                             Session.ClickMenu(main, "LIETKE_VTHH");
                             Assert.True(Answered(d, 2));
+                            Session.ClickMenu(main, "LIETKE_KTCB");
+                            Assert.True(Answered(d, 3));
                             Assert.Equal(new[] { "Đã hoàn thành quá trình liệt kê CTừ kế toán - VTHH", "Đã hoàn thành quá trình liệt kê CTừ kế toán - KTCB",
-                                "Có lỗi xảy ra trong quá trình liệt kê CTừ kế toán - VTHH" }, d.Messages);
+                                "Có lỗi xảy ra trong quá trình liệt kê CTừ kế toán - VTHH", "Có lỗi xảy ra trong quá trình liệt kê CTừ kế toán - KTCB" }, d.Messages);
                         }
                         Assert.Equal("N01 2017-02-01 VT1 152 331 300.00 NCC1", db.Scalar("select \"SO_CTU\" || ' ' || to_char(\"NGAY_CTU\", 'YYYY-MM-DD') || ' ' || \"MA_VTU\" || ' ' "
                             + "|| \"TK_NO\" || ' ' || \"TK_CO\" || ' ' || \"SO_TIEN\" || ' ' || \"DTPN_NO\" from \"SLGOC\" where \"HDNX_ID\" = 5"));

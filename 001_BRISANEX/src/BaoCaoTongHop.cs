@@ -153,7 +153,7 @@ namespace BRISANEX
             string strSQL = "insert into \"" + table + "\""
             + " select * from dblink('dbname=" + tendb + " port=" + port + " host=localhost user=sa password=''YOUR_DB_PASSWORD''', 'SELECT * FROM \"" + table + "\"') AS \"ABC\""
             + " (" + GetSourceTable(tendb, table) + ")";
-            updatedata.UpdateBySql(strSQL);
+            updatedata.ExcuteNonQuery2(strSQL, CommandType.Text, null, null, null);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace BRISANEX
                     {
                         // IF EXISTS lets a rerun pass when the constraint is already gone.
                         string strSQL = "alter table \"" + dr["table_name"].ToString() + "\" drop constraint IF EXISTS \"" + dr["constraint_name"].ToString() + "\";";
-                        updatedata.UpdateBySql(strSQL);
+                        updatedata.ExcuteNonQuery2(strSQL, CommandType.Text, null, null, null);
                     }
                 catch (Exception ex)
                     {
@@ -275,7 +275,7 @@ namespace BRISANEX
             sql + "') tt(updated text);";
             // The statement runs on a separate dblink connection opened from the target database.
             // It is not part of any transaction on updatedata's own connection.
-            updatedata.UpdateBySql(strSQL);
+            updatedata.ExcuteNonQuery2(strSQL, CommandType.Text, null, null, null);
         }
 
         public static string GetPort()

@@ -117,7 +117,7 @@ namespace BRISANEX
                     strSQL_Update += CreateTriggerUpdate(table, dtConstraint);
                     try
                     {
-                        obj.UpdateBySql(strSQL_Update);
+                        obj.ExcuteNonQuery2(strSQL_Update, CommandType.Text, null, null, null);
                     }
                     catch
                     {
@@ -133,7 +133,7 @@ namespace BRISANEX
                     strSQL_Delete += CreateTriggerDelete(table, dtConstraint);
                     try
                     {
-                        obj.UpdateBySql(strSQL_Delete);
+                        obj.ExcuteNonQuery2(strSQL_Delete, CommandType.Text, null, null, null);
                     }
                     catch
                     {
@@ -296,7 +296,7 @@ namespace BRISANEX
             foreach (DataRow dr in GetConstraint(tableName).Rows)
             {
                 string strSQL = "ALTER TABLE \"public\".\"" + dr["table_khoa_ngoai"].ToString() + "\"  DROP CONSTRAINT \"" + dr["CONSTRAINT_NAME"].ToString() + "\" RESTRICT;";
-                new CUpdateData(_strCon).UpdateBySql(strSQL);
+                new CUpdateData(_strCon).ExcuteNonQuery2(strSQL, CommandType.Text, null, null, null);
             }
 
         }
@@ -309,7 +309,7 @@ namespace BRISANEX
             foreach (DataRow dr in dtConstraint.Rows)
             {
                 string strSQL = "ALTER TABLE \"public\".\"" + dr["table_khoa_ngoai"].ToString() + "\"  DROP CONSTRAINT \"" + dr["CONSTRAINT_NAME"].ToString() + "\" RESTRICT;";
-                new CUpdateData(_strCon).UpdateBySql(strSQL);
+                new CUpdateData(_strCon).ExcuteNonQuery2(strSQL, CommandType.Text, null, null, null);
             }
 
         }

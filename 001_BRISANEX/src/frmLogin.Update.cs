@@ -16,11 +16,18 @@ namespace BRISANEX
     public partial class frmLogin
     {
         /// <summary>
+        /// The database's VERSION as updateCSDL found it before writing the program's: the modules
+        /// updated after it compare with it. Null until updateCSDL runs after log in.
+        /// </summary>
+        private static string m_strVersionBeforeUpdate;
+
+        /// <summary>
         /// Runs the database's update files, then records the program's version (without its
         /// "@date") as the database's VERSION.
         /// </summary>
         public static bool updateCSDL(string strVersionCompare)
         {
+            m_strVersionBeforeUpdate = getDbVersion();
             if (!runUpdateFiles("CSDL", strVersionCompare))
                 return false;
             string strVersion = frmMain.m_strVersion;
@@ -73,10 +80,10 @@ namespace BRISANEX
             {
                 CUpdateData cud = new CUpdateData(frmParent.m_strCon);
                 string strGroups = "select \"POSGROUP_ID\" from \"POS_GROUP\" where \"POSGROUP_NAME\" in ('Admin', 'DEV')";
-                if (isOverride)
+                if (isOverride && !cud.UpdateBySql("update \"POSONFORM\" set \"POS_VIEW\" = 1, \"POS_ADD\" = 1, \"POS_EDIT\" = 1, \"POS_DEL\" = 1, "
+                        + "\"POS_P1\" = 1, \"POS_P2\" = 1, \"POS_P3\" = 1, \"POS_P4\" = 1, \"POS_P5\" = 1 where \"POSGROUP_ID\" in (" + strGroups + ")"))
                 {
-                    cud.UpdateBySql("update \"POSONFORM\" set \"POS_VIEW\" = 1, \"POS_ADD\" = 1, \"POS_EDIT\" = 1, \"POS_DEL\" = 1, "
-                        + "\"POS_P1\" = 1, \"POS_P2\" = 1, \"POS_P3\" = 1, \"POS_P4\" = 1, \"POS_P5\" = 1 where \"POSGROUP_ID\" in (" + strGroups + ")");
+                    return false;
                 }
                 return cud.UpdateBySql("insert into \"POSONFORM\" (\"POSGROUP_ID\", \"FORMNAME\") select g.\"POSGROUP_ID\", m.\"MODULE_PATH\" "
                     + "from (" + strGroups + ") g, \"MENUS\" m where m.\"MODULE_PATH\" is not null and m.\"MODULE_PATH\" <> '' and not exists "
@@ -92,7 +99,8 @@ namespace BRISANEX
 
         /// <summary>
         /// Runs the module's update files in version order. With "&gt;=" only the files of the
-        /// database's VERSION and later run; with "" all of them. False when a file fails.
+        /// database's VERSION before the update and later run; with "" all of them. False when a
+        /// file fails.
         /// </summary>
         private static bool runUpdateFiles(string strModule, string strVersionCompare)
         {
@@ -102,8 +110,7 @@ namespace BRISANEX
             Version dbVersion = null;
             if (strVersionCompare == ">=")
             {
-                Version.TryParse(new CGetData(frmParent.m_strCon).GetDataAsString(
-                    "select \"GIA_TRI\" from \"BIEN_HT\" where \"TEN_BIEN\" = 'VERSION'").Trim(), out dbVersion);
+                Version.TryParse((m_strVersionBeforeUpdate ?? getDbVersion()).Trim(), out dbVersion);
             }
             string[] files = Directory.GetFiles(strDir, "*.sql");
             Version[] versions = new Version[files.Length];
@@ -118,8 +125,8 @@ namespace BRISANEX
             {
                 for (int i = 0; i < files.Length; i++)
                 {
-                    if (dbVersion == null || versions[i] >= dbVersion)
-                        cud.UpdateBySql(File.ReadAllText(files[i]));
+                    if ((dbVersion == null || versions[i] >= dbVersion) && !cud.UpdateBySql(File.ReadAllText(files[i])))
+                        return false;
                 }
                 return true;
             }
@@ -128,6 +135,11 @@ namespace BRISANEX
                 ExceptionHandler.ProcessNotShowMessage(ex);
                 return false;
             }
+        }
+
+        private static string getDbVersion()
+        {
+            return new CGetData(frmParent.m_strCon).GetDataAsString("select \"GIA_TRI\" from \"BIEN_HT\" where \"TEN_BIEN\" = 'VERSION'");
         }
     }
 }

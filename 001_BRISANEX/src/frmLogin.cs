@@ -108,6 +108,11 @@ namespace BRISANEX
         {
             frmMain main = (frmMain)this.MdiParent;
             string strDb = defaultDb;
+            if (frmPrivateCommand.isRestoreBeforeLogin)
+            {
+                frmPrivateCommand.isRestoreBeforeLogin = false;
+                restoreDatabase();
+            }
             frmMain.m_strUserID = strUserID;
             frmMain.m_strUser = strUserName;
             frmMain.m_strUserPass = strPassword;
@@ -140,6 +145,7 @@ namespace BRISANEX
                 frmParent.m_strNamBC = strDb.Substring(3);
             m_getData = new CGetData(frmParent.m_strCon);
             m_updateData = new CUpdateData(frmParent.m_strCon);
+            m_strVersionBeforeUpdate = null;
 
             using (NpgsqlConnection conn = new NpgsqlConnection(frmMain.m_strCon))
             using (NpgsqlCommand cmd = new NpgsqlCommand("update \"USERS\" set \"IS_WORKING\" = true, \"CLIENT_IP\" = @ip, \"CLIENT_TENMAY\" = @may, \"MA_DONVI\" = @dv where \"USER_ID\" = @uid", conn))
@@ -170,6 +176,28 @@ namespace BRISANEX
                 main.RunBackupDatabase();
             }
             checkNewVersion();
+        }
+
+        /// <summary>
+        /// Restores the working year's database from the backup archive the user chooses (a
+        /// pg_dump archive as the program's backups write), in place of what it holds.
+        /// </summary>
+        private void restoreDatabase()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "Backup (*.zip)|*.zip|All files (*.*)|*.*";
+                dlg.InitialDirectory = Application.StartupPath;
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
+                BackupRestoreDB backupDB = new BackupRestoreDB();
+                backupDB.setConfig(frmMain.m_strCon);
+                backupDB.createFileConfig();
+                string strPg_restore = Path.Combine(Path.GetDirectoryName(backupDB.strPathPg_dump), Path.GetFileName(backupDB.strPathPg_dump).Replace("pg_dump", "pg_restore"));
+                if (!backupDB.createNewProcessCaller(this, strPg_restore, string.Format(@"-h {0} -p {1} -U {2} -d ""{3}"" --clean --if-exists --single-transaction ""{4}""",
+                    backupDB.strServer, backupDB.strPort, backupDB.strUser, backupDB.strDatabaseName, dlg.FileName), true))
+                    alert.showDialog("Không phục hồi được dữ liệu từ file " + dlg.FileName, alertStyle.Error);
+            }
         }
 
         /// <summary>
@@ -208,9 +236,8 @@ namespace BRISANEX
         /// </summary>
         public static int isOldVersion(string strCurVersion)
         {
-            string strDbVersion = new CGetData(frmParent.m_strCon).GetDataAsString("select \"GIA_TRI\" from \"BIEN_HT\" where \"TEN_BIEN\" = 'VERSION'");
             Version dbVersion;
-            if (!Version.TryParse(strDbVersion.Trim(), out dbVersion))
+            if (!Version.TryParse(getDbVersion().Trim(), out dbVersion))
                 return 0;
             int i = strCurVersion.IndexOf('@');
             Version curVersion = new Version(i < 0 ? strCurVersion : strCurVersion.Substring(0, i));

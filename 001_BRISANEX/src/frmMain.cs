@@ -1603,7 +1603,7 @@ namespace BRISANEX
                 String strSql = "update \"USERS\" set \"IS_WORKING\" = false ";
                 strSql += ",\"CLIENT_IP\" = '', \"CLIENT_TENMAY\" = '', \"MA_DONVI\" = null";
                 strSql += " where \"USER_ID\" = '" + escapeSql(m_strUserID) + "'";
-                cud.UpdateBySql(strSql);
+                cud.ExcuteNonQuery2(strSql, CommandType.Text, null, null, null);
                 CSupportMethod.insertToLOG("", "", EventsForLog.DangXuat);
             }
             catch (Exception ex) { alert.showDialog(ex.Message, alertStyle.Error); }

@@ -35,8 +35,10 @@ namespace BRISANEX
         {
             try
             {
-                new CUpdateData(frmParent.m_strCon).UpdateBySql("VACUUM ANALYZE");
-                lblStatus.Text = "Đã bảo trì dữ liệu.";
+                if (new CUpdateData(frmParent.m_strCon).UpdateBySql("VACUUM ANALYZE"))
+                    lblStatus.Text = "Đã bảo trì dữ liệu.";
+                else
+                    alert.showDialog("Có lỗi xảy ra, dữ liệu chưa được bảo trì.", alertStyle.Error);
             }
             catch (Exception ex)
             {

@@ -261,7 +261,7 @@ namespace BRISANEX
                         // The values are positional, so they must follow the column order of
                         // QUYTAC_KC.
                         string insertSQL = "insert into \"QUYTAC_KC\" values ('" + lastYear + "','" + tkNguon + "' , '" + tkDich + "' );";
-                        updateData.InsertBySql(insertSQL);
+                        updateData.ExcuteNonQuery2(insertSQL, CommandType.Text, null, null, null);
                     }
                 }
 

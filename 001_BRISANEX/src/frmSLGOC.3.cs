@@ -379,9 +379,9 @@ namespace BRISANEX
                     }
                     // The approval flag is written for every row, checked or not, outside the try.
                     // An exception here ends the whole save.
-                    m_updateData.UpdateBySql("update \"SLGOC\" set \"DUYET_TTKB\" = "
+                    m_updateData.ExcuteNonQuery2("update \"SLGOC\" set \"DUYET_TTKB\" = "
                         + Convert.ToBoolean(((DataGridView)dgr)[2, i].Value).ToString()
-                        + " where  \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ");
+                        + " where  \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
                 }
 
                 ((Control)btnContinue_to_tab3).Enabled = true;
@@ -440,9 +440,9 @@ namespace BRISANEX
                             count += 1;
                         }
                     }
-                    m_updateData.UpdateBySql("update \"" + table_name + "\" set \"DUYET_TTKB\" = "
+                    m_updateData.ExcuteNonQuery2("update \"" + table_name + "\" set \"DUYET_TTKB\" = "
                         + Convert.ToBoolean(((DataGridView)dgr)[2, i].Value).ToString()
-                        + " where  \"UNIQUEID\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ");
+                        + " where  \"UNIQUEID\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
                 }
                 ((Control)btnContinue_to_tab3).Enabled = true;
             }

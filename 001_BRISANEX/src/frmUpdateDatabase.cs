@@ -58,8 +58,10 @@ namespace BRISANEX
             }
             try
             {
-                m_updateData.UpdateBySql(File.ReadAllText(txtFile.Text));
-                alert.showDialog("Cơ sở dữ liệu đã được cập nhật thành công.", alertStyle.Infomation);
+                if (m_updateData.UpdateBySql(File.ReadAllText(txtFile.Text)))
+                    alert.showDialog("Cơ sở dữ liệu đã được cập nhật thành công.", alertStyle.Infomation);
+                else
+                    alert.showDialog("Có lỗi xảy ra, cơ sở dữ liệu chưa được cập nhật.", alertStyle.Error);
             }
             catch (Exception ex)
             {

@@ -16,7 +16,8 @@ namespace IFS2008_DataAccess
     /// Update/Delete overloads that take them (frmQL_BIENHT.4.cs).
     /// Values from the Hashtables are sent as parameters; table and column names are quoted as
     /// given ("SLGOC", "PR_KEY"). The WHERE text is the caller's own SQL and is used as is.
-    /// Errors are thrown to the caller.
+    /// UpdateBySql and InsertBySql answer false when the SQL fails (the error goes to the trace);
+    /// the other calls throw their errors to the caller.
     /// </summary>
     public class CUpdateData
     {
@@ -31,12 +32,11 @@ namespace IFS2008_DataAccess
         }
 
         /// <summary>
-        /// Runs any SQL text (one or more statements). True once it has run.
+        /// Runs any SQL text (one or more statements). True once it has run, false when it failed.
         /// </summary>
         public bool UpdateBySql(string strSql)
         {
-            executeNonQuery(strSql);
-            return true;
+            return executeNonQuery(strSql);
         }
 
         /// <summary>
@@ -44,8 +44,7 @@ namespace IFS2008_DataAccess
         /// </summary>
         public bool InsertBySql(string strSql)
         {
-            executeNonQuery(strSql);
-            return true;
+            return executeNonQuery(strSql);
         }
 
         /// <summary>
@@ -163,15 +162,24 @@ namespace IFS2008_DataAccess
             }
         }
 
-        private void executeNonQuery(string strSql)
+        private bool executeNonQuery(string strSql)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(m_strCon))
+            try
             {
-                conn.Open();
-                using (NpgsqlCommand cmd = new NpgsqlCommand(strSql, conn))
+                using (NpgsqlConnection conn = new NpgsqlConnection(m_strCon))
                 {
-                    cmd.ExecuteNonQuery();
+                    conn.Open();
+                    using (NpgsqlCommand cmd = new NpgsqlCommand(strSql, conn))
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
                 }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                IFS.ExceptionHandler.ProcessNotShowMessage(ex);
+                return false;
             }
         }
 
