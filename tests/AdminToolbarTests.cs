@@ -109,9 +109,11 @@ namespace GARMERO.Tests
                             DataGridView dgr = f.dgrHeader;
                             Assert.Equal("Tiền", frmParent.m_htHeaderDgr_vi["SO_TIEN_TEST"]);
                             type(dgr, dgr.Rows[0].Cells["TEN_FIELD_VI"], "Số tiền");
-                            type(dgr, dgr.Rows[0].Cells["TEN_FIELD_EN"], "Amount");
+                            // The grid's last row is the file's last header: no new (*) row, which Mono's grid cannot add.
+                            type(dgr, dgr.Rows[dgr.Rows.Count - 1].Cells["TEN_FIELD_EN"], "Amount");
                             ((Button)f.Controls["btnSave"]).PerformClick();
                             Assert.Contains("Đã lưu tiêu đề cột.", d.Messages);
+                            Assert.Equal(1, frmMain.m_dtHeaderDgr.Rows.Count);
                             Assert.Equal("Số tiền", frmParent.m_htHeaderDgr_vi["SO_TIEN_TEST"]);
                             Assert.Equal("Amount", frmParent.m_htHeaderDgr_en["SO_TIEN_TEST"]);
                         }
@@ -126,7 +128,7 @@ namespace GARMERO.Tests
         }
 
         [Fact]
-        public void Menu_item_renamed_shows_at_the_next_login()
+        public void Menu_items_renamed_and_added_show_at_the_next_login()
         {
             using (TestDb db = devDb())
             {
@@ -141,12 +143,19 @@ namespace GARMERO.Tests
                             frmMenuManage f = child<frmMenuManage>(main);
                             DataGridViewRow row = f.dgrMenu.Rows.Cast<DataGridViewRow>().First(r => "UPDATEONLINE".Equals(r.Cells["MA_MENU"].Value));
                             type(f.dgrMenu, row.Cells["TEN_MENU"], "Cập nhật qua mạng");
+                            // A new row, another way to a form the administrator may open.
+                            ((Button)f.Controls["btnAdd"]).PerformClick();
+                            row = f.dgrMenu.CurrentRow;
+                            foreach (string[] cell in new[] { new[] { "MA_MENU", "SLGOC_HT" }, new[] { "TEN_MENU", "Bảng kê tạm ứng" }, new[] { "MODULE_PATH", "frmSLGOC" }, new[] { "PARENT", "HETHONG" } })
+                                type(f.dgrMenu, row.Cells[cell[0]], cell[1]);
                             ((Button)f.Controls["btnSave"]).PerformClick();
                             clickToolbar(main, "tbbtnLogout");
                             clickToolbar(main, "tbbtnLogin");
                             Session.Login(main, "admin", "admin");
                             MenuStrip menu = (MenuStrip)main.Controls["mainMenu"];
-                            Assert.Equal("Cập nhật qua mạng", ((ToolStripMenuItem)menu.Items["HETHONG"]).DropDownItems["UPDATEONLINE"].Text);
+                            ToolStripItemCollection items = ((ToolStripMenuItem)menu.Items["HETHONG"]).DropDownItems;
+                            Assert.Equal("Cập nhật qua mạng", items["UPDATEONLINE"].Text);
+                            Assert.True(items["SLGOC_HT"].Available);
                         }
                         finally
                         {
@@ -162,6 +171,9 @@ namespace GARMERO.Tests
         {
             using (TestDb db = new TestDb())
             {
+                // The administrators may not see the trigger window, nor open the settings.
+                TestDb.Execute(db.YearDb, "update \"POSONFORM\" set \"POS_VIEW\" = -1 where \"FORMNAME\" = 'frmCreateTrigger'; "
+                    + "update \"POSONFORM\" set \"POS_VIEW\" = 0 where \"FORMNAME\" = 'frmQL_BIENHT'");
                 Ui.Run(() =>
                 {
                     using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -173,9 +185,14 @@ namespace GARMERO.Tests
                             TreeView tv = child<frmVerticalMenu>(main).tvMenu;
                             MenuStrip menu = (MenuStrip)main.Controls["mainMenu"];
                             Assert.Equal(menu.Items.Cast<ToolStripItem>().Select(i => i.Name), tv.Nodes.Cast<TreeNode>().Select(n => n.Name));
-                            TreeNode node = tv.Nodes["HETHONG"].Nodes["UPDATEONLINE"];
-                            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                                .Invoke(tv, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                            ToolStripItemCollection items = ((ToolStripMenuItem)menu.Items["HETHONG"]).DropDownItems;
+                            Assert.Equal(items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => (i is ToolStripSeparator ? "-" : i.Text) + i.Enabled),
+                                tv.Nodes["HETHONG"].Nodes.Cast<TreeNode>().Select(n => n.Text + (n.Tag != null)));
+                            Assert.False(items["QL_BIENHT"].Enabled);
+                            MethodInfo doubleClick = typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                            foreach (string strNode in new[] { "QL_BIENHT", "UPDATEONLINE" })
+                                doubleClick.Invoke(tv, new object[] { new TreeNodeMouseClickEventArgs(tv.Nodes["HETHONG"].Nodes[strNode], MouseButtons.Left, 2, 0, 0) });
+                            Assert.DoesNotContain(main.MdiChildren, f => f is frmQL_BIENHT);
                             Assert.Contains(main.MdiChildren, f => f is frmUpdateGarmeroOnline);
                         }
                         finally

@@ -10,6 +10,7 @@ namespace BRISANEX
     /// <summary>
     /// Column headers of the grids: edits XML\HeaderDgr.xml (MA_CTU, TEN_FIELD, TEN_FIELD_VI,
     /// TEN_FIELD_EN, NGU_DUNG, IS_SHOW, IS_SHOW_TMP, VI_TRI); after saving, frmMain reads it again.
+    /// It edits the headers the file has, and offers no new (*) row (Mono's grid cannot add one).
     /// </summary>
     public class frmHeaderDgrManage : frmParent
     {
@@ -25,6 +26,7 @@ namespace BRISANEX
             dgrHeader.Name = "dgrHeader";
             dgrHeader.SetBounds(8, 8, 744, 410);
             dgrHeader.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            dgrHeader.AllowUserToAddRows = false;
             btnSave.Name = "btnSave";
             btnSave.Text = "&Lưu";
             btnSave.SetBounds(672, 426, 80, 26);

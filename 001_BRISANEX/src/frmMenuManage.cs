@@ -9,12 +9,14 @@ namespace BRISANEX
 {
     /// <summary>
     /// Menu management: edits the MENUS rows (code, name, English name, form, parent, order,
-    /// disabled). The menu shows the change at the next log in.
+    /// disabled). The menu shows the change at the next log in. New rows come from Thêm: Mono's
+    /// grid cannot add a row to a bound table through its new (*) row.
     /// </summary>
     public class frmMenuManage : frmParent
     {
         public DataGridView dgrMenu = new DataGridView();
         private Button btnSave = new Button();
+        private Button btnAdd = new Button();
         private DataTable dtMenu;
         private NpgsqlDataAdapter adapter;
 
@@ -26,6 +28,12 @@ namespace BRISANEX
             dgrMenu.Name = "dgrMenu";
             dgrMenu.SetBounds(8, 8, 744, 410);
             dgrMenu.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            dgrMenu.AllowUserToAddRows = false;
+            btnAdd.Name = "btnAdd";
+            btnAdd.Text = "&Thêm";
+            btnAdd.SetBounds(584, 426, 80, 26);
+            btnAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            btnAdd.Click += new EventHandler(btnAdd_Click);
             btnSave.Name = "btnSave";
             btnSave.Text = "&Lưu";
             btnSave.SetBounds(672, 426, 80, 26);
@@ -33,6 +41,7 @@ namespace BRISANEX
             btnSave.Click += new EventHandler(btnSave_Click);
             this.Controls.Add(dgrMenu);
             this.Controls.Add(btnSave);
+            this.Controls.Add(btnAdd);
             this.Load += new EventHandler(frmMenuManage_Load);
         }
 
@@ -45,7 +54,23 @@ namespace BRISANEX
             builder.QuoteSuffix = "\"";
             dtMenu = new DataTable("MENUS");
             adapter.Fill(dtMenu);
+            // The table's defaults, which the insert would otherwise replace with null.
+            dtMenu.Columns["SO_TT"].DefaultValue = 0;
+            dtMenu.Columns["DISABLED"].DefaultValue = 0;
             dgrMenu.DataSource = dtMenu;
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            dgrMenu.EndEdit();
+            DataRow row = dtMenu.NewRow();
+            dtMenu.Rows.Add(row);
+            foreach (DataGridViewRow r in dgrMenu.Rows)
+            {
+                if (((DataRowView)r.DataBoundItem).Row == row)
+                    dgrMenu.CurrentCell = r.Cells["MA_MENU"];
+            }
+            dgrMenu.Focus();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
