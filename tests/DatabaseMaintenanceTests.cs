@@ -250,7 +250,7 @@ namespace GARMERO.Tests
                             Assert.Equal("1", Bien(db, "FROM_FILE"));
 
                             Command(main, "Manage Menus");
-                            Assert.Equal(Convert.ToInt32(db.Scalar("select count(*) from \"MENUS\"")), Session.Child<frmMenuManage>(main).dgrMenu.RowCount - 1);
+                            Assert.Equal(Convert.ToInt32(db.Scalar("select count(*) from \"MENUS\"")), Session.Child<frmMenuManage>(main).dgrMenu.RowCount);
                             Assert.Equal(new[] { "Đã thực hiện xong câu lệnh.", "Cơ sở dữ liệu đã được cập nhật thành công." }, d.Messages);
                         }
                     }

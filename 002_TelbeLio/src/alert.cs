@@ -16,6 +16,11 @@ namespace TelbeLio
 
         public static DialogResult showDialog(string msg, alertStyle style)
         {
+            // Called from a worker thread (the console's updates), the dialog is shown on the UI
+            // thread: Mono's X11 driver serves one UI thread.
+            Form main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (main != null && main.InvokeRequired)
+                return (DialogResult)main.Invoke(new System.Func<DialogResult>(() => showDialog(msg, style)));
             bool ask = style == alertStyle.Question || style == alertStyle.Alert
                 || style == alertStyle.YesNo || style == alertStyle.Confirmation;
             using (Form frm = new Form())
