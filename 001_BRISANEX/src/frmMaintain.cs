@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using IFS;
 using IFS2008_DataAccess;
@@ -35,10 +36,8 @@ namespace BRISANEX
         {
             try
             {
-                if (new CUpdateData(frmParent.m_strCon).UpdateBySql("VACUUM ANALYZE"))
-                    lblStatus.Text = "Đã bảo trì dữ liệu.";
-                else
-                    alert.showDialog("Có lỗi xảy ra, dữ liệu chưa được bảo trì.", alertStyle.Error);
+                new CUpdateData(frmParent.m_strCon).ExcuteNonQuery2("VACUUM ANALYZE", CommandType.Text, null, null, null);
+                lblStatus.Text = "Đã bảo trì dữ liệu.";
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using IFS;
@@ -58,10 +59,8 @@ namespace BRISANEX
             }
             try
             {
-                if (m_updateData.UpdateBySql(File.ReadAllText(txtFile.Text)))
-                    alert.showDialog("Cơ sở dữ liệu đã được cập nhật thành công.", alertStyle.Infomation);
-                else
-                    alert.showDialog("Có lỗi xảy ra, cơ sở dữ liệu chưa được cập nhật.", alertStyle.Error);
+                m_updateData.ExcuteNonQuery2(File.ReadAllText(txtFile.Text), CommandType.Text, null, null, null);
+                alert.showDialog("Cơ sở dữ liệu đã được cập nhật thành công.", alertStyle.Infomation);
             }
             catch (Exception ex)
             {
