@@ -97,10 +97,11 @@ namespace GARMERO.Tests
         }
 
         [Fact]
-        public void Create_without_path_or_table_shows_the_codes_messages()
+        public void Missing_database_path_or_table_shows_the_codes_messages()
         {
             using (TestDb db = new TestDb())
             {
+                TestDb.Execute(db.SysDb, "INSERT INTO \"DM_DB\" VALUES ('98', '98', 'IFS_KHONGCO', 'DB sai')");
                 Ui.Run(() =>
                 {
                     using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -110,6 +111,15 @@ namespace GARMERO.Tests
                         try
                         {
                             Form form = OpenFromMenu(main);
+                            ComboBox database = (ComboBox)form.Controls["cboDatabase"];
+                            ListView tables = (ListView)form.Controls["lvTable"].Controls["listView1"];
+                            database.SelectedValue = "IFS_KHONGCO";
+                            Assert.True(form.Controls["lblMessage"].Visible);
+                            Assert.False(form.Controls["btnOK"].Enabled);
+                            Assert.Empty(tables.Items);
+                            database.SelectedValue = db.YearDb;
+                            Assert.False(form.Controls["lblMessage"].Visible);
+                            Assert.NotEmpty(tables.Items);
                             Check(form, "chkUpdate");
                             PressOK(form);
                             Assert.Equal(new[] { "Chọn đường dẫn" }, d.Messages);

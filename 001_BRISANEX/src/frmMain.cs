@@ -713,7 +713,8 @@ namespace BRISANEX
                 
                     m_strConDBSYS = CSupportMethod.createConnectionString(m_arrstrCon);
 
-                    m_arrstrCon[1] = dbdefault();
+                    // A refused connection leaves the year's name that dbdefault set; showConfig tells of it.
+                    try { m_arrstrCon[1] = dbdefault(); } catch (NpgsqlException) { }
                     m_strCon = CSupportMethod.createConnectionString(m_arrstrCon);
                     m_getdata = new CGetData(m_strCon);
                     reader.Close();

@@ -8,9 +8,8 @@ namespace IFS2008_DataAccess
 {
     /// <summary>
     /// Reads from PostgreSQL. Each call opens its own connection from the pool and closes it.
-    /// Errors of the SQL are thrown to the caller, which catches them where it wants to; a table
-    /// asked of a server that refuses the connection is empty (the caller opens its own
-    /// connection to tell the user, as frmMain.showConfig does).
+    /// Errors (bad SQL, no connection) are thrown to the caller, which catches them where it
+    /// wants to.
     /// </summary>
     public class CGetData
     {
@@ -29,8 +28,7 @@ namespace IFS2008_DataAccess
             DataTable dt = new DataTable();
             using (NpgsqlConnection conn = new NpgsqlConnection(m_strCon))
             {
-                try { conn.Open(); }
-                catch (NpgsqlException) { return dt; }
+                conn.Open();
                 using (NpgsqlCommand cmd = new NpgsqlCommand(strSql, conn))
                 using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(cmd))
                 {
