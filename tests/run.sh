@@ -18,10 +18,15 @@ fi
 cd "$out"
 export MONO_IOMAP=all
 passed=0; failed=0; failures=""
+run() {
+    timeout 600 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe GARMERO.Tests.dll -noappdomain -parallel none -method "GARMERO.Tests.$t" > "$log" 2>&1 \
+        && grep -q "Total: 1, Errors: 0, Failed: 0, Skipped: 0" "$log"
+}
 for t in $tests; do
     log="test-$t.log"
-    if timeout 600 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe GARMERO.Tests.dll -noappdomain -parallel none -method "GARMERO.Tests.$t" > "$log" 2>&1 \
-        && grep -q "Total: 1, Errors: 0, Failed: 0, Skipped: 0" "$log"; then
+    # Now and then xvfb-run -a starts no server (the display number the last one held is not free
+    # yet) and the program cannot open the display; such a run is repeated once.
+    if run || { grep -q "Could not open display" "$log" && run; }; then
         passed=$((passed + 1)); echo "PASS $t"
     else
         failed=$((failed + 1)); failures="$failures $t"; echo "FAIL $t"; grep -v '^\s*at ' "$log" | tail -25
