@@ -112,7 +112,11 @@ namespace BRISANEX
         private void CopyDataToDataBaseBCTH()
         {
             // Xóa hết dữ liệu cũ trong TH BCQTTC
-            XoaDuLieuDonVi(GetListDB());
+            if (!XoaDuLieuDonVi(GetListDB()))
+            {
+                alert.showDialog("Lỗi xóa dữ liệu cũ!", alertStyle.red);
+                return;
+            }
 
             // GetListDB is queried again here. Each row pairs one MA_DONVI with the TEN_DB that
             // holds its data.
