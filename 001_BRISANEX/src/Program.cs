@@ -52,12 +52,19 @@ namespace BRISANEX
                p.WorkingDirectory = Environment.CurrentDirectory;
                p.FileName = Application.ExecutablePath;
                p.Verb = "runas";
+               // The copy gets this argument and runs as it is, also where elevation did not make
+               // it an administrator (UAC off, Mono), so it starts no copy of its own.
+               p.Arguments = "/elevated";
+               if (Array.IndexOf(Environment.GetCommandLineArgs(), p.Arguments) < 0 && !new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent()).IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator))
+               {
                try
                {
-                   System.Diagnostics.Process.Start(p).Kill();
+                   System.Diagnostics.Process.Start(p);
+                   return;
                }
                catch
                {
+               }
                }
             Application.Run(new frmMain());
         }
