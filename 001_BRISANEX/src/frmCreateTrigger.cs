@@ -338,7 +338,13 @@ namespace BRISANEX
                 "join INFORMATION_SCHEMA.constraint_column_usage AS tbkc on tbkc.CONSTRAINT_NAME = tbkn.CONSTRAINT_NAME  " +
                 "join INFORMATION_SCHEMA.table_constraints on  tbkc.CONSTRAINT_NAME = table_constraints.CONSTRAINT_NAME " +
                 "where tbkc.table_name = '" + (tableName ?? "").Replace("'", "''") + "' and " +
-                "INFORMATION_SCHEMA.table_constraints.constraint_type = 'FOREIGN KEY'";
+                "INFORMATION_SCHEMA.table_constraints.constraint_type = 'FOREIGN KEY' and " +
+                "exists (select 1 from INFORMATION_SCHEMA.referential_constraints AS rc " +
+                "join INFORMATION_SCHEMA.key_column_usage AS tbuk on tbuk.CONSTRAINT_NAME = rc.unique_constraint_name " +
+                "and tbuk.constraint_schema = rc.unique_constraint_schema " +
+                "where rc.CONSTRAINT_NAME = tbkn.CONSTRAINT_NAME and rc.constraint_schema = tbkn.constraint_schema " +
+                "and tbuk.ordinal_position = tbkn.position_in_unique_constraint " +
+                "and tbuk.column_name = tbkc.column_name)";
             return new CGetData(_strCon).GetDataTableBySql(sql);
         }
         private void loadDatabase()
