@@ -677,6 +677,7 @@ namespace BRISANEX
         /// </summary>
         private void getConnect()
         {
+            XmlTextReader reader = null;
             try
             {
                 if (File.Exists(m_strIFSConfigFile))
@@ -684,7 +685,7 @@ namespace BRISANEX
                     //Giải mã file
                     CSupportMethod.DecryptFile(m_strIFSConfigFile, m_strConfigFile, m_strPassToEncrypt);
 
-                    XmlTextReader reader = new XmlTextReader(m_strConfigFile);
+                    reader = new XmlTextReader(m_strConfigFile);
                     reader.XmlResolver = null;
                     while (!reader.EOF)
                     {
@@ -726,7 +727,21 @@ namespace BRISANEX
                 }
                 
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                ExceptionHandler.Process(ex);
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+                if (File.Exists(m_strIFSConfigFile) && File.Exists(m_strConfigFile))
+                {
+                    File.Delete(m_strConfigFile);
+                }
+            }
         }
         #region openFormByName
         public void OpenFormByName(String strFormName)
@@ -843,12 +858,12 @@ namespace BRISANEX
                     {
                         Type type = t.BaseType;
 
-                        if (type != typeof(Object))
+                        if (type != null && type != typeof(Object))
                         {
-                            if ((type.BaseType.BaseType.BaseType == typeof(Form))
-                                || (type.BaseType.BaseType == typeof(Form))
+                            if ((type == typeof(Form))
                                 || (type.BaseType == typeof(Form))
-                                || (type == typeof(Form)))
+                                || (type.BaseType != null && type.BaseType.BaseType == typeof(Form))
+                                || (type.BaseType != null && type.BaseType.BaseType != null && type.BaseType.BaseType.BaseType == typeof(Form)))
                             {
                                 htblForms.Add(t.Name, asm.GetName().Name);
                             }
@@ -1473,6 +1488,7 @@ namespace BRISANEX
             }
             catch (Exception ex)
             {
+                this.Invoke(new MethodInvoker(onDone));
                 ExceptionHandler.Process(ex);
             }
         }
@@ -1495,6 +1511,7 @@ namespace BRISANEX
             }
             catch (Exception ex)
             {
+                this.Invoke(new MethodInvoker(onDone));
                 ExceptionHandler.Process(ex);
             }
         }
