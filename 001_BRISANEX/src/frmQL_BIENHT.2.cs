@@ -110,9 +110,9 @@ namespace BRISANEX
              this.cbb_BIEN_HT__KIEU_NHAP_CTU.ValueMember = "GIATRI";
              this.cbb_BIEN_HT__KIEU_NHAP_CTU.DisplayMember = "KIEUNHAP";
 
-             // The encrypted config is decrypted to the plain config path, and the first "Server"
-             // element is read into getIP_DB. If the encrypted file is missing, getIP_DB stays an
-             // empty string.
+             // The encrypted config is decrypted to the plain config path, the first "Server"
+             // element is read into getIP_DB, and the plain file is deleted. If the encrypted file
+             // is missing, getIP_DB stays an empty string.
              if (File.Exists(frmMain.m_strIFSConfigFile))
              {
                  CSupportMethod.DecryptFile(frmMain.m_strIFSConfigFile, frmMain.m_strConfigFile, frmMain.m_strPassToEncrypt);
@@ -131,6 +131,8 @@ namespace BRISANEX
                      }
                      xtrIFSCfg.Read();
                  }
+                 xtrIFSCfg.Close();
+                 File.Delete(frmMain.m_strConfigFile);
              }
         }
         
