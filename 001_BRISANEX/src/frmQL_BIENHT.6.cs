@@ -139,7 +139,7 @@ namespace BRISANEX
                     case "SUDUNG_MAUCT_MOI":
                         ckBIEN_HT__SUDUNG_MAUCT_MOI.Checked = true;
                         break;
-                    case "DINHDANG_SOAM": if (r["GIA_TRI"].ToString().Equals("-")) cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = 0; else if (r["GIA_TRI"].ToString().Equals("()")) cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = 1; else cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = 2; break;
+                    case "DINHDANG_SOAM": if (r["GIA_TRI"].ToString().Equals("-")) cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = 0; else if (r["GIA_TRI"].ToString().Equals("()") || r["GIA_TRI"].ToString().Equals("(  )")) cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = 1; else cbbBIEN_HT__DINHDANG_SOAM.SelectedIndex = -1; break;
                     case "SUDUNG_NNMIENBAC": rdBIEN_HT__SUDUNG_NNMIENBAC_TRUE.Checked = Convert.ToBoolean(r["GIA_TRI"]); rdBIEN_HT__SUDUNG_NNMIENBAC_FALSE.Checked = !rdBIEN_HT__SUDUNG_NNMIENBAC_TRUE.Checked; break;
                     case "DEFAULT_TAMUNG":
                         txtNVU1__TEN_NVU.Text = r["GIA_TRI"].ToString();
@@ -543,9 +543,10 @@ namespace BRISANEX
 
         /// <summary>
         /// Loops over the installed services until the named one has been stopped and started from
-        /// the Running state. Stopped, paused and pending states are first brought to Running, and
-        /// the next pass restarts the service. Each wait is limited to 20 seconds, and a timeout
-        /// exception ends the method through the outer catch.
+        /// the Running state. Stopped, paused and pending states are first brought to Running (stop-
+        /// and pause-pending ones by way of Stopped and Paused), and the next pass restarts the
+        /// service; a pass that does not find it ends the loop. Each wait is limited to 20 seconds,
+        /// and a timeout exception ends the method through the outer catch.
         /// </summary>
         public void restartService()
         {
@@ -555,10 +556,12 @@ namespace BRISANEX
                 bool is_start = false;
                 do
                 {
+                    bool found = false;
                     foreach (System.ServiceProcess.ServiceController oService in System.ServiceProcess.ServiceController.GetServices())
                     {
                         if (Equals(oService.ServiceName, svcName))
                         {
+                            found = true;
                             if (oService.Status == System.ServiceProcess.ServiceControllerStatus.Stopped)
                             {
                                 oService.Start();
@@ -590,11 +593,21 @@ namespace BRISANEX
                                             oService.Start();
                                             oService.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Running, TimeSpan.FromSeconds(20));
                                         }
+                                        else if (oService.Status == System.ServiceProcess.ServiceControllerStatus.StopPending)
+                                        {
+                                            oService.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(20));
+                                        }
+                                        else if (oService.Status == System.ServiceProcess.ServiceControllerStatus.PausePending)
+                                        {
+                                            oService.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Paused, TimeSpan.FromSeconds(20));
+                                        }
                                         else
                                             break;
                         }
 
                     }
+                    if (!found)
+                        break;
                 } while (!is_start);
             }
             catch (Exception e)
