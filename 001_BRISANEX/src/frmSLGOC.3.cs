@@ -428,6 +428,8 @@ namespace BRISANEX
                     else if (!action.Equals("themmoi"))
                     {
                         ht = new Hashtable();
+                        ht.Add("SO_BKKB", NpgsqlTypes.NpgsqlDbType.Text);
+                        ht.Add("NGAY_BKKB", NpgsqlTypes.NpgsqlDbType.Date);
                         ht.Add("DIEUKIEN_LOC", NpgsqlTypes.NpgsqlDbType.Text);
                         ht.Add("NGAY_TTKB", NpgsqlTypes.NpgsqlDbType.Date);
                         try
@@ -446,16 +448,16 @@ namespace BRISANEX
                 }
                 ((Control)btnContinue_to_tab3).Enabled = true;
             }
-            // When any update failed, the method returns before allowAddRow is reset and before
-            // the list is reloaded.
+            // When any update failed, allowAddRow is reset and the method returns before the list
+            // is reloaded.
             if (count != 0)
             {
                 alert.showDialog(" trong khi ghi lại đã có " + count + " bản ghi không cập nhật được", alertStyle.Error);
+                allowAddRow = false;
                 return;
             }
-            // Splitting happens only while allowAddRow is true. It is cleared only after a save
-            // with no counted failures, so saving again does not insert the remaining amounts a
-            // second time.
+            // Splitting happens only while allowAddRow is true. It is cleared after every save,
+            // so saving again does not insert the remaining amounts a second time.
             allowAddRow = false;
             // NumberRecodeChecked counts distinct KMCP_NO values among the checked rows. Going
             // over 9 only shows a notice after the rows are already written.
@@ -545,12 +547,12 @@ namespace BRISANEX
                 action = "themmoi";
                 ((Control)dtSLGOC__NGAY_BKKB).Enabled = true;
                 // The date range is filled only the first time tab 1 opens. It runs from 1 January
-                // of the report year to today's month and day in that year, so m_strNamBC must
-                // parse as a whole number.
+                // of the report year to today's month and day in that year, limited to the last day
+                // of that month, so m_strNamBC must parse as a whole number.
                 if (this.Handle_DisplayDate)
                 {
                     this.dtTungay.Date_DatabaseType = new DateTime(Convert.ToInt32(frmParent.m_strNamBC), 1, 1);
-                    this.dtDenngay.Date_DatabaseType = new DateTime(Convert.ToInt32(frmParent.m_strNamBC), DateTime.Now.Month, DateTime.Now.Day);
+                    this.dtDenngay.Date_DatabaseType = new DateTime(Convert.ToInt32(frmParent.m_strNamBC), DateTime.Now.Month, Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(Convert.ToInt32(frmParent.m_strNamBC), DateTime.Now.Month)));
                     this.Handle_DisplayDate = false;
                 }
             }
