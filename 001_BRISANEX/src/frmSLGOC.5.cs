@@ -499,9 +499,9 @@ namespace BRISANEX
             {
                 strwhere += " and \"MA_NVU\" = 'KB1.3' ";
             }
-            // The account here is filtered on TK_NO, the same column as the debit variant, and the
-            // clause is added even when the box is empty.
-            strwhere = strwhere + " and \"TK_NO\" ~ '" + IFS2008_Util.CSupportMethod.convertStSearchV2(txtDM_TK__MA_TK.Text.Trim()) + "'";
+            // The account here is filtered on TK_CO, and the clause is added even when the box is
+            // empty.
+            strwhere = strwhere + " and \"TK_CO\" ~ '" + IFS2008_Util.CSupportMethod.convertStSearchV2(txtDM_TK__MA_TK.Text.Trim()) + "'";
 
             if (txtDM_NVON__MA_NVON.Text.Trim().Length > 0)
             {
