@@ -55,7 +55,7 @@ using System.Windows.Forms;namespace BRISANEX
 
                 string[] array2 = strVersion2.Split('.');
 
-                for (int i = 0; i < array1.Length; i++)
+                for (int i = 0; i < array1.Length && i < array2.Length; i++)
                 {
                     if (Convert.ToInt32(array1[i]) > Convert.ToInt32(array2[i]))
                     {
@@ -229,7 +229,7 @@ using System.Windows.Forms;namespace BRISANEX
 
             
             var proc = new ProcessStartInfo(path);
-            proc.UseShellExecute = false;
+            proc.UseShellExecute = true;
             proc.WorkingDirectory = Path.GetDirectoryName(path);
         
             if (Environment.OSVersion.Version.Major >= 6)
