@@ -193,7 +193,7 @@ namespace TelbeLio
                     }
                     frm.Size = frmParent.m_MaximunSized;
                 }
-                else
+                else if (frmPa != null)
                 {
                     frmPa.booIsMaximized = false;
                     frmPa.Location = frmParent.m_PointMaximunDialog;
@@ -731,7 +731,7 @@ namespace TelbeLio
         public string TIMTEN(string tableName, string value)
         {
             CGetData cGD = new CGetData(frmParent.m_strCon);
-            string sqlGetKey = "select  \r\n                            \r\n                            INFORMATION_SCHEMA.key_column_usage.column_name\r\n                         FROM INFORMATION_SCHEMA.key_column_usage\r\n                         join INFORMATION_SCHEMA.table_constraints \r\n                         on  INFORMATION_SCHEMA.key_column_usage.CONSTRAINT_NAME = INFORMATION_SCHEMA.table_constraints.CONSTRAINT_NAME\r\n                         WHERE INFORMATION_SCHEMA.key_column_usage.table_name = '" + tableName.Replace("'", "''") + "'";
+            string sqlGetKey = "select  \r\n                            \r\n                            INFORMATION_SCHEMA.key_column_usage.column_name\r\n                         FROM INFORMATION_SCHEMA.key_column_usage\r\n                         join INFORMATION_SCHEMA.table_constraints \r\n                         on  INFORMATION_SCHEMA.key_column_usage.CONSTRAINT_NAME = INFORMATION_SCHEMA.table_constraints.CONSTRAINT_NAME\r\n                         WHERE INFORMATION_SCHEMA.key_column_usage.table_name = '" + tableName.Replace("'", "''") + "'" + " AND INFORMATION_SCHEMA.table_constraints.CONSTRAINT_TYPE = 'PRIMARY KEY'";
             string keyColumn = cGD.GetDataAsString(sqlGetKey);
             string columnName = "";
             switch (frmParent.m_strLanguage.ToLower())
@@ -1226,7 +1226,7 @@ namespace TelbeLio
                 Src = Src.Substring(0, Src.Length - m_Sepa.Length);
 
             if (!strFirst.Equals(""))
-                Src = Src.Equals("") ? strFirst : strFirst + m_Sepa + Src;
+                Src = Src.Equals("") ? strFirst : strFirst + (_isSerpare ? m_Sepa : "") + Src;
 
             if (Src.Length > 1 && Src.StartsWith("0"))
                 Src = Src.Substring(1);
