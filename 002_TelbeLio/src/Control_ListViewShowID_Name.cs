@@ -120,6 +120,10 @@ namespace TelbeLio
                 // A table with fewer than two columns leaves the list empty.
                 _blType = true;
             }            
+            if (listView1.Columns.Count < 3)
+            {
+                listView1.Columns.Add(columnHeader3);
+            }
             listView1.Items.Clear();
             if ((headID != null) && (headName != null))
             {
@@ -160,7 +164,10 @@ namespace TelbeLio
             }
             // This leaves two columns: tick and header text. ChangWidthColumn checks for exactly
             // two columns when it widens column 1.
-            this.listView1.Columns.RemoveAt(2);
+            if (this.listView1.Columns.Count > 2)
+            {
+                this.listView1.Columns.RemoveAt(2);
+            }
             
             listView1.Items.Clear();
             if (headName != null)
@@ -172,15 +179,15 @@ namespace TelbeLio
                 int _count = 0;
                 // For a BindingSource the grid's column at index 0 is not listed, because _count
                 // becomes 1. For other sources every column is a candidate.
-                if (dgr.DataSource.GetType() == typeof(BindingSource))
+                if (dgr.DataSource is BindingSource)
                 {
                     DataSet _dsTable = (dgr.DataSource as BindingSource).DataSource as DataSet;
-                    DataTable _dt = (_dsTable.Tables.Count > 2) ? _dsTable.Tables[2] : _dsTable.Tables[0];
+                    DataTable _dt = (_dsTable == null) ? null : ((_dsTable.Tables.Count > 2) ? _dsTable.Tables[2] : _dsTable.Tables[0]);
                     _count = 1;
                 }
                 else
                 {
-                    DataTable _dt = (DataTable)dgr.DataSource;
+                    DataTable _dt = dgr.DataSource as DataTable;
                 }
 
                 foreach (DataGridViewColumn c in dgr.Columns)
