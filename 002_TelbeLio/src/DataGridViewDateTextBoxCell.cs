@@ -86,14 +86,17 @@ namespace TelbeLio
             }
         }
         /// <summary>
-        /// While an editing control exists, the value argument is ignored and the stored value
+        /// While this cell is in edit mode, the value argument is ignored and the stored value
         /// comes from the control's text. A valid date is stored as DateTime; empty or invalid text
         /// is stored as DBNull.
         /// </summary>
         protected override bool SetValue(int rowIndex, object value)
         {
             if (this.DataGridView != null &&
-                this.DataGridView.EditingControl != null)
+                this.DataGridView.EditingControl != null &&
+                this.DataGridView.IsCurrentCellInEditMode &&
+                this.DataGridView.CurrentCellAddress.X == this.ColumnIndex &&
+                this.DataGridView.CurrentCellAddress.Y == rowIndex)
             {
                 // twoValueEnd runs before isTextNull and checkDateValidate are read, the same
                 // order used in EditingControlFormattedValue.
