@@ -76,9 +76,9 @@ namespace TelbeLio
                             m_ctr._MaxLength = ctr._MaxLength;
                         }
                     }
-                    // This also loads the cell's current value into the control, with DBNull
-                    // becoming 0.
-                    if (this.Value != DBNull.Value)
+                    // This also loads the cell's current value into the control, with null or
+                    // DBNull becoming 0.
+                    if (this.Value != DBNull.Value && this.Value != null)
                     {
                         m_ctr.Text = this.Value.ToString();
                     }
