@@ -164,6 +164,7 @@ namespace TelbeLio
                 catch (Exception ex)
                 {
                     String mgs = ex.Message;
+                    alert.showDialog(mgs, alertStyle.Infomation);
                 }
                 // This runs after the catch as well, so the cursor is restored even when export
                 // fails.
