@@ -12,6 +12,7 @@ namespace TelbeLio
         int iY;
         bool ishasContainer = false;
         bool isEnd = false;
+        bool isSeeded = false;
 
         public IFS2008ToolTip()
         {
@@ -140,6 +141,8 @@ namespace TelbeLio
         {
             if (m_controlParent != null)
             {
+                ishasContainer = false;
+                isSeeded = false;
                 Control FormParent = GetParentForm(m_controlParent.Parent);
                 this.Parent = FormParent;
 
@@ -190,8 +193,7 @@ namespace TelbeLio
             }
             this.BringToFront();
             this.Visible = true;
-            // GetParentForm seeds iX and iY only when iX is 0, so this forces a fresh walk on the
-            // next Show.
+            // Clears the horizontal offset left by this walk; the next Show seeds it afresh.
             iX = 0;
         }
 
@@ -213,8 +215,9 @@ namespace TelbeLio
         Control GetParentForm(Control parent)
         {
             bool isMdiChild = false;
-            if (iX == 0)
+            if (!isSeeded)
             {
+                isSeeded = true;
                 iX = parent.Location.X;
                 iY = parent.Location.Y;
             }
