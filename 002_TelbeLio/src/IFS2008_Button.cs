@@ -158,8 +158,8 @@ namespace TelbeLio
                     XmlElement root = xmld.DocumentElement;
                     XmlElement system = xmld.CreateElement("ButtonRightDefault");
                     root.AppendChild(system);
-                    system.SetAttribute("DefaFont", DefaFont);
-                    system.SetAttribute("DefaSize", DefaSize.ToString());
+                    system.SetAttribute("DefaFont", (newFont != null && newSize != 0) ? NewFont : DefaFont);
+                    system.SetAttribute("DefaSize", (newFont != null && newSize != 0) ? Convert.ToString(NewSize) : DefaSize.ToString());
                     xmld.Save(fileName);
                 }
             }
