@@ -119,8 +119,8 @@ namespace TelbeLio
                 }
                 catch (System.IO.FileNotFoundException)
                 {
-                    // A missing file is created with an empty Root element and then given a
-                    // default entry.
+                    // A missing file is created with an empty Root element and then given an
+                    // entry holding the requested font and size, or the defaults.
                     XmlTextWriter textWriter = new XmlTextWriter(fileName, System.Text.Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     textWriter.WriteProcessingInstruction("xml", "version='1.0' encoding='UTF-8'");
@@ -130,8 +130,8 @@ namespace TelbeLio
                     XmlElement root = xmld.DocumentElement;
                     XmlElement system = xmld.CreateElement("ButtonRightDefault");
                     root.AppendChild(system);
-                    system.SetAttribute("DefaFont", DefaFont);
-                    system.SetAttribute("DefaSize", DefaSize.ToString());
+                    system.SetAttribute("DefaFont", (newFont != null && newSize != 0) ? NewFont : DefaFont);
+                    system.SetAttribute("DefaSize", (newFont != null && newSize != 0) ? Convert.ToString(NewSize) : DefaSize.ToString());
                     xmld.Save(fileName);
                 }
             }
