@@ -85,11 +85,11 @@ namespace TelbeLio
                     if (strmonth.Length == 1) { strmonth = "0" + strmonth; }
                     if (_Language.Equals("vi"))
                     {
-                        return string.Format("{0}/{1}/{2}", strday, strmonth, DateTime.Now.Year);
+                        return string.Format("{0}/{1}/{2}", DateTime.Now.Year, strmonth, strday);
                     }
                     else
                     {
-                        return string.Format("{0}/{1}/{2}", strmonth, strday, DateTime.Now.Year);
+                        return string.Format("{0}/{1}/{2}", DateTime.Now.Year, strmonth, strday);
                     }
                 }
             }
