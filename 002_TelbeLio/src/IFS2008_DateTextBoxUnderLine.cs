@@ -30,7 +30,7 @@ namespace TelbeLio
             }
             else
             {
-                p = new Pen(this.Parent.BackColor, 1);
+                p = new Pen(this.Parent != null ? this.Parent.BackColor : this.BackColor, 1);
             }
             int height = this.DateText.Height;
             int left = this.DateText.Left;
@@ -48,6 +48,8 @@ namespace TelbeLio
                 }
                 count++;
             }
+            p.Dispose();
+            grap.Dispose();
         }
         private void DateText_KeyUp(object sender, KeyEventArgs e)
         {
@@ -184,11 +186,11 @@ namespace TelbeLio
                 {
                     if (_Language.Equals("vi"))
                     {
-                        this.Text = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
+                        DateText.Text = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
                     }
                     else
                     {
-                        this.Text = DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
+                        DateText.Text = DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
                     }
                 }
                 else if (!displayDateDefault)
