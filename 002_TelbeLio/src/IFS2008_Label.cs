@@ -158,6 +158,10 @@ namespace TelbeLio
             }
 
             
+                // A leading minus sign is set aside so the zero trimming below sees only digits.
+                string sign = number_temp.StartsWith("-") ? "-" : "";
+                number_output = number_output.TrimStart('-');
+
                 // Substring(0, 2) throws if the output is shorter than two characters.
                 if (number_output.Substring(0, 2).Equals("00"))
                 {
@@ -184,7 +188,7 @@ namespace TelbeLio
                     }
 
 
-                    return number_output;
+                    return sign + number_output;
                 }
             
             if (number_output.Contains(decimal_separator))
@@ -197,7 +201,7 @@ namespace TelbeLio
             }
 
 
-            return number_output;
+            return sign + number_output;
         }
        
         /// <summary>
@@ -305,8 +309,8 @@ namespace TelbeLio
                 }
                 catch (System.IO.FileNotFoundException)
                 {
-                    // A missing file is created with an empty Root element, then given the default
-                    // font entry.
+                    // A missing file is created with an empty Root element, then given an entry
+                    // holding the requested font and size, or the defaults.
                     XmlTextWriter textWriter = new XmlTextWriter(app, System.Text.Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     textWriter.WriteProcessingInstruction("xml", "version='1.0' encoding='UTF-8'");
@@ -317,8 +321,8 @@ namespace TelbeLio
                     XmlElement root = XmlDoc.DocumentElement;
                     XmlElement la = XmlDoc.CreateElement("LabelDefault");
                     root.AppendChild(la);
-                    la.SetAttribute("DefaFont", DefaFont);
-                    la.SetAttribute("DefaSize", DefaSize.ToString());
+                    la.SetAttribute("DefaFont", (newFont != null && newSize != 0) ? NewFont : DefaFont);
+                    la.SetAttribute("DefaSize", (newFont != null && newSize != 0) ? Convert.ToString(NewSize) : DefaSize.ToString());
                     XmlDoc.Save(app);
                 }
 
