@@ -97,6 +97,8 @@ namespace TelbeLio
                     }
                     intCount++;
                 }
+                p.Dispose();
+                g.Dispose();
 
                 #endregion
 
