@@ -91,6 +91,8 @@ namespace TelbeLio
                     }
                     intCount++;
                 }
+                p.Dispose();
+                g.Dispose();
                 #endregion
                 // Climbs until a class name begins with "frm". Reaching the top leaves t null, and
                 // the loop stops.
