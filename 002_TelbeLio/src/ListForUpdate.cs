@@ -148,7 +148,7 @@ namespace TelbeLio
             {
                 foreach (string key in keys)
                 {
-                    if (!htbWidth.Contains(key))
+                    if (!htbWidth.Contains(dgrData.Columns[i].HeaderText))
                     {
                         m_dtable.Columns.RemoveAt(i);
                         i--;
