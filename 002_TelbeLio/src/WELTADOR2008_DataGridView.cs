@@ -275,8 +275,9 @@ namespace TelbeLio
 			catch (Exception ex)
 			{
 				ExceptionHandler.Process(ex);
+				if (ObjTong != null && source == null) dttem.Rows.Add(ObjTong);
 			}
-			if (ObjTong != null)
+			if (ObjTong != null && source != null)
 			{
 				// Index Count - 1 is the totals row re-added above; if the sort threw, source can
 				// be null here.
@@ -993,9 +994,8 @@ namespace TelbeLio
 					case (Keys.V | Keys.Control):
 						if (this.CurrentCell != null && !this.CurrentCell.ReadOnly)
 						{
-							// If valueCop is empty, the paste writes DBNull instead of reading the
-							// clipboard.
-							if (!"".Equals(valueCop))
+							// If the clipboard holds no text, the paste writes DBNull.
+							if (!"".Equals(Clipboard.GetText()))
 							{
 								this.CurrentCell.Value = Clipboard.GetText();
 							}
@@ -2677,11 +2677,18 @@ namespace TelbeLio
 					}
 					else
 					{
-						if (NumberFormat(cell.ToString(), false).Equals(""))
+						try
 						{
-							booHandeCellValueChange = true;
-							cell.Value = "";
-							booHandeCellValueChange = false;
+							if (NumberFormat(Convert.ToString(cell.Value), false).Equals(""))
+							{
+								booHandeCellValueChange = true;
+								cell.Value = "";
+								booHandeCellValueChange = false;
+							}
+						}
+						catch (Exception ex)
+						{
+							ExceptionHandler.ProcessNotShowMessage(ex);
 						}
 					}
 					if (cell.Value == null || cell.Value.Equals(""))
