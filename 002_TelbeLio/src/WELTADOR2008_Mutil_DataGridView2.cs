@@ -189,8 +189,28 @@ namespace TelbeLio
         {
             if (_isShowChild)
             {
-                _form.Controls.Remove(_DataGridViewChild);
+                if (_form != null)
+                {
+                    _form.Controls.Remove(_DataGridViewChild);
+                }
                 _isShowChild = false;
+                if (previousRow != null && previousRow.Index >= 0)
+                {
+                    CurrentRowIndex = previousRow.Index;
+                }
+                else if (CurrentRowIndex >= this.Rows.Count)
+                {
+                    CurrentRowIndex = 0;
+                }
+                _DataGridViewChild.DataSource = null;
+                if (this.Rows.Count > 0)
+                {
+                    this.Rows[CurrentRowIndex].DefaultCellStyle.Padding = this.paddingRow;
+                    this.Rows[CurrentRowIndex].Height = heightOneRow;
+                    this.Rows[CurrentRowIndex].Cells[0].Style.Padding = new Padding(1, 1, 1, 0);
+                    this.Rows[CurrentRowIndex].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    this.Rows[CurrentRowIndex].Cells[0].Value = TelbeLio.Resource.cong;
+                }
             }
             base.OnRowsRemoved(e);
         }
@@ -206,7 +226,7 @@ namespace TelbeLio
             {
                 if (_isShowChild)
                 {
-                    if (e.Column.Index > 0)
+                    if (e.Column.Index > 0 && _DataGridViewChild.Columns.Contains(e.Column.Name))
                     {
                         _DataGridViewChild.Columns[e.Column.Name].Width = e.Column.Width;
                     }
@@ -311,7 +331,7 @@ namespace TelbeLio
         {
             try
             {
-                if (_DataGridViewChild.DataSource != null && e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+                if (_DataGridViewChild != null && _DataGridViewChild.DataSource != null && e.ScrollOrientation == ScrollOrientation.VerticalScroll)
                 {
                     rect = GetCellDisplayRectangle(CurrentColIndex, CurrentRowIndex, true);
                     if (CurrentRowIndex + 1 == this.Rows.Count)
