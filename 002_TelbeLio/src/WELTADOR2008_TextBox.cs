@@ -363,8 +363,8 @@ namespace TelbeLio
                 catch (FileNotFoundException)
                 {
                     // Reached only when the file does not exist. It is created with an empty Root
-                    // and a default TextDefault entry; NewFont and NewSize are not written on this
-                    // pass.
+                    // and a TextDefault entry holding NewFont and NewSize when both are set,
+                    // otherwise the defaults.
                     XmlTextWriter xw = new XmlTextWriter(app, Encoding.UTF8);
                     xw.Formatting = Formatting.Indented;
                     xw.WriteProcessingInstruction("xml", "version='1.0' encoding='UTF-8'");
@@ -374,8 +374,8 @@ namespace TelbeLio
                     XmlElement root1 = doc1.DocumentElement;
                     XmlElement newset1 = doc1.CreateElement("TextDefault");
                     root1.AppendChild(newset1);
-                    newset1.SetAttribute("DefaFont", DefaFont);
-                    newset1.SetAttribute("DefaSize", DefaSize.ToString());
+                    newset1.SetAttribute("DefaFont", (this.NewFont != null && this.NewSize != 0) ? NewFont : DefaFont);
+                    newset1.SetAttribute("DefaSize", (this.NewFont != null && this.NewSize != 0) ? Convert.ToString(this.newSize) : DefaSize.ToString());
 
                     doc1.Save(app);
                 }
