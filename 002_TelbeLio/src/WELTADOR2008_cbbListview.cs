@@ -433,11 +433,11 @@ namespace TelbeLio
                 // it.
                 if (value != null)
                 {
+                    dtTable = value;
                     if (!drg && !checkValue(Text))
                     {
                         Text = "";
                     }
-                    dtTable = value;
                     if (frmName == null || frmName == "")
                     {
                         // Derives the catalogue form name from the key column when none is set:
@@ -904,7 +904,7 @@ namespace TelbeLio
             }
             else
             {
-                return result;
+                return -1;
             }
         }
 
