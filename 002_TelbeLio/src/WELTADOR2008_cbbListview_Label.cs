@@ -626,9 +626,9 @@ namespace TelbeLio
                 {
                     if (dataTable != null && value >= 0 && dataTable.Rows.Count > value && dataTable.Rows[value][0] != null)
                     {
-                        selectedIndex = value;
                         // Going through Text runs the lookup, so the label and events follow.
                         Text = dataTable.Rows[value][0].ToString();
+                        selectedIndex = value;
                     }
                     else
                     {
@@ -1074,27 +1074,30 @@ namespace TelbeLio
         {
             bool chk = false;
 
-            dataTable = dttable.Copy();
-            frmName = dtTable.Columns[0].ColumnName.ToString().Replace("MA", "frmDM");
+            DataTable dtCopy = dttable.Copy();
+            string strFrmName = dtCopy.Columns[0].ColumnName.ToString().Replace("MA", "frmDM");
 
             // The loop walks backwards because RemoveAt shifts later columns. Names are matched
             // without regard to case. dttable must not be null, since Copy is called on it.
-            for (int i = dataTable.Columns.Count - 1; i >= 0; i--)
+            for (int i = dtCopy.Columns.Count - 1; i >= 0; i--)
             {
                 for (int j = 0; j < strColName.Length; j++)
                 {
-                    if (dataTable.Columns[i].ColumnName.ToLower() == strColName[j].ToString().ToLower())
+                    if (dtCopy.Columns[i].ColumnName.ToLower() == strColName[j].ToString().ToLower())
                     {
                         chk = true;
                     }
                 }
                 if (!chk)
                 {
-                    dataTable.Columns.RemoveAt(i);
+                    dtCopy.Columns.RemoveAt(i);
                 }
 
                 chk = false;
             }
+
+            dataTable = dtCopy;
+            frmName = strFrmName;
         }
 
         public void setSeletedText(string strText)
@@ -1217,7 +1220,7 @@ namespace TelbeLio
                     IFS.ExceptionHandler.Process(ex);
                 }
             }
-            else if (m_bSplits != null && m_bSplits.Length > m_iIndex && !m_bSplits[m_iIndex])
+            else if (m_bSplits != null && m_iIndex >= 0 && m_bSplits.Length > m_iIndex && !m_bSplits[m_iIndex])
             {
                 try
                 {
