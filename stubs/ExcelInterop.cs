@@ -184,6 +184,27 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>
+        /// Adds Count blank sheets (one when missing) after the sheet After, or before the sheet
+        /// Before, or first when both are missing; returns the last one added.
+        /// </summary>
+        public object Add(object Before, object After, object Count, object Type)
+        {
+            int at = !Application.IsMissing(After) ? Items.IndexOf((Worksheet)After) + 1
+                : !Application.IsMissing(Before) ? Items.IndexOf((Worksheet)Before) : 0;
+            int count = Application.IsMissing(Count) ? 1 : Convert.ToInt32(Count, CultureInfo.InvariantCulture);
+            Worksheet sheet = null;
+            for (int i = 0; i < count; i++)
+            {
+                int n = Items.Count + 1;
+                while (Find("Sheet" + n) != null)
+                    n++;
+                sheet = new Worksheet(book, "Sheet" + n);
+                Items.Insert(at++, sheet);
+            }
+            return sheet;
+        }
+
         public IEnumerator GetEnumerator()
         {
             return Items.GetEnumerator();

@@ -165,7 +165,7 @@ namespace TelbeLio
                 {
                     arrlstSheetName = new ArrayList();
 
-                    if (excelWorkSheet==null)
+                    if (excelWorkBook==null)
                         loadExcelFile(strFilePath);
 
                     foreach (Microsoft.Office.Interop.Excel.Worksheet excelWorkSheet in excelWorkBook.Sheets)
@@ -950,10 +950,10 @@ namespace TelbeLio
                         intWorkSheetIndex++;
                     }
                     appendFooter();
-                    // The second argument is append. When booOverride is false an existing file is
-                    // appended to, not replaced. When it is true, checkFileBeforeSave has already
+                    // The second argument is append. An existing file is replaced, not appended
+                    // to. When booOverride is true, checkFileBeforeSave has already
                     // deleted the file.
-                    StreamWriter sw = new StreamWriter(strFilePath, !booOverride);
+                    StreamWriter sw = new StreamWriter(strFilePath, false);
                     string s = strbuild.ToString();
                     sw.Write(s);
                     sw.Close();
@@ -1059,8 +1059,8 @@ namespace TelbeLio
         {
             try
             {
-                // Only < and > are escaped in names and values. The reader reverses exactly these,
-                // plus &amp;.
+                // Only < and > are escaped in names; values also escape &. The reader reverses
+                // exactly these, plus &amp; in values.
                 string strTableName = dtSource.TableName.Replace("<", "&lt;");
                 strTableName = strTableName.Replace(">", "&gt;");
 
@@ -1179,7 +1179,7 @@ namespace TelbeLio
 
         private void appendCell(object cell)
         {
-            string cellOut = cell == null ? "[\\Null]" : cell.ToString().Replace("<", "&lt;");
+            string cellOut = cell == null ? "[\\Null]" : cell.ToString().Replace("&", "&amp;").Replace("<", "&lt;");
             cellOut = cellOut.Replace(">", "&gt;");
             strbuild.Append(string.Format("\n<Cell ss:StyleID=\"s3\"><Data ss:Type=\"String\">{0}</Data><NamedCell ss:Name=\"_FilterDatabase\"/></Cell>", cellOut));
         }
@@ -1194,7 +1194,7 @@ namespace TelbeLio
 
         /// <summary>
         /// Writes the data rows of one table into sheet sheetIndex + 1 (1-based) of the open
-        /// workbook, starting at A1. Column names are not written. The sheet must already exist.
+        /// workbook, starting at A1. Column names are not written. Missing sheets are added at the end.
         /// </summary>
         private bool saveExcelFile(string strFilePath, DataTable dtSource, int sheetIndex, bool booCloseOnCompleted)
         {
@@ -1202,6 +1202,8 @@ namespace TelbeLio
 
             try
             {
+                while (excelWorkBook.Sheets.Count < sheetIndex + 1)
+                    excelWorkBook.Sheets.Add(System.Reflection.Missing.Value, excelWorkBook.Sheets[excelWorkBook.Sheets.Count], System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                 excelWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelWorkBook.Sheets[sheetIndex + 1];
 
                 // A blank table name keeps the sheet's existing name.
@@ -1335,9 +1337,12 @@ namespace TelbeLio
             {
                 if (excelApp != null && Marshal.IsComObject(excelApp))
                 {
-                    Marshal.ReleaseComObject(excelWorkSheet);
-                    Marshal.ReleaseComObject(excelWorkBook);
-                    Marshal.ReleaseComObject(excelRange);
+                    if (excelWorkSheet != null)
+                        Marshal.ReleaseComObject(excelWorkSheet);
+                    if (excelWorkBook != null)
+                        Marshal.ReleaseComObject(excelWorkBook);
+                    if (excelRange != null)
+                        Marshal.ReleaseComObject(excelRange);
 
                     // ReleaseComObject returns the remaining reference count, so the loop repeats
                     // until the application object is fully released.
