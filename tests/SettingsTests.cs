@@ -95,6 +95,27 @@ namespace GARMERO.Tests
         }
 
         [Fact]
+        public void A_stored_negative_format_beside_the_two_values_still_opens_the_window()
+        {
+            using (TestDb db = new TestDb())
+            {
+                // The combo's own text of its second item, then a value it does not hold.
+                TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = '(  )' where \"TEN_BIEN\" = 'DINHDANG_SOAM'");
+                WithSettings(db, (main, f, d) =>
+                {
+                    Assert.Equal(1, Find<ComboBox>(f, "cbbBIEN_HT__DINHDANG_SOAM").SelectedIndex);
+                    Assert.Equal("12", Find<Control>(f, "cbb_BIEN_HT__DEFAULT_MONTH_HM").Text);
+                    f.Close();
+                    TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = 'x' where \"TEN_BIEN\" = 'DINHDANG_SOAM'");
+                    f = OpenSettings(main);
+                    Assert.Equal(-1, Find<ComboBox>(f, "cbbBIEN_HT__DINHDANG_SOAM").SelectedIndex);
+                    Assert.Equal("12", Find<Control>(f, "cbb_BIEN_HT__DEFAULT_MONTH_HM").Text);
+                    Assert.True(d.Messages.Count == 0, string.Join("|", d.Messages));
+                });
+            }
+        }
+
+        [Fact]
         public void Saving_two_tabs_writes_the_rows_and_the_session_variables()
         {
             using (TestDb db = new TestDb())
