@@ -191,6 +191,7 @@ namespace GARMERO.Tests
                 Assert.Equal(1, cbb.Index);
                 Assert.Equal("Tiền gửi ngân hàng", cbb.col2ListviewValue);
                 Assert.Contains("change 1", events);
+                Assert.Equal(-1, cbb.GetSelectedIndex("999"));
 
                 // The lookup with its name label.
                 WELTADOR2008_cbbListview_Label cbbl = new WELTADOR2008_cbbListview_Label();
@@ -201,6 +202,12 @@ namespace GARMERO.Tests
                 Keyboard.Press(cbbl.cbbTextBox, Keys.Enter);
                 Assert.Equal("112", cbbl.Text);
                 Assert.Equal("Tiền gửi ngân hàng", cbbl.col2ListviewValue);
+                // A row chosen in code goes through the lookup, which tells of the change.
+                bool told = false;
+                cbbl.selectedIndexChange += delegate { told = true; };
+                cbbl.SelectedIndex = 0;
+                Assert.Equal("111", cbbl.Text);
+                Assert.True(told);
 
                 // The tick list of IDs and names.
                 ListViewShowID_Name lst = new ListViewShowID_Name();
@@ -248,6 +255,11 @@ namespace GARMERO.Tests
                         preview.Close();
                         Assert.Contains("Xuất thành công !", d.Messages);
                         Assert.Contains("<Data ss:Type=\"String\">PC02</Data>", File.ReadAllText(Path.Combine(dir, "preview.xls")));
+                        // A value with an ampersand leaves the file well-formed XML.
+                        DataTable amp = table.Copy();
+                        amp.Rows[0]["SO_CTU"] = "PC&01";
+                        Assert.True(new clsExcel2().saveDataToExcel(Path.Combine(dir, "amp.xls"), amp, true));
+                        new System.Xml.XmlDocument().LoadXml(File.ReadAllText(Path.Combine(dir, "amp.xls")).Trim());
 
                         // Quick print of the grid under the title the user typed.
                         frmQuickPrintDGV print = new frmQuickPrintDGV(f.dgr, "Danh sách chứng từ");
@@ -567,6 +579,8 @@ namespace GARMERO.Tests
                     total.isNumber(true, ".");
                     total.Text = "1234567";
                     Assert.Equal("1.234.567", total.Text);
+                    total.Text = "-0,5";
+                    Assert.Equal("-0,5", total.Text);
                     check.Checked = true;
                     Assert.True(check.isChangeValue());
                     Assert.False(check.isChangeValue());
