@@ -105,6 +105,9 @@ namespace GARMERO.Tests
                 {
                     Assert.Equal(1, Find<ComboBox>(f, "cbbBIEN_HT__DINHDANG_SOAM").SelectedIndex);
                     Assert.Equal("12", Find<Control>(f, "cbb_BIEN_HT__DEFAULT_MONTH_HM").Text);
+                    // The window reads the server from the saved connection and leaves no plain copy.
+                    Assert.True(File.Exists(frmMain.m_strIFSConfigFile));
+                    Assert.False(File.Exists(frmMain.m_strConfigFile));
                     f.Close();
                     TestDb.Execute(db.YearDb, "update \"BIEN_HT\" set \"GIA_TRI\" = 'x' where \"TEN_BIEN\" = 'DINHDANG_SOAM'");
                     f = OpenSettings(main);
