@@ -229,9 +229,9 @@ namespace BRISANEX
 
         private void loadDINHDANG_SOAM()
         {
-            ((ComboBox)cbbBIEN_HT__DINHDANG_SOAM).Sorted = (false);
-            ((ComboBox)cbbBIEN_HT__DINHDANG_SOAM).Items.Add("-");      
-            ((ComboBox)cbbBIEN_HT__DINHDANG_SOAM).Items.Add("(  )");
+            cbbBIEN_HT__DINHDANG_SOAM.Sorted = (false);
+            cbbBIEN_HT__DINHDANG_SOAM.Items.Add("-");      
+            cbbBIEN_HT__DINHDANG_SOAM.Items.Add("(  )");
         }//end loadDINHDANG_SOAM
 
         /// <summary>

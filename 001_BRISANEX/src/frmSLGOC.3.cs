@@ -100,16 +100,16 @@ namespace BRISANEX
         /// </summary>
         private void dgr_Rut_CellReadonly()
         {
-            for (int i = 0; i < ((DataGridView)dgr_Rut).RowCount; i++)
+            for (int i = 0; i < dgr_Rut.RowCount; i++)
             {
-                if (arrKey_Rut.Contains(((DataGridView)dgr_Rut)["PR_KEY", i].Value))
+                if (arrKey_Rut.Contains(dgr_Rut["PR_KEY", i].Value))
                 {
-                    ((DataGridView)dgr_Rut)["chon", i].Value = true;
-                    ((DataGridView)dgr_Rut)["chon", i].ReadOnly = true;
+                    dgr_Rut["chon", i].Value = true;
+                    dgr_Rut["chon", i].ReadOnly = true;
                 }
                 else
                 {
-                    ((DataGridView)dgr_Rut)["chon", i].ReadOnly = false;
+                    dgr_Rut["chon", i].ReadOnly = false;
                 }
             }
         }
@@ -124,24 +124,24 @@ namespace BRISANEX
 
         private void btnCheckAll_dgrRut_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < ((DataGridView)dgr_Rut).Rows.Count; i++)
+            for (int i = 0; i < dgr_Rut.Rows.Count; i++)
             {
-                ((DataGridView)dgr_Rut)["chon", i].Value = true;
+                dgr_Rut["chon", i].Value = true;
             }
-            ((DataGridView)dgr_Rut).RefreshEdit();
+            dgr_Rut.RefreshEdit();
         }
 
         private void btnUnCheckAll_dgrRut_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < ((DataGridView)dgr_Rut).Rows.Count; i++)
+            for (int i = 0; i < dgr_Rut.Rows.Count; i++)
             {
                 // Locked rows and rows in arrKey_Rut keep their tick.
-                if (((DataGridView)dgr_Rut)["chon", i].ReadOnly == false && !arrKey_Rut.Contains(((DataGridView)dgr_Rut)["PR_KEY", i].Value))
+                if (dgr_Rut["chon", i].ReadOnly == false && !arrKey_Rut.Contains(dgr_Rut["PR_KEY", i].Value))
                 {
-                    ((DataGridView)dgr_Rut)["chon", i].Value = false;
+                    dgr_Rut["chon", i].Value = false;
                 }
             }
-            ((DataGridView)dgr_Rut).RefreshEdit();
+            dgr_Rut.RefreshEdit();
         }
 
         private void btn_ListBK_Click(object sender, EventArgs e)
@@ -165,7 +165,7 @@ namespace BRISANEX
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (((RadioButton)rdBangkecu).Checked == true)
+            if (rdBangkecu.Checked == true)
             {
                 // getSoBKFromDgr returns -1 when the grid holds no statement number. An existing
                 // statement cannot be opened without one.
@@ -179,23 +179,23 @@ namespace BRISANEX
                 binGrid(action);
             }
             setDate();
-            ((Control)btnGhilai).Enabled = true;
-            ((DataGridView)dgr).Columns["DUYET_TTKB"].ReadOnly = false;
-            ((Control)pn_DIENGIAI).Enabled = false;
-            ((Control)pn_DIENGIAI).Visible = false;
-            ((Control)Pn_NGAY_TTKB).Enabled = true;
-            ((Control)btnContinue_to_tab3).Enabled = true;
+            btnGhilai.Enabled = true;
+            dgr.Columns["DUYET_TTKB"].ReadOnly = false;
+            pn_DIENGIAI.Enabled = false;
+            pn_DIENGIAI.Visible = false;
+            Pn_NGAY_TTKB.Enabled = true;
+            btnContinue_to_tab3.Enabled = true;
             // For task KB1 there is no further step, so the continue button prints the statement
             // instead.
-            if (((Control)txtNVU__TEN_NVU).Text.Trim().Equals("KB1"))
+            if (txtNVU__TEN_NVU.Text.Trim().Equals("KB1"))
             {
-                ((ButtonBase)btnContinue_to_tab3).Image = Resources.print;
-                ((Control)btnContinue_to_tab3).Text = "In bảng kê";
+                btnContinue_to_tab3.Image = Resources.print;
+                btnContinue_to_tab3.Text = "In bảng kê";
             }
             else
             {
-                ((ButtonBase)btnContinue_to_tab3).Image = Resources.arrow_right;
-                ((Control)btnContinue_to_tab3).Text = "Tiếp tục";
+                btnContinue_to_tab3.Image = Resources.arrow_right;
+                btnContinue_to_tab3.Text = "Tiếp tục";
             }
         }
 
@@ -208,7 +208,7 @@ namespace BRISANEX
             // RowCount is taken once before any row is split. Rows appended to the bound table
             // during the loop are never visited, so a split copy is not split or updated again in
             // the same save.
-            int RowCount = ((DataGridView)dgr).RowCount;
+            int RowCount = dgr.RowCount;
             int numberrowbrk = 0;
             NumberRecodeChecked = 0;
             #region
@@ -221,15 +221,15 @@ namespace BRISANEX
             {
                 // Listing source transactions for a new statement starts with an empty payment
                 // date.
-                if (((RadioButton)rd_List_SLGOC).Checked == true)
+                if (rd_List_SLGOC.Checked == true)
                 {
-                    ((Control)dtSLGOC_NGAY_TTKB).Text = "";
+                    dtSLGOC_NGAY_TTKB.Text = "";
                 }
                 // For a new statement, at least one row must be ticked in column 2, which is the
                 // approval checkbox also written as DUYET_TTKB.
                 for (int i = 0; i < RowCount; i++)
                 {
-                    if (Convert.ToBoolean(((DataGridView)dgr)[2, i].Value) == true)
+                    if (Convert.ToBoolean(dgr[2, i].Value) == true)
                     {
                         flag = false;
                     }
@@ -241,18 +241,18 @@ namespace BRISANEX
                 }
             }
             #endregion
-            if (((RadioButton)rd_SLGOC).Checked == true)
+            if (rd_SLGOC.Checked == true)
             {
                 for (int i = 0; i < RowCount; i++)
                 {
-                    if (Convert.ToBoolean(((DataGridView)dgr)[2, i].Value) == true)  // kiem tra checkbox uu tien
+                    if (Convert.ToBoolean(dgr[2, i].Value) == true)  // kiem tra checkbox uu tien
                     {
                         ht = new Hashtable();
-                        ht.Add("NVTT_KBAC", ((DataGridView)dgr)[3, i].Value);
+                        ht.Add("NVTT_KBAC", dgr[3, i].Value);
                         // Rows that share a KMCP_NO count once.
-                        if (!arr.Contains(((DataGridView)dgr)["KMCP_NO", i].Value))
+                        if (!arr.Contains(dgr["KMCP_NO", i].Value))
                         {
-                            arr.Add(((DataGridView)dgr)["KMCP_NO", i].Value);//dem so dong duoc chon
+                            arr.Add(dgr["KMCP_NO", i].Value);//dem so dong duoc chon
                             NumberRecodeChecked = arr.Count;
                         }
                         if (action.Equals("themmoi"))
@@ -260,12 +260,12 @@ namespace BRISANEX
                             ht.Add("SO_BKKB", soBK);
                             ht.Add("NGAY_BKKB", DateTime.Now);
                             ht.Add("DIEUKIEN_LOC", this.SaveDIEUKIEN_LOC());
-                            if (((DataGridView)dgr)["SO_BKKB", i].Value == DBNull.Value)
+                            if (dgr["SO_BKKB", i].Value == DBNull.Value)
                             {
                                 numberrowbrk++;
                             }
 
-                            if (!((DataGridView)dgr)["CHUA_DUYET", i].Value.ToString().Equals("") && !((DataGridView)dgr)["CHUA_DUYET", i].Value.ToString().Equals("0")
+                            if (!dgr["CHUA_DUYET", i].Value.ToString().Equals("") && !dgr["CHUA_DUYET", i].Value.ToString().Equals("0")
                                 && allowAddRow == true)
                             {
                                 // A checked row with a non-empty, non-zero CHUA_DUYET is split.
@@ -275,7 +275,7 @@ namespace BRISANEX
                                 // CHUA_DUYET of 300,000 gives a new record with SO_TIEN 300000.
                                 // The appended grid row then shows 300,000 as both SO_TIEN and
                                 // Da_Duyet, and 0 as CHUA_DUYET.
-                                DataTable tmp = (DataTable)((DataGridView)dgr).DataSource;
+                                DataTable tmp = (DataTable)dgr.DataSource;
                                 DataRow row = tmp.NewRow();
                                 row.ItemArray = tmp.Rows[i].ItemArray;
                                 tmp.Rows.Add(row);
@@ -301,13 +301,13 @@ namespace BRISANEX
                                 ht1.Add("NVON_NO", row["NVON_NO"]);
                                 ht1.Add("TRUNG_DK", true);
                                 m_updateData.Insert("SLGOC", ht1);
-                                ((Control)dgr).Refresh();
-                                ((DataGridView)dgr)["SO_TIEN", ((DataGridView)dgr).Rows.Count - 1].Value = ((DataGridView)dgr)["CHUA_DUYET", ((DataGridView)dgr).Rows.Count - 1].Value;
-                                ((DataGridView)dgr)["Da_Duyet", ((DataGridView)dgr).Rows.Count - 1].Value = ((DataGridView)dgr)["CHUA_DUYET", ((DataGridView)dgr).Rows.Count - 1].Value;
-                                ((DataGridView)dgr)["CHUA_DUYET", ((DataGridView)dgr).Rows.Count - 1].Value = 0;
+                                dgr.Refresh();
+                                dgr["SO_TIEN", dgr.Rows.Count - 1].Value = dgr["CHUA_DUYET", dgr.Rows.Count - 1].Value;
+                                dgr["Da_Duyet", dgr.Rows.Count - 1].Value = dgr["CHUA_DUYET", dgr.Rows.Count - 1].Value;
+                                dgr["CHUA_DUYET", dgr.Rows.Count - 1].Value = 0;
                             }
                         }
-                        if (((DataGridView)dgr)["CHUA_DUYET", i].Value.ToString().Equals(""))
+                        if (dgr["CHUA_DUYET", i].Value.ToString().Equals(""))
                         {
                             // An empty CHUA_DUYET cell writes the NpgsqlDbType marker in place of
                             // a number, the same way the clearing updates below pass type markers
@@ -316,13 +316,13 @@ namespace BRISANEX
                         }
                         else
                         {
-                            ht.Add("CHUA_DUYET", Convert.ToDecimal(IFS2008_Util.CSupportMethod.removeSepaNumber(((DataGridView)dgr)["CHUA_DUYET", i].Value.ToString())));
+                            ht.Add("CHUA_DUYET", Convert.ToDecimal(IFS2008_Util.CSupportMethod.removeSepaNumber(dgr["CHUA_DUYET", i].Value.ToString())));
                         }
                         // Each row is written on its own. A failed update is counted and the loop
                         // goes on, and rows written before a failure stay written.
                         try
                         {
-                            m_updateData.Update("SLGOC", ht, " \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ");
+                            m_updateData.Update("SLGOC", ht, " \"PR_KEY\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "' ");
 
                         }
                         catch (Exception ex)
@@ -347,7 +347,7 @@ namespace BRISANEX
                                 // The payment date is only set on rows that still carry the
                                 // statement number read back from the grid, matched together with
                                 // PR_KEY.
-                                m_updateData.Update("SLGOC", ht2, " \"SO_BKKB\" = '" + getSoBKFromDgr() + "' and \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "'");
+                                m_updateData.Update("SLGOC", ht2, " \"SO_BKKB\" = '" + getSoBKFromDgr() + "' and \"PR_KEY\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "'");
                             }
                             catch (Exception ex)
                             {
@@ -368,7 +368,7 @@ namespace BRISANEX
                         try
                         {
 
-                            m_updateData.Update("SLGOC", ht, " \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ");
+                            m_updateData.Update("SLGOC", ht, " \"PR_KEY\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "' ");
 
                         }
                         catch (Exception ex)
@@ -380,21 +380,21 @@ namespace BRISANEX
                     // The approval flag is written for every row, checked or not, outside the try.
                     // An exception here ends the whole save.
                     m_updateData.ExcuteNonQuery2("update \"SLGOC\" set \"DUYET_TTKB\" = "
-                        + Convert.ToBoolean(((DataGridView)dgr)[2, i].Value).ToString()
-                        + " where  \"PR_KEY\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
+                        + Convert.ToBoolean(dgr[2, i].Value).ToString()
+                        + " where  \"PR_KEY\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
                 }
 
-                ((Control)btnContinue_to_tab3).Enabled = true;
+                btnContinue_to_tab3.Enabled = true;
                 blghilai = true;
             }
             else
             {
                 for (int i = 0; i < RowCount; i++)
                 {
-                    if (Convert.ToBoolean(((DataGridView)dgr)[2, i].Value) == true)  // kiem tra checkbox uu tien
+                    if (Convert.ToBoolean(dgr[2, i].Value) == true)  // kiem tra checkbox uu tien
                     {
                         ht = new Hashtable();
-                        ht.Add("NVTT_KBAC", ((DataGridView)dgr)[3, i].Value);
+                        ht.Add("NVTT_KBAC", dgr[3, i].Value);
                         if (dtSLGOC_NGAY_TTKB.isTextNull == true)
                         {
                             ht.Add("NGAY_TTKB", NpgsqlTypes.NpgsqlDbType.Date);
@@ -409,7 +409,7 @@ namespace BRISANEX
                             ht.Add("NGAY_BKKB", dtSLGOC__NGAY_BKKB.Date_DatabaseType);
                             ht.Add("DIEUKIEN_LOC", this.SaveDIEUKIEN_LOC());
 
-                            if (((DataGridView)dgr)["SO_BKKB", i].Value == DBNull.Value)
+                            if (dgr["SO_BKKB", i].Value == DBNull.Value)
                             {
                                 numberrowbrk++;
                             }
@@ -417,7 +417,7 @@ namespace BRISANEX
                         try
                         {
                             // Opening-balance rows are matched on UNIQUEID rather than PR_KEY.
-                            m_updateData.Update(table_name, ht, " \"UNIQUEID\" = '" + ((DataGridView)dgr)["PR_KEY", i].Value.ToString().Replace("'", "''") + "' ");
+                            m_updateData.Update(table_name, ht, " \"UNIQUEID\" = '" + dgr["PR_KEY", i].Value.ToString().Replace("'", "''") + "' ");
                         }
                         catch (Exception ex)
                         {
@@ -434,7 +434,7 @@ namespace BRISANEX
                         ht.Add("NGAY_TTKB", NpgsqlTypes.NpgsqlDbType.Date);
                         try
                         {
-                            m_updateData.Update(table_name, ht, " \"UNIQUEID\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ");
+                            m_updateData.Update(table_name, ht, " \"UNIQUEID\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "' ");
                         }
                         catch (Exception ex)
                         {
@@ -443,10 +443,10 @@ namespace BRISANEX
                         }
                     }
                     m_updateData.ExcuteNonQuery2("update \"" + table_name + "\" set \"DUYET_TTKB\" = "
-                        + Convert.ToBoolean(((DataGridView)dgr)[2, i].Value).ToString()
-                        + " where  \"UNIQUEID\" = '" + ((DataGridView)dgr)[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
+                        + Convert.ToBoolean(dgr[2, i].Value).ToString()
+                        + " where  \"UNIQUEID\" = '" + dgr[0, i].Value.ToString().Replace("'", "''") + "' ", CommandType.Text, null, null, null);
                 }
-                ((Control)btnContinue_to_tab3).Enabled = true;
+                btnContinue_to_tab3.Enabled = true;
             }
             // When any update failed, allowAddRow is reset and the method returns before the list
             // is reloaded.
@@ -466,11 +466,11 @@ namespace BRISANEX
                 alert.showDialog("Bạn đã chọn quá 9 mục", alertStyle.MessageBox);
             }
             alert.showDialog("Đã ghi lại thành công", alertStyle.MessageBox);
-            ((DataGridView)dgr).Columns["DUYET_TTKB"].ReadOnly = true;
-            ((Control)pn_DIENGIAI).Enabled = false;
-            ((Control)Pn_NGAY_TTKB).Enabled = false;
-            ((RadioButton)rd_List_SLGOC).Checked = ((RadioButton)rd_SLGOC).Checked;
-            ((RadioButton)rd_List_SODU).Checked = !((RadioButton)rd_List_SLGOC).Checked;
+            dgr.Columns["DUYET_TTKB"].ReadOnly = true;
+            pn_DIENGIAI.Enabled = false;
+            Pn_NGAY_TTKB.Enabled = false;
+            rd_List_SLGOC.Checked = rd_SLGOC.Checked;
+            rd_List_SODU.Checked = !rd_List_SLGOC.Checked;
             // A new statement is reloaded by the number fetched at the start. An existing one is
             // reloaded by the number shown in the grid.
             if (action.Equals("themmoi"))
@@ -489,11 +489,11 @@ namespace BRISANEX
             // there were none.
             if (numberrowbrk != 0)
             {
-                ((Control)GroupBoxPrint).Enabled = true;
+                GroupBoxPrint.Enabled = true;
             }
             else if (numberrowbrk == 0 && ((RadioButton)( rdBangkeMoi)).Checked== true)
             {
-                ((Control)GroupBoxPrint).Enabled = false;
+                GroupBoxPrint.Enabled = false;
             }
         }
 
@@ -501,7 +501,7 @@ namespace BRISANEX
         {
             ifS2008_TabControl1.SelectedTab = tabPage0;
             // The list radio decides which table later saves write to, SLGOC or SODU_DKY.
-            if (((RadioButton)rd_List_SLGOC).Checked == true)
+            if (rd_List_SLGOC.Checked == true)
             {
                 this.table_name = "SLGOC";
             }
@@ -532,20 +532,20 @@ namespace BRISANEX
             // "themmoi", which the save relies on.
             if (((TabControl)ifS2008_TabControl1).SelectedIndex == 0)
             {
-                ((RadioButton)rdBangkecu).Checked = true;
-                ((Control)btn_ListBK).BackColor = Color.AntiqueWhite;
-                ((Control)btn_TTTU).BackColor = Color.White;
+                rdBangkecu.Checked = true;
+                btn_ListBK.BackColor = Color.AntiqueWhite;
+                btn_TTTU.BackColor = Color.White;
 
             }
             else if (((TabControl)ifS2008_TabControl1).SelectedIndex == 1)
             {
-                ((Control)btn_ListBK).BackColor = Color.White;
-                ((Control)btn_TTTU).BackColor = Color.AntiqueWhite;
-                ((RadioButton)rdBangkeMoi).Checked = true;
+                btn_ListBK.BackColor = Color.White;
+                btn_TTTU.BackColor = Color.AntiqueWhite;
+                rdBangkeMoi.Checked = true;
                 ((TabControl)ifS2008_TabControl1).SelectedTab = tabPage1;
 
                 action = "themmoi";
-                ((Control)dtSLGOC__NGAY_BKKB).Enabled = true;
+                dtSLGOC__NGAY_BKKB.Enabled = true;
                 // The date range is filled only the first time tab 1 opens. It runs from 1 January
                 // of the report year to today's month and day in that year, limited to the last day
                 // of that month, so m_strNamBC must parse as a whole number.
@@ -566,7 +566,7 @@ namespace BRISANEX
                 dgr_Rut.endEdit();
                 KETOAN.frmPrintPreview ShowPreview = new KETOAN.frmPrintPreview();
                 frmBX frm = new frmBX();
-                if (((RadioButton)rd_Giay_DNTTTU).Checked == true)//Giấy đề nghị thanh toán tạm ứng
+                if (rd_Giay_DNTTTU.Checked == true)//Giấy đề nghị thanh toán tạm ứng
                 {
                     ShowPreview.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105;
                     KETOAN.GiayDeNghiThanhToan _ReportGeneral = new KETOAN.GiayDeNghiThanhToan();
@@ -575,7 +575,7 @@ namespace BRISANEX
                     var OpenReporClick2 = m_blSuDungPhieuMoi ? Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN2.rpt" : Application.StartupPath + "\\Rpt\\BANGKE\\GIAYDENGHITHANHTOAN1.rpt";
                     // This dialog gets the grid's own table, not a copy, and this form as frm.
                     // m_blCancel is read only after it closes.
-                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = ((DataGridView)dgr).DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = getSoBKFromDgr().ToString(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
+                    new frmBoXungSoLieuGoc() { m_tbCO = this.tblFilter_Co, m_tbPrint = dgr.DataSource as DataTable, frmPreview = ShowPreview, m_sobangke = getSoBKFromDgr().ToString(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, m_ObjReport = _ReportGeneral, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C105, frm = this }.ShowDialog();
 
                     if (!m_blCancel)
                     {
@@ -588,15 +588,15 @@ namespace BRISANEX
                         ShowPreview = null;
                     }
                 }
-                else if (((RadioButton)rd_GIAY_DNTTTUVDT).Checked == true)//Giấy đề nghị thanh toán tạm ứng và vay tươm tự
+                else if (rd_GIAY_DNTTTUVDT.Checked == true)//Giấy đề nghị thanh toán tạm ứng và vay tươm tự
                 {
                     frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDeNghiThanhToanTU;
-                    frm.tbNO = ((DataGridView)dgr).DataSource as DataTable;
+                    frm.tbNO = dgr.DataSource as DataTable;
                     frm.tbCO = tblFilter_Co;
                     frm.m_soBangKe = getSoBKFromDgr().ToString();
                     frm.ShowDialog();
                 }
-                else if (((RadioButton)rd_BKCTTTTU).Checked == true)//Bảng kê chứng từ thanh toán tạm ứng
+                else if (rd_BKCTTTTU.Checked == true)//Bảng kê chứng từ thanh toán tạm ứng
                 {
                     var OpenReporClick2 = Application.StartupPath + "\\Rpt\\BANGKE\\Bangkechungtuthanhtoan1.rpt";
                     ShowPreview.m_tyreport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C313;
@@ -609,7 +609,7 @@ namespace BRISANEX
                     ShowPreview.m_ObjectParameter = _ReportGeneral;
                     // Here the dialog gets a copy of the grid's table, so changes made for
                     // printing do not reach the grid.
-                    new frmBoXungSoLieuGoc() { m_tbPrint = ((DataTable)((DataGridView)dgr).DataSource).Copy(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C313, frmPreview = ShowPreview, frm = this, m_ObjReport = _ReportGeneral }.ShowDialog();
+                    new frmBoXungSoLieuGoc() { m_tbPrint = ((DataTable)dgr.DataSource).Copy(), m_blSuDungPhieuMoi = m_blSuDungPhieuMoi, SetTypeReport = KETOAN.frmPrintPreview.TypeReport.TypeReport3C313, frmPreview = ShowPreview, frm = this, m_ObjReport = _ReportGeneral }.ShowDialog();
 
                     if (!m_blCancel)
                     {
@@ -627,7 +627,7 @@ namespace BRISANEX
                     frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC203;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
-                    frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();
+                    frm.tbNO = (((DataTable)dgr.DataSource)).Copy();
                     // When called with a null sender, tbCO is left unset and only the statement
                     // itself is printed.
                     if (sender != null)
@@ -651,7 +651,7 @@ namespace BRISANEX
                     frm.m_tyreport = KETOAN.frmPrintPreview.TypeReport.GiayDenghiThanhtoanTamUngC302;
                     KETOAN.BKchungTu bkct = new KETOAN.BKchungTu();
 
-                    frm.tbNO = (((DataTable)((DataGridView)dgr).DataSource)).Copy();
+                    frm.tbNO = (((DataTable)dgr.DataSource)).Copy();
                     if (sender != null)
                     {
                         frm.tbCO = GetTableGIAYDENGHI();

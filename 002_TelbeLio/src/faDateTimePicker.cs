@@ -104,7 +104,7 @@ namespace TelbeLio
             this.faDatePickerConverter1.Dispose();
             this.faDatePickerConverter1 = null;
             this.faDatePickerConverter1 = new FADatePickerConverter();
-            this.faDatePickerConverter1.CalendarType = ((FarsiLibrary.Win.Enums.CalendarTypes)(CalendarTypes.Gregorian));
+            this.faDatePickerConverter1.CalendarType = CalendarTypes.Gregorian;
             this.faDatePickerConverter1.IsNull = false;
             this.faDatePickerConverter1.Name = "faDatePickerConverter1";
             this.faDatePickerConverter1.RightToLeft = System.Windows.Forms.RightToLeft.No;
