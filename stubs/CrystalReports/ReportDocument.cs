@@ -218,8 +218,8 @@ namespace CrystalDecisions.CrystalReports.Engine
 
 namespace CrystalDecisions.ReportSource
 {
-    // 001_BRISANEX/src/frmSLGOC.5.cs and .8.cs import this namespace without using anything from
-    // it; this type only makes the namespace exist.
+    // 001_BRISANEX/src/frmSLGOC.Filters.cs and frmSLGOC.StaticConstructor.cs import this namespace
+    // without using anything from it; this type only makes the namespace exist.
     internal static class ReportSourceNamespace
     {
     }

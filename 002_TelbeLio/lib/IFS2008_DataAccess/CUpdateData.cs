@@ -13,7 +13,7 @@ namespace IFS2008_DataAccess
     /// Writes to PostgreSQL. Calls without a connection argument open their own pooled
     /// connection and close it again. m_dbConn is for callers that run several writes in one
     /// transaction: they open it, call BeginTransaction, and pass it with the transaction to the
-    /// Update/Delete overloads that take them (frmQL_BIENHT.4.cs).
+    /// Update/Delete overloads that take them (frmQL_BIENHT.Save.cs).
     /// Values from the Hashtables are sent as parameters; table and column names are quoted as
     /// given ("SLGOC", "PR_KEY"). The WHERE text is the caller's own SQL and is used as is.
     /// UpdateBySql and InsertBySql answer false when the SQL fails (the error goes to the trace);

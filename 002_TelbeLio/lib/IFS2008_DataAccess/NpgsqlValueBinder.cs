@@ -10,7 +10,7 @@ namespace IFS2008_DataAccess
     /// table and column names. A Hashtable value may be:
     /// - a plain value (string, number, bool, DateTime, ...);
     /// - null or DBNull: NULL;
-    /// - an NpgsqlDbType alone: NULL of that type (frmSLGOC.cs, frmSLGOC.3.cs);
+    /// - an NpgsqlDbType alone: NULL of that type (frmSLGOC.cs, frmSLGOC.Handlers.cs);
     /// - an NpgsqlParameter carrying its own type and value (what UtilVTHH.AddValueToHashtable
     ///   stores).
     /// </summary>

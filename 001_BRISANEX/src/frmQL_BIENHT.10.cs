@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace BRISANEX
-{
-    public partial class frmQL_BIENHT : TelbeLio.frmParent
-    {
-    }
-}
