@@ -1,5 +1,5 @@
 // Stand-in for the DGVPrinter DataGridView printing class (namespace HChat), used by
-// 002_TelbeLio/src/CUtil.cs (QuickPrintDgr). It prints the visible columns and rows of a
+// TelbeLio/src/CUtil.cs (QuickPrintDgr). It prints the visible columns and rows of a
 // DataGridView through a PrintDocument: title and subtitle, a column header row repeated on every
 // page, the rows with cell borders, and at the bottom an optional footer and page number.
 using System;

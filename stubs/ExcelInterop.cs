@@ -1,5 +1,5 @@
 // Stand-in for the Excel automation interface (Microsoft.Office.Interop.Excel), used by
-// 002_TelbeLio/src/clsExcel2.cs. There is no Excel process: workbooks, sheets and cells live in
+// TelbeLio/src/clsExcel2.cs. There is no Excel process: workbooks, sheets and cells live in
 // memory, and a workbook is saved to / opened from a small tab-separated text file of its own
 // (first line "#STUB-WORKBOOK 1"). It does not read real .xls/.xlsx files.
 // These are plain .NET objects, not COM objects: Marshal.ReleaseComObject throws

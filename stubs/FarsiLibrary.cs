@@ -1,4 +1,4 @@
-// Stand-in for the FarsiLibrary.Win date picker, used by 002_TelbeLio/src/faDateTimePicker.cs
+// Stand-in for the FarsiLibrary.Win date picker, used by TelbeLio/src/faDateTimePicker.cs
 // (the calendar button next to its date text box). FADatePickerConverter is a small control that
 // shows the selected date (Gregorian, or Persian year/month/day) with a drop-down arrow; a click
 // opens a month calendar, and picking a day sets SelectedDateTime.

@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports WinForms viewer, used as the base class of
-// 002_TelbeLio/src/EVBELIO_CrystalReportViewer.cs. It shows the text rendering of a
+// TelbeLio/src/EVBELIO_CrystalReportViewer.cs. It shows the text rendering of a
 // ReportDocument in pages, with a toolbar (refresh, print, copy, page navigation).
 // EVBELIO_CrystalReportViewer reads the private field "viewerToolBar" by reflection and expects
 // item 0 to be the Refresh ToolStripButton and item 1 a ToolStripButton (Print); it hides

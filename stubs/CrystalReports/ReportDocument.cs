@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports runtime (report engine and parameter types), used by
-// 002_TelbeLio/src/EVBELIO_CrystalReportViewer.cs and 001_BRISANEX/src/KETOAN/frmPrintPreview.cs.
+// TelbeLio/src/EVBELIO_CrystalReportViewer.cs and BRISANEX/src/KETOAN/frmPrintPreview.cs.
 // It is not a report designer and reads no layout: a report is its name (the loaded .rpt file's
 // name), its parameter fields and an optional data source, and it renders them as plain text
 // (for the viewer and for export).
@@ -218,7 +218,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
 namespace CrystalDecisions.ReportSource
 {
-    // 001_BRISANEX/src/frmSLGOC.Filters.cs and frmSLGOC.StaticConstructor.cs import this namespace
+    // BRISANEX/src/frmSLGOC.Filters.cs and frmSLGOC.StaticConstructor.cs import this namespace
     // without using anything from it; this type only makes the namespace exist.
     internal static class ReportSourceNamespace
     {
