@@ -15,7 +15,7 @@ namespace BRISANEX
         /// Kiểm tra tab như đang nhập có nằm trong combobox hay không
         /// </summary>
         /// <returns></returns>
-        private bool checItemInCombo()
+        private bool checkItemInCombo()
         {
             string errVao = "Dữ liệu không đúng với Giá trị gia tăng vào";
             // An empty or blank entry always passes. Typed text is trimmed and compared
@@ -125,7 +125,7 @@ namespace BRISANEX
         /// <summary>
         /// Kiểm tra form/widow đang mở
         /// </summary>
-        private bool isEsixtFormActive()
+        private bool isExistFormActive()
         {
             bool isActive = false;
             // MdiParent must be set, or this loop throws. The current form is skipped by its Name,

@@ -503,9 +503,9 @@ namespace BRISANEX
                 }
                 else
                 {
-                    // Saving stops here if isEsixtFormActive reports another form, before any
+                    // Saving stops here if isExistFormActive reports another form, before any
                     // table is updated.
-                    if (this.isEsixtFormActive())
+                    if (this.isExistFormActive())
                         return;
 
                     base.allowUpdateMASO_DV_SDNS = false;
@@ -539,7 +539,7 @@ namespace BRISANEX
                     // KTCB is written only when both checks pass. When they fail, the method
                     // returns without reloading settings or restarting the service, but the
                     // sections written above it stay saved.
-                    if (this.checkValueNull() && this.checItemInCombo())
+                    if (this.checkValueNull() && this.checkItemInCombo())
                         this.updateTblBien_HT("KTCB");
                     else
                         return;
