@@ -718,12 +718,6 @@ namespace BRISANEX
                     try { m_arrstrCon[1] = dbdefault(); } catch (NpgsqlException) { }
                     m_strCon = CSupportMethod.createConnectionString(m_arrstrCon);
                     m_getdata = new CGetData(m_strCon);
-                    reader.Close();
-                    //Xóa file sau khi đã lấy dữ liệu
-                    if (File.Exists(m_strConfigFile))
-                    {
-                        File.Delete(m_strConfigFile);
-                    }
                 }
                 
             }
@@ -737,6 +731,7 @@ namespace BRISANEX
                 {
                     reader.Close();
                 }
+                //Xóa file sau khi đã lấy dữ liệu
                 if (File.Exists(m_strIFSConfigFile) && File.Exists(m_strConfigFile))
                 {
                     File.Delete(m_strConfigFile);
