@@ -42,6 +42,10 @@ namespace GARMERO.Tests
 
     public class LibraryTests
     {
+        private class TypedTable : DataTable
+        {
+        }
+
         /// <summary>
         /// A session on a year database with two accounts and two vouchers, as log in leaves it
         /// for the library (frmParent's connection and XML folder); the action runs on the UI
@@ -139,6 +143,16 @@ namespace GARMERO.Tests
                     table.Rows[0].Delete();
                     Assert.Equal(2, dgr.Rows.Count);
                     Assert.Equal("PT01", dgr["SO_CTU", 0].Value);
+
+                    // A grid bound to a typed table, as a designer's data set makes, shows a
+                    // sorted copy after a click on a number column's header.
+                    TypedTable typed = new TypedTable();
+                    typed.Merge(table);
+                    WELTADOR2008_DataGridView typedGrid = new WELTADOR2008_DataGridView { DataSource = typed, NumberColumnsName = new ArrayList { "SO_TIEN" } };
+                    f.Controls.Add(typedGrid);
+                    System.Drawing.Rectangle header = typedGrid.GetCellDisplayRectangle(typedGrid.Columns["SO_TIEN"].Index, -1, false);
+                    Mouse.Click(typedGrid, new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2));
+                    Assert.NotSame(typed, typedGrid.DataSource);
 
                     // The master grid walked with its buttons.
                     WELTADOR2008_Mutil_DataGridView2 master = new WELTADOR2008_Mutil_DataGridView2 { Dock = DockStyle.None };
@@ -260,6 +274,18 @@ namespace GARMERO.Tests
                         amp.Rows[0]["SO_CTU"] = "PC&01";
                         Assert.True(new clsExcel2().saveDataToExcel(Path.Combine(dir, "amp.xls"), amp, true));
                         new System.Xml.XmlDocument().LoadXml(File.ReadAllText(Path.Combine(dir, "amp.xls")).Trim());
+                        // A sheet read back by name is the one that getValue and find read.
+                        DataSet two = new DataSet();
+                        foreach (DataTable sheetTable in new[] { table.Copy(), amp.Copy() })
+                        {
+                            sheetTable.TableName = "Sheet" + (two.Tables.Count + 1);
+                            two.Tables.Add(sheetTable);
+                        }
+                        Assert.True(new clsExcel2().saveDataToExcel(Path.Combine(dir, "two.xls"), two, true));
+                        clsExcel2 sheet = new clsExcel2 { strFilePath = Path.Combine(dir, "two.xls") };
+                        Assert.True(sheet.loadDataOnExcelFile("Sheet2"));
+                        Assert.Equal("PC&01", sheet.getValue(1, "SO_CTU"));
+                        Assert.Equal(1, sheet.find("PT01", 0, 0));
 
                         // Quick print of the grid under the title the user typed.
                         frmQuickPrintDGV print = new frmQuickPrintDGV(f.dgr, "Danh sách chứng từ");
@@ -358,6 +384,15 @@ namespace GARMERO.Tests
                 list._loadData(f.dgr, new Hashtable { { "SO_CTU", "Số" } }, new Hashtable { { "SO_CTU", 100 } }, "SO_CTU", "SO_CTU");
                 list.Search("pt", f.dgr, 0);
                 Assert.Equal(new ArrayList { "PT01" }, list.GetMulltiSelectedROW());
+                // ... also over a grid bound to a typed table, as a designer's data set makes.
+                TypedTable typed = new TypedTable();
+                typed.Merge((DataTable)f.dgr.DataSource);
+                WELTADOR2008_DataGridView typedGrid = new WELTADOR2008_DataGridView { DataSource = typed };
+                ListForUpdateSearch1 typedList = new ListForUpdateSearch1();
+                f.Controls.AddRange(new Control[] { typedGrid, typedList });
+                typedList._loadData(typedGrid, new Hashtable { { "SO_CTU", "Số" } }, new Hashtable { { "SO_CTU", 100 } }, "SO_CTU", "SO_CTU");
+                typedList.Search("pt", typedGrid, 0);
+                Assert.Equal(new ArrayList { "PT01" }, typedList.GetMulltiSelectedROW());
             });
         }
     
@@ -523,6 +558,8 @@ namespace GARMERO.Tests
                     Dichso.m_blSDungNgonNhuMB = -1;
                     CUtil util = new CUtil();
                     Assert.Equal("Một triệu hai trăm năm mươi ngàn một trăm lẻ năm Việt Nam đồng./.", util.CHUYENSO("1250105").Replace("  ", " "));
+                    // A fraction's leading zero is spoken: 1,05 is not read as 1,5.
+                    Assert.Equal("Một phẩy không năm Việt Nam đồng./.", Dichso.DIchso(1.05m).Replace("  ", " "));
                     Assert.Equal("False", frmParent.m_htBienht["SUDUNG_NNMIENBAC"]);
                     Assert.Equal("Nguyễn Văn An", util.TIMTEN("DM_CBO", "CB01"));
 

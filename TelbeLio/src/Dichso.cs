@@ -357,6 +357,9 @@ namespace TelbeLio
             {
                 KetQua = KetQua.Replace(strTen + "./.", "");
                 conver_tp = conver_tp.Trim().Substring(0, 1).ToLower() + conver_tp.Trim().Substring(1);
+                // The fraction's leading zeros are spoken too, so 1.05 reads một phẩy không năm.
+                for (int z = sthap_phan.Length - sthap_phan.TrimStart('0').Length; z > 0; z--)
+                    conver_tp = "không " + conver_tp;
                 KetQua = KetQua + " phẩy " + conver_tp;
             }
             return KetQua;

@@ -246,7 +246,7 @@ namespace TelbeLio
             {
                 // Any other source is taken as a BindingSource over a DataSet, and its first table
                 // is used.
-                if (dgr.DataSource.GetType() == typeof(DataTable))
+                if (dgr.DataSource is DataTable)
                 {
                     tb = (DataTable)dgr.DataSource;
                 }

@@ -148,7 +148,7 @@ namespace TelbeLio
 				{
 					dttem = (bindingSource.DataSource as DataSet).Tables[bindingSource.DataMember];
 				}
-				else if (bindingSource.DataSource.GetType() == typeof(DataTable))
+				else if (bindingSource.DataSource is DataTable)
 				{
 					dttem = bindingSource.DataSource as DataTable;
 				}
@@ -160,13 +160,13 @@ namespace TelbeLio
 					{
 						dttem = (mybl.DataSource as DataSet).Tables[mybl.DataMember];
 					}
-					else if (mybl.DataSource.GetType() == typeof(DataTable))
+					else if (mybl.DataSource is DataTable)
 					{
 						dttem = mybl.DataSource as DataTable;
 					}
 				}
 			}
-			else if (this.DataSource.GetType() == typeof(DataTable))
+			else if (this.DataSource is DataTable)
 			{
 				dttem = this.DataSource as DataTable;
 			}
@@ -348,7 +348,7 @@ namespace TelbeLio
 					// not carried over to the copy.
 					drelation = dsModel.Relations[0];
 				}
-				else if (bisMasterBinding.DataSource.GetType() == typeof(DataTable))
+				else if (bisMasterBinding.DataSource is DataTable)
 				{
 					DataTable dtModel = bisMasterBinding.DataSource as DataTable;
 				}
@@ -361,13 +361,13 @@ namespace TelbeLio
 						DataTable dtModel = dsModel.Tables[bisMasterBinding.DataMember];
 						drelation = dsModel.Relations[0];
 					}
-					else if (bisMasterBinding.DataSource.GetType() == typeof(DataTable))
+					else if (bisMasterBinding.DataSource is DataTable)
 					{
 						DataTable dtModel = bsModel.DataSource as DataTable;
 					}
 				}
 			}
-			else if (this.DataSource.GetType() == typeof(DataTable))
+			else if (this.DataSource is DataTable)
 			{
 				DataTable dtModel = this.DataSource as DataTable;
 			}
@@ -2367,7 +2367,7 @@ namespace TelbeLio
 				if (this.DataSource == null) return;
 				// dtGoc holds the first bound table. Sorting by strSortBy rewrites its rows in
 				// place, so any object holding the table sees the new order.
-				if (dtGoc == null && this.DataSource.GetType() == typeof(DataTable))
+				if (dtGoc == null && this.DataSource is DataTable)
 				{
 					dtGoc = (DataTable)this.DataSource;
 				}
@@ -2537,7 +2537,7 @@ namespace TelbeLio
 					else
 					{
 						DataTable dtModel = null;
-						if (this.DataSource.GetType() == typeof(DataTable))
+						if (this.DataSource is DataTable)
 						{
 							dtModel = this.DataSource as DataTable;
 						}
@@ -3311,12 +3311,12 @@ namespace TelbeLio
 		{
 			// Only a DataTable source gets the default date format, and only on DateTime columns
 			// that have no format yet.
-			if (this.DataSource != null && this.DataSource.GetType() == typeof(DataTable))
+			if (this.DataSource != null && this.DataSource is DataTable)
 			{
 				try
 				{
 					DataTable dt = null;
-					if (this.DataSource.GetType() == typeof(DataTable))
+					if (this.DataSource is DataTable)
 					{
 						dt = this.DataSource as DataTable;
 					}

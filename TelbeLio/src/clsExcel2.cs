@@ -489,6 +489,17 @@ namespace TelbeLio
                                 // Table_0.
                                 strWorksheetName = strWorksheetName.Equals("") ? string.Format("Table_{0}", worksheetIndex.ToString()) : strWorksheetName;
                                 tableWorkSheet = new DataTable(strWorksheetName);
+                                // The readers (getValue, find...) look the sheet up through
+                                // arrlstSheetName; a sheet asked for becomes the current one.
+                                if (arrlstSheetName == null)
+                                    arrlstSheetName = new ArrayList();
+                                if (!arrlstSheetName.Contains(strWorksheetName))
+                                    arrlstSheetName.Add(strWorksheetName);
+                                if (strSheetName != null || intSheetIndex != -1)
+                                {
+                                    _intCurrentSheet = arrlstSheetName.IndexOf(strWorksheetName);
+                                    _strCurrentSheet = strWorksheetName;
+                                }
                             }
                             worksheetIndex++;
                         }
