@@ -13,6 +13,11 @@ namespace TelbeLio
         /// set when any instance is constructed.
         /// </summary>
         private Font font = frmParent.m_Font;
+        /// <summary>
+        /// The native font last sent to the tool tip's window; it is deleted when the next one
+        /// replaces it, and at Dispose.
+        /// </summary>
+        private IntPtr hFont = IntPtr.Zero;
         public IFS2008_ToolTip()
         {
             InitializeComponent();
@@ -45,11 +50,15 @@ namespace TelbeLio
         {
             // Reads ToolTip's non-public Handle property through reflection, since ToolTip exposes
             // no public window handle, then sends WM_SETFONT straight to that native window. Each
-            // call creates a new HFONT via ToHfont that is never freed here. Under Mono the tool
-            // tip has no native window (nor user32), so it keeps its own font.
+            // call creates a new HFONT via ToHfont; the one it replaces is deleted. Under Mono the
+            // tool tip has no native window (nor user32), so it keeps its own font.
             if (Type.GetType("Mono.Runtime") != null)
                 return;
-            Win32.SendMessage((IntPtr) typeof(ToolTip).InvokeMember("Handle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, tooltip, null), Win32.WM_SETFONT, toolTipFont.ToHfont(), IntPtr.Zero);
+            IntPtr hOldFont = hFont;
+            hFont = toolTipFont.ToHfont();
+            Win32.SendMessage((IntPtr) typeof(ToolTip).InvokeMember("Handle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.GetProperty, null, tooltip, null), Win32.WM_SETFONT, hFont, IntPtr.Zero);
+            if (hOldFont != IntPtr.Zero)
+                Win32.DeleteObject(hOldFont);
         }
         protected override void Dispose(bool disposing)
         {
@@ -58,6 +67,11 @@ namespace TelbeLio
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (hFont != IntPtr.Zero)
+            {
+                Win32.DeleteObject(hFont);
+                hFont = IntPtr.Zero;
+            }
         }
         private System.ComponentModel.IContainer components;
 
@@ -74,5 +88,8 @@ namespace TelbeLio
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hwnd, UInt32 msg, 
            IntPtr wParam, IntPtr lParam);
+
+        [DllImport("gdi32.dll")]
+        public static extern bool DeleteObject(IntPtr hObject);
     }
 }
