@@ -1894,8 +1894,10 @@ namespace BRISANEX
             {
                 DirectoryInfo DirInfo = new DirectoryInfo(outputdir);
                 System.Security.AccessControl.DirectorySecurity DirSec = DirInfo.GetAccessControl();
+                // The program always runs elevated (Program.Main), so the administrators' right
+                // serves every user of it; other local users get none.
                 DirSec.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(new System.Security.Principal.SecurityIdentifier(
-                    System.Security.Principal.WellKnownSidType.WorldSid, null),
+                    System.Security.Principal.WellKnownSidType.BuiltinAdministratorsSid, null),
             System.Security.AccessControl.FileSystemRights.FullControl,
                     System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit,
                     System.Security.AccessControl.PropagationFlags.NoPropagateInherit,
