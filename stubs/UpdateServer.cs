@@ -1,6 +1,8 @@
 // Stand-in for the program's update web server (the address frmUpdateGarmeroOnline names,
-// http://updates.example/update/): a small HTTP server that answers GET and HEAD with the files of
-// one folder, the update folder. The host name must lead to this machine (an /etc/hosts line).
+// https://updates.example/update/): a small HTTPS server that answers GET and HEAD with the files
+// of one folder, the update folder. The host name must lead to this machine (an /etc/hosts line);
+// Mono's HttpListener takes the certificate of port 443 from ~/.config/.mono/httplistener/443.cer
+// and 443.pvk, and the program trusts it only when this machine's Mono does (see .ci/run).
 using System;
 using System.IO;
 using System.Net;
@@ -15,7 +17,7 @@ namespace Stubs
         private readonly string path;
 
         /// <summary>
-        /// Serves the files of strFolder under strPrefix (e.g. "http://updates.example/update/"),
+        /// Serves the files of strFolder under strPrefix (e.g. "https://updates.example/update/"),
         /// from now until Dispose.
         /// </summary>
         public UpdateServer(string strFolder, string strPrefix)

@@ -34,12 +34,13 @@ namespace GARMERO.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateInstaller.exe"), Path.Combine(folder, Installer));
             File.Delete(Download + Installer + ".installed");
             using (TestDb db = new TestDb())
-            using (new UpdateServer(folder, "http://updates.example/update/"))
+            using (new UpdateServer(folder, "https://updates.example/update/"))
             {
                 Ui.Run(() =>
                 {
-                    // The program's own version is no new one.
-                    foreach (string strNewest in new[] { "GARMERO_Setup_12.0.2.8.exe", Installer })
+                    // The program's own version is no new one; a newer one that the server lacks
+                    // is not downloaded.
+                    foreach (string strNewest in new[] { "GARMERO_Setup_12.0.2.8.exe", "GARMERO_Setup_12.0.3.1.exe", Installer })
                     {
                         File.WriteAllText(Path.Combine(folder, "version.txt"), strNewest + "\n");
                         using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -52,6 +53,11 @@ namespace GARMERO.Tests
                                 {
                                     Assert.True(Ui.WaitFor(() => File.Exists(Download + Installer + ".installed"), 30000));
                                     Assert.Contains("Download hoàn thành! Trình cài đặt sẽ tự động chạy ngay sau đây", d.Messages);
+                                }
+                                else if (strNewest != "GARMERO_Setup_12.0.2.8.exe")
+                                {
+                                    Assert.True(Ui.WaitFor(() => d.Messages.Count > 0, 30000));
+                                    Assert.Equal(new[] { "Download đã hủy bỏ." }, d.Messages);
                                 }
                                 else
                                     Assert.Equal(new[] { "Chưa có phiên bản mới" }, d.Messages);

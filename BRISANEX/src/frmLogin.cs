@@ -211,7 +211,7 @@ namespace BRISANEX
             frmUpdateGarmeroOnline.newVersion = "";
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://updates.example/update/version.txt");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://updates.example/update/version.txt");
                 request.Timeout = 10000;
                 string strFile;
                 using (WebResponse response = request.GetResponse())

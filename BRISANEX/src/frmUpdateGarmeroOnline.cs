@@ -78,7 +78,7 @@ using System.Windows.Forms;namespace BRISANEX
             #region download
             if (newVersion.Equals(""))
             {
-                if (!frmLogin.checkInternetConnected("http://updates.example/update/"))
+                if (!frmLogin.checkInternetConnected("https://updates.example/update/"))
                     TelbeLio.alert.showDialog("Kết nối mạng và đăng nhập lại để kiểm tra  bản cập nhật mới", alertStyle.information);
                 else TelbeLio.alert.showDialog("Chưa có phiên bản mới", alertStyle.information);
 
@@ -142,7 +142,9 @@ using System.Windows.Forms;namespace BRISANEX
                     webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(Completed);
                     webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(ProgressChanged);
 
-                    Uri URL = urlAddress.StartsWith("http://", StringComparison.OrdinalIgnoreCase) ? new Uri(urlAddress) : new Uri("http://" + urlAddress);
+                    // Over HTTPS only: the installer is run elevated, so it must come from the
+                    // update server itself.
+                    Uri URL = urlAddress.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ? new Uri(urlAddress) : new Uri("https://" + urlAddress);
 
                     sw.Start();
 
@@ -171,7 +173,9 @@ using System.Windows.Forms;namespace BRISANEX
         {
             sw.Reset();
 
-            if (e.Cancelled)
+            // A download that failed (no such file, a broken connection, a server that is not
+            // the update server) brought no installer to run.
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("Download đã hủy bỏ.");
                 this.ifS2008_ButtonText1.Enabled = true;
