@@ -16,6 +16,7 @@ namespace GARMERO.Tests
     public class UpdateOnlineTests
     {
         private const string Installer = "GARMERO_Setup_12.0.3.0.exe";
+        private const string Missing = "GARMERO_Setup_12.0.3.1.exe";
         private const string Download = "C:/temp/download/";
 
         private static void clickDownload(frmMain main)
@@ -40,7 +41,7 @@ namespace GARMERO.Tests
                 {
                     // The program's own version is no new one; a newer one that the server lacks
                     // is not downloaded.
-                    foreach (string strNewest in new[] { "GARMERO_Setup_12.0.2.8.exe", "GARMERO_Setup_12.0.3.1.exe", Installer })
+                    foreach (string strNewest in new[] { "GARMERO_Setup_12.0.2.8.exe", Missing, Installer })
                     {
                         File.WriteAllText(Path.Combine(folder, "version.txt"), strNewest + "\n");
                         using (Dialogs d = new Dialogs(DialogResult.OK))
@@ -54,7 +55,7 @@ namespace GARMERO.Tests
                                     Assert.True(Ui.WaitFor(() => File.Exists(Download + Installer + ".installed"), 30000));
                                     Assert.Contains("Download hoàn thành! Trình cài đặt sẽ tự động chạy ngay sau đây", d.Messages);
                                 }
-                                else if (strNewest != "GARMERO_Setup_12.0.2.8.exe")
+                                else if (strNewest == Missing)
                                 {
                                     Assert.True(Ui.WaitFor(() => d.Messages.Count > 0, 30000));
                                     Assert.Equal(new[] { "Download đã hủy bỏ." }, d.Messages);

@@ -3311,7 +3311,7 @@ namespace TelbeLio
 		{
 			// Only a DataTable source gets the default date format, and only on DateTime columns
 			// that have no format yet.
-			if (this.DataSource != null && this.DataSource is DataTable)
+			if (this.DataSource is DataTable)
 			{
 				try
 				{
